@@ -1,0 +1,12 @@
+using System.Drawing;
+
+namespace SyleVel.LorsaRio.MobileApps.Core.Interfaces
+{
+    public interface IThemeController
+    {
+        /// <summary>
+        /// Uses System.Drawing.Color, not the MAUI Color type.
+        /// </summary>
+        void SetStatusBarColor(Color color, bool darkStatusBarTint);
+    }
+}

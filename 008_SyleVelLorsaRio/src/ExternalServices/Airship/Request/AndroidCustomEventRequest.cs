@@ -1,0 +1,12 @@
+namespace SyleVel.LorsaRio.ExternalServices.Airship.Request
+{
+    /// <summary>
+    /// occurred is a string, so the caller formats the timestamp.
+    /// </summary>
+    public class AndroidCustomEventRequest
+    {
+        public string occurred { get; set; }
+        public AndroidUser user { get; set; }
+        public Body body { get; set; }
+    }
+}

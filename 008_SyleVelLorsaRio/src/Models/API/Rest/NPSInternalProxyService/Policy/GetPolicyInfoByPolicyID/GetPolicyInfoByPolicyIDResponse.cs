@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Policy.GetToDoListByPolicyId;
+using SyleVel.LorsaRio.Models.Helpers;
+
+namespace SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Policy.GetPolicyInfoByPolicyID
+{
+    /// <summary>
+    /// Value is null when the call fails or returns no details.
+    /// </summary>
+    public class GetPolicyInfoByPolicyIDResponse 
+    {
+        #region  Public Properties
+        /// <summary>
+        /// Use the correlation ID to match the request from the response.
+        /// </summary>
+        public string? CorrelationId { get; set; }
+
+        /// <summary>
+        /// Success (http response 200) or Failiure (exception 500).
+        /// </summary>
+        public bool IsSuccessful { get; set; }
+
+        /// <summary>
+        /// Error messages or warnings.
+        /// </summary>
+        public List<string>? Messages { get; set; }
+
+        /// <summary>
+        /// Value of PolicyDetails
+        /// </summary>
+        public PolicyDetails? Value { get; set; }
+        #endregion Public Properties
+    }
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements
+{
+    /// <summary>
+    /// Extension methods that pick the records of a bundle still in force.
+    /// </summary>
+    public static class Bundle
+    {
+        /// <summary>
+        /// Coverages come only from active vehicles, and a coverage marked Cancelled or Deleted is
+        /// left out; duplicates are dropped by the equality comparer.
+        /// </summary>
+        public static IEnumerable<EndorsementCoverage> ActiveCoverages(this EndorsementBundle bundle)
+        {
+            return bundle.ActiveVehicles()
+                .SelectMany(record => record.Coverages)
+                .Where(record => !record.Attributes.HasFlag(CoverageAttributesFlag.Cancelled)
+                    && !record.Attributes.HasFlag(CoverageAttributesFlag.Deleted))
+                .Distinct(new EndorsementCoverageEqualityComparer());
+        }
+
+        /// <summary>
+        /// HasFlag with a combined mask is true only when both flags are set, so a driver marked
+        /// just Cancelled or just Deleted still passes this filter.
+        /// </summary>
+        public static IEnumerable<EndorsementDriver> ActiveDrivers(this EndorsementBundle bundle)
+        {
+            return bundle.Policy.Drivers
+                .Where(record => !record.Attributes.HasFlag(DriverAttributesFlag.Cancelled | DriverAttributesFlag.Deleted));
+        }
+
+        /// <summary>
+        /// Same combined-mask test as ActiveDrivers: a vehicle is excluded only when it carries
+        /// both Cancelled and Deleted.
+        /// </summary>
+        public static IEnumerable<EndorsementVehicle> ActiveVehicles(this EndorsementBundle bundle)
+        {
+            return bundle.Policy.Vehicles
+                .Where(record => !record.Attributes.HasFlag(VehicleAttributesFlag.Cancelled | VehicleAttributesFlag.Deleted));
+        }
+    }
+}

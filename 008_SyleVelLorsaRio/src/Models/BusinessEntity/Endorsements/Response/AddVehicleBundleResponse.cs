@@ -1,0 +1,28 @@
+using SyleVel.LorsaRio.Models.Shared;
+using System.Collections.Generic;
+
+namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response
+{
+    /// <summary>
+    /// Reply to adding a vehicle, which returns the updated bundle.
+    /// </summary>
+    public class AddVehicleBundleResponse : ChangeTrackingRoot, IBaseResponse
+    {
+        private bool _successful = default(bool);
+        public bool Successful { get { return _successful; } set { Set(ref _successful, value); } }
+
+        public List<string> Messages
+        {
+            get { return _messages; }
+            set { Set(ref _messages, value); }
+        }
+
+        /// <summary>
+        /// This auto-property bypasses Set, so changing it is not tracked like Successful and
+        /// Messages are.
+        /// </summary>
+        public EndorsementBundle Bundle { get; set; }
+
+        private List<string> _messages = new List<string>();
+    }
+}

@@ -1,0 +1,28 @@
+using SyleVel.LorsaRio.Models.BusinessEntity.Validations;
+using SyleVel.LorsaRio.Models.Models.Http;
+using SyleVel.LorsaRio.Models.Shared;
+using System.Collections.Generic;
+
+namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response
+{
+    /// <summary>
+    /// Reply to removing a coverage; it carries only a success flag and messages, with no bundle
+    /// returned.
+    /// </summary>
+    public class RemoveCoverageBundleResponse : ChangeTrackingRoot, IBaseResponse
+    {
+        private bool _successful = default(bool);
+        public bool Successful { get { return _successful; } set { Set(ref _successful, value); } }
+
+        public List<string> Messages
+        {
+            get { return _messages; }
+            set { Set(ref _messages, value); }
+        }
+
+        /// <summary>
+        /// Starts as an empty list, so readers need no null check.
+        /// </summary>
+        private List<string> _messages = new List<string>();
+    }
+}

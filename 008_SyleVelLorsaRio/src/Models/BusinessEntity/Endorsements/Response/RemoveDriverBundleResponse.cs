@@ -1,0 +1,30 @@
+using SyleVel.LorsaRio.Models.BusinessEntity.Validations;
+using SyleVel.LorsaRio.Models.Models.Http;
+using SyleVel.LorsaRio.Models.Shared;
+using System.Collections.Generic;
+
+namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response
+{
+    /// <summary>
+    /// Reply to removing a driver, which returns the updated bundle.
+    /// </summary>
+    public class RemoveDriverBundleResponse : ChangeTrackingRoot, IBaseResponse
+    {
+        private bool _successful = default(bool);
+        public bool Successful { get { return _successful; } set { Set(ref _successful, value); } }
+
+        public List<string> Messages
+        {
+            get { return _messages; }
+            set { Set(ref _messages, value); }
+        }
+
+        /// <summary>
+        /// This auto-property bypasses Set, so assigning it is not reported through change
+        /// tracking.
+        /// </summary>
+        public EndorsementBundle Bundle { get; set; }
+
+        private List<string> _messages = new List<string>();
+    }
+}

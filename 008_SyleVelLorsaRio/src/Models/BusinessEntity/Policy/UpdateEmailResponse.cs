@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+
+namespace SyleVel.LorsaRio.Models.BusinessEntity.Policy
+{
+    /// <summary>
+    /// Carries only the status and messages of an email update.
+    /// </summary>
+    public class UpdateEmailResponse : ChangeTrackingRoot, IBaseResponse
+    {
+        private bool _successful;
+        private List<string> _messages = new List<string>();
+        public UpdateEmailResponse() { }
+        public UpdateEmailResponse(bool trackChanges, bool isIgnorePropertyChanged)
+            : base(trackChanges, isIgnorePropertyChanged)
+        {
+        }
+        public bool Successful
+        {
+            get { return _successful; }
+            set { this.Set(ref _successful, value); }
+        }
+        public List<string> Messages
+        {
+            get { return _messages; }
+            set { this.SetDirty(ref _messages, value); }
+        }
+
+    }
+}

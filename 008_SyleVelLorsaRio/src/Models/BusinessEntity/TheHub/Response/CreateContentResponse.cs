@@ -1,0 +1,30 @@
+namespace SyleVel.LorsaRio.Models.BusinessEntity.TheHub.Response;
+
+/// <summary>
+/// Both properties use Set; there is no list set through SetDirty.
+/// </summary>
+public class CreateContentResponse : ChangeTrackingRoot, IBaseResponse
+{
+	private bool _successful;
+	private List<string> _messages = new List<string>();
+
+	public CreateContentResponse(){
+	}
+
+	public CreateContentResponse(bool trackChanges, bool isIgnorePropertyChanged) : base(trackChanges, isIgnorePropertyChanged){
+	}
+
+	public bool Successful
+	{
+		get => _successful;
+
+		set => Set(ref _successful, value, true, nameof(Successful));
+	}
+
+	public List<string> Messages
+	{
+		get => _messages;
+
+		set => Set(ref _messages, value, true, nameof(Messages));
+	}
+}

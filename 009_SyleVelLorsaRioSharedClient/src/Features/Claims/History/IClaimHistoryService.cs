@@ -1,0 +1,13 @@
+using SyleVel.LorsaRio.Models.BusinessEntity;
+using SyleVel.LorsaRio.Models.BusinessEntity.Claims.Response;
+using SyleVel.LorsaRio.Shared.Client.Features.Claims.Shared;
+
+namespace SyleVel.LorsaRio.Shared.Client.Features.Claims.History;
+
+/// <summary>
+/// Gets the claim records for a single policy number.
+/// </summary>
+public interface IClaimHistoryService
+{
+    Task<ListResponse<ClaimModel>> GetClaimHistoryAsync(string policyNumber);
+}

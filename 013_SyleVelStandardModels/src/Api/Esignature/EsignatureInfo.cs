@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+
+namespace SyleVel.Standard.Models.Api.Esignature
+{
+	/// <summary>
+	/// EsignatureInfo Class
+	/// </summary>
+	public class EsignatureInfo
+	{
+		/// <summary>
+		/// Gets or sets the policy identifier.
+		/// </summary>
+		public int PolicyId { get; set; }
+
+		/// <summary>
+		/// Gets or sets the recipients.
+		/// </summary>
+		public List<EsignatureRecipient> Recipients { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace SyleVel.Standard.Models.Api.Occupation
+{
+    public class OccupationConfigApiResponse
+    {
+        public bool IsLeadForm { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SyleVel.Standard.Models.Api.Policy
+{
+    public class SnapshotDetails
+    {
+        public int PolicyId { get; set; }
+
+        public string PolicyNumber { get; set; }
+
+        public string Product { get; set; }
+    }
+}

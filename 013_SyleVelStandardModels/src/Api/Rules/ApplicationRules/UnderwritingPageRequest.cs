@@ -1,0 +1,7 @@
+namespace SyleVel.Standard.Models.Api.Rules.ApplicationRules
+{
+    public class UnderwritingPageRequest : IApplicationRuleApiRequest
+    {
+        public CoreContainer Container { get; set; }
+    }
+}

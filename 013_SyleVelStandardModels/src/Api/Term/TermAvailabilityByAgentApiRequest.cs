@@ -1,0 +1,31 @@
+using System;
+
+namespace SyleVel.Standard.Models.Api.Term
+{
+    public class TermAvailabilityByAgentApiRequest
+    {
+        public bool IsNewBusiness { get; set; }
+
+        public bool IsRVOnly { get; set; }
+
+        public DateTime RatingDate { get; set; }
+
+        public int AgentId { get; set; }
+
+        public int FirmId { get; set; }
+
+        public int UnderwritingTier { get; set; }
+
+        public string CustomerGroup { get; set; }
+
+        public string PlanCode { get; set; }
+
+        public string Product { get; set; }
+
+        public string ProductVersion { get; set; }
+
+        public string State { get; set; }
+
+        public string SubProduct { get; set; }
+    }
+}
