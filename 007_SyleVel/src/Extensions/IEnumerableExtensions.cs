@@ -5,11 +5,6 @@ using System.Reflection;
 
 namespace SyleVel.Extensions
 {
-    /// <summary>
-    /// Callback for ForEachItem; setting isDone to true stops the loop after the current item.
-    /// </summary>
-    public delegate void ForEachAction<T>(T item, ref bool isDone);
-
     public static class IEnumerableExtensions
     {
         /// <summary>
