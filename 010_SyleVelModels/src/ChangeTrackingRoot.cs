@@ -27,6 +27,7 @@ namespace SyleVel.Models
 		/// Caches reflection lookups per instance, including misses, which are stored as null.
 		/// </summary>
 		private ConcurrentDictionary<string, PropertyInfo> m_props = new ConcurrentDictionary<string, PropertyInfo>(StringComparer.OrdinalIgnoreCase);
+		private bool m_isIgnorePropertyChanged;
 
 		#endregion
 
@@ -50,6 +51,15 @@ namespace SyleVel.Models
 		public ChangeTrackingRoot(bool trackChanges)
 		{
 			Initialize(trackChanges);
+		}
+
+		/// <summary>
+		/// With isIgnorePropertyChanged set, property changes raise no PropertyChanged event and
+		/// leave IsDirty alone; they are still recorded when trackChanges is set.
+		/// </summary>
+		public ChangeTrackingRoot(bool trackChanges, bool isIgnorePropertyChanged) : this(trackChanges)
+		{
+			m_isIgnorePropertyChanged = isIgnorePropertyChanged;
 		}
 
 		/// <summary>
@@ -218,6 +228,22 @@ namespace SyleVel.Models
 				return true;
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// For object-valued members: the new value is stored and the object marked dirty, with no
+		/// comparison and no entry in Changes.
+		/// </summary>
+		protected void SetDirty<T>(ref T field, T value, [CallerMemberName]string propertyName = "")
+		{
+			field = value;
+			OnPropertyChanged(propertyName, true);
+		}
+
+		protected override void OnPropertyChanged(string name, bool setAsDirty)
+		{
+			if (!m_isIgnorePropertyChanged)
+				base.OnPropertyChanged(name, setAsDirty);
 		}
 
 		protected void ApplyChange<T>(string propertyName, T oldValue, T newValue)

@@ -3,6 +3,6 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Controls;
 /// <summary>
 /// Adds no members, so it behaves exactly like WebView.
 /// </summary>
-public class JALTARIXWebView : WebView
+public class ARSWebView : WebView
 {
 }

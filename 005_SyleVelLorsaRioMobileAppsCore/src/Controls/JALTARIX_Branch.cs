@@ -4,7 +4,7 @@ using System.Linq;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using SyleVel.LorsaRio.MobileApps.Core.Enums;
-using SyleVel.LorsaRio.Maui.App;
+using static SyleVel.LorsaRio.Maui.App;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Controls
 {

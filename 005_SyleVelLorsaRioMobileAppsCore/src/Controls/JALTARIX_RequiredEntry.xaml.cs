@@ -11,7 +11,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Controls
 {
-    [XamlFilePath("Controls/JALTARIX_RequiredEntry.xaml")]
     public partial class JALTARIX_RequiredEntry : ContentView
     {
         #region Properties

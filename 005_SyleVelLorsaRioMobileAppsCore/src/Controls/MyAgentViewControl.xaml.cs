@@ -1,7 +1,5 @@
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.Maui;
-using SyleVel.LorsaRio.Maui.Resources.Styles;
-using SyleVel.LorsaRio.MobileApps.Core.Utilities;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels;
 

@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Input;
 namespace SyleVel.LorsaRio.MobileApps.Core.Controls;
 
-[XamlFilePath("Controls/RoadSideTemplates/RoadSideVehicleList.xaml")]
 public partial class RoadSideVehicleList : StackLayout
 {
     /// <summary>

@@ -2,7 +2,6 @@ using Microsoft.Extensions.DependencyInjection;
 using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Home.Dashboard;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using System.Globalization;

@@ -6,7 +6,6 @@ using SyleVel.LorsaRio.Shared.Client.Features.Policy.BillingDetails;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.ReinstatementDetails;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.Models.Enums;
-using SyleVel.LorsaRio.Maui.Core;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments;
 using Microsoft.Extensions.DependencyInjection;

@@ -33,6 +33,18 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
             }
         }
 
+        public async Task ClearAsync()
+        {
+            try
+            {
+                await Akavache.BlobCache.Secure.InvalidateAll();
+            }
+            catch (Exception ex)
+            {
+                LoggingService.LogException(ex);
+            }
+        }
+
         /// <summary>
         /// A missing key, a failed read or a type mismatch all return default(T), so a stored
         /// default value cannot be told apart from no value.

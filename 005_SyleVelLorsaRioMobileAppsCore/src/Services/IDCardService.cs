@@ -1,9 +1,7 @@
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Documents;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.IDCard;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policy;
 using SyleVel.LorsaRio.Shared.Client.Features.Autotimation;
 using SyleVel.LorsaRio.Shared.Client.Features.Documents;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Coverages;

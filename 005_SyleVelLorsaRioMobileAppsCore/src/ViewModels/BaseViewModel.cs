@@ -12,10 +12,7 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Networking;
-using MobileApps.Core.Models;
 using Newtonsoft.Json;
-using SyleVel.LorsaRio.MobileApps.Core.Extensions;
-using SyleVel.LorsaRio.MobileApps.Core.FeatureManager;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard;
@@ -42,7 +39,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels;
 
 public partial class BaseViewModel : ObservableObject, IReactiveObject, IActivatableViewModel
 {
-    [ObservableProperty] [property: ExcludeFromCodeCoverage]
+    [ObservableProperty]
     private LayoutState pageState = LayoutState.None;
 
     protected List<Func<Task>> StartupActions = new();
@@ -172,7 +169,7 @@ public partial class BaseViewModel : ObservableObject, IReactiveObject, IActivat
     /// </summary>
     public ViewModelActivator Activator => new();
 
-    public event PropertyChangingEventHandler? PropertyChanging;
+    public event System.ComponentModel.PropertyChangingEventHandler? PropertyChanging;
     public event PropertyChangedEventHandler? PropertyChanged;
 
     public void RaisePropertyChanged(PropertyChangedEventArgs args)
@@ -180,7 +177,7 @@ public partial class BaseViewModel : ObservableObject, IReactiveObject, IActivat
         PropertyChanged?.Invoke(this, args);
     }
 
-    public void RaisePropertyChanging(PropertyChangingEventArgs args)
+    public void RaisePropertyChanging(System.ComponentModel.PropertyChangingEventArgs args)
     {
         PropertyChanging?.Invoke(this, args);
     }

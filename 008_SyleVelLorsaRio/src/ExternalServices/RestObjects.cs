@@ -25,6 +25,24 @@ namespace SyleVel.LorsaRio.ExternalServices
                 return token != null;
             }
         }
+
+        /// <summary>
+        /// Value of the named property converted to T, or T's default when the property is absent.
+        /// </summary>
+        public static T GetValueOrDefault<T>(this JToken source, string propertyName)
+        {
+            var token = source?[propertyName];
+
+            return token == null ? default : token.Value<T>();
+        }
+
+        /// <summary>
+        /// The member is filled only by an explicit map, never from a same-named source member.
+        /// </summary>
+        public static void MapExplicitly<TSource, TDestination, TMember>(this IMemberConfigurationExpression<TSource, TDestination, TMember> options)
+        {
+            options.Ignore();
+        }
     }
 
     /// <summary>Represents an object that can be serialized for a REST API request.</summary>

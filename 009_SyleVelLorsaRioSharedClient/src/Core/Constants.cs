@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.Clients;
 using Refit;
 
 namespace SyleVel.LorsaRio.Shared.Client.Core

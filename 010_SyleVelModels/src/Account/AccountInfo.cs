@@ -51,29 +51,29 @@ namespace SyleVel.Models.Account
                     this.AccountType = AccountType.HR;
                 }
 
-                AgentId = xml.Elements( "_AgtID" ).FirstValue( ).ParseBy( Int32.TryParse ).GetValueOrDefault( );
-                EmployeeNumber = xml.Elements( "_EmployeeNum" ).FirstValue( ).ParseBy( Int32.TryParse ).GetValueOrDefault( );
+                AgentId = xml.Elements( "_AgtID" ).FirstValue( ).ParseBy<Int32>( Int32.TryParse ).GetValueOrDefault( );
+                EmployeeNumber = xml.Elements( "_EmployeeNum" ).FirstValue( ).ParseBy<Int32>( Int32.TryParse ).GetValueOrDefault( );
                 // Boolean.TryParse accepts only "True" or "False" in any case, so values such as
                 // "1" or "Y" read as false.
-                AccountDisabled = xml.Elements( "_blnDisableAccount" ).FirstValue( ).ParseBy( Boolean.TryParse ).GetValueOrDefault( );
+                AccountDisabled = xml.Elements( "_blnDisableAccount" ).FirstValue( ).ParseBy<Boolean>( Boolean.TryParse ).GetValueOrDefault( );
                 UserName = xml.Elements( "_UserName" ).FirstValue( );
                 Password = xml.Elements( "_Password" ).FirstValue( );
                 FirstName = xml.Elements( "_FirstName" ).FirstValue( );
                 LastName = xml.Elements( "_LastName" ).FirstValue( );
                 EmailAddress = xml.Elements( "_eMailAddr" ).FirstValue( );
                 Company = xml.Elements( "_Company" ).FirstValue( );
-                DefaultAgentId = xml.Elements( "_DefaultAgt" ).FirstValue( ).ParseBy( Int32.TryParse ).GetValueOrDefault( );
+                DefaultAgentId = xml.Elements( "_DefaultAgt" ).FirstValue( ).ParseBy<Int32>( Int32.TryParse ).GetValueOrDefault( );
                 // These dates stay nullable, so a missing or unparsable value is null rather than
                 // DateTime.MinValue.
-                PasswordChangeDate = xml.Elements( "_pwdChangeDate" ).FirstValue( ).ParseBy( DateTime.TryParse );
+                PasswordChangeDate = xml.Elements( "_pwdChangeDate" ).FirstValue( ).ParseBy<DateTime>( DateTime.TryParse );
                 if ( PasswordChangeDate != null && PasswordChangeDate.Value < anEarlyAgencyPasswordDateTime )
                 {
                     PasswordChangeDate = null;
                 }
                 // CreatedDate is not checked against the cutoff, so early placeholder dates are
                 // kept as they are.
-                CreatedDate = xml.Elements( "_dateCreated" ).FirstValue( ).ParseBy( DateTime.TryParse );
-                LastUpdateDate = xml.Elements( "_DateUpdated" ).FirstValue( ).ParseBy( DateTime.TryParse );
+                CreatedDate = xml.Elements( "_dateCreated" ).FirstValue( ).ParseBy<DateTime>( DateTime.TryParse );
+                LastUpdateDate = xml.Elements( "_DateUpdated" ).FirstValue( ).ParseBy<DateTime>( DateTime.TryParse );
                 if ( LastUpdateDate != null && LastUpdateDate.Value < anEarlyAgencyPasswordDateTime )
                 {
                     LastUpdateDate = null;

@@ -25,7 +25,7 @@ namespace SyleVel.Models.Agency
         /// Both the element name and the Type attribute are compared case-insensitively, so
         /// "modelbase" with Type "AGENTS" is still accepted.
         /// </summary>
-        internal static bool IsValidElement(XElement xml)
+        internal static bool IsValidElement(this XElement xml)
         {
             return string.Equals(xml.Name.LocalName, "ModelBase", StringComparison.OrdinalIgnoreCase)
                    && string.Equals(xml.AttributeValue("Type"), "Agents", StringComparison.OrdinalIgnoreCase);

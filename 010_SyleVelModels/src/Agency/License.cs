@@ -4,7 +4,6 @@ namespace SyleVel.Models.Agency
 	using System.Collections.Generic;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.Serialization;
-	using SyleVel.Core.ComponentModel;
 	using Newtonsoft.Json;
 
 	/// <summary>

@@ -3,7 +3,6 @@ namespace SyleVel.Models.Agency
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.Serialization;
-	using SyleVel.Core.ComponentModel;
 	using Newtonsoft.Json;
 
 	/// <summary>

@@ -36,16 +36,16 @@ namespace SyleVel.Models.Agency
             {
                 // Each numeric field falls back to zero when the element is missing or its text
                 // does not parse, so zero here cannot be told apart from a bad value.
-                Id = xml.Elements( "_ID" ).FirstValue( ).ParseBy( Int32.TryParse ).GetValueOrDefault( );
-                StateContractDetailId = xml.Elements( "_StContractDetailID" ).FirstValue( ).ParseBy( Int32.TryParse ).GetValueOrDefault( );
+                Id = xml.Elements( "_ID" ).FirstValue( ).ParseBy<Int32>( Int32.TryParse ).GetValueOrDefault( );
+                StateContractDetailId = xml.Elements( "_StContractDetailID" ).FirstValue( ).ParseBy<Int32>( Int32.TryParse ).GetValueOrDefault( );
                 // String fields are copied as read from the element.
                 AgentType = xml.Elements( "_AgtType" ).FirstValue( );
                 RateType = xml.Elements( "_RateType" ).FirstValue( );
-                BeginningPremium = xml.Elements( "_BegPrem" ).FirstValue( ).ParseBy( Int32.TryParse ).GetValueOrDefault( );
-                EndingPremium = xml.Elements( "_EndPrem" ).FirstValue( ).ParseBy( Int32.TryParse ).GetValueOrDefault( );
+                BeginningPremium = xml.Elements( "_BegPrem" ).FirstValue( ).ParseBy<Int32>( Int32.TryParse ).GetValueOrDefault( );
+                EndingPremium = xml.Elements( "_EndPrem" ).FirstValue( ).ParseBy<Int32>( Int32.TryParse ).GetValueOrDefault( );
                 // Decimal.TryParse without a format provider follows the current culture, so the
                 // decimal separator depends on the thread culture.
-                CommissionRate = xml.Elements( "_ComRate" ).FirstValue( ).ParseBy( Decimal.TryParse ).GetValueOrDefault( );
+                CommissionRate = xml.Elements( "_ComRate" ).FirstValue( ).ParseBy<Decimal>( Decimal.TryParse ).GetValueOrDefault( );
             }
         }
 

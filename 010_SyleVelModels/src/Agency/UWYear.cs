@@ -37,11 +37,11 @@ namespace SyleVel.Models.Agency
         {
             if ( UWYearExtensions.IsValidElement( xml ) )
             {
-                Id = xml.Elements( "_ID" ).FirstValue( ).ParseBy( Int32.TryParse ).GetValueOrDefault( );
+                Id = xml.Elements( "_ID" ).FirstValue( ).ParseBy<Int32>( Int32.TryParse ).GetValueOrDefault( );
                 // Unparsable dates become DateTime.MinValue, not null.
-                ExpirationDate = xml.Elements( "_ExpDate" ).FirstValue( ).ParseBy( DateTime.TryParse ).GetValueOrDefault( );
-                ProgramId = xml.Elements( "_ProgID" ).FirstValue( ).ParseBy( Int32.TryParse ).GetValueOrDefault( );
-                EffectiveDate = xml.Elements( "_EffDate" ).FirstValue( ).ParseBy( DateTime.TryParse ).GetValueOrDefault( );
+                ExpirationDate = xml.Elements( "_ExpDate" ).FirstValue( ).ParseBy<DateTime>( DateTime.TryParse ).GetValueOrDefault( );
+                ProgramId = xml.Elements( "_ProgID" ).FirstValue( ).ParseBy<Int32>( Int32.TryParse ).GetValueOrDefault( );
+                EffectiveDate = xml.Elements( "_EffDate" ).FirstValue( ).ParseBy<DateTime>( DateTime.TryParse ).GetValueOrDefault( );
                 UnderWritingYear = xml.Elements( "_UWYear" ).FirstValue( );
 
                 // Only the first Collection element named _StContracts, matched

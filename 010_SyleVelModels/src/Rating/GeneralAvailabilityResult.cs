@@ -3,7 +3,6 @@ namespace SyleVel.Models.Rating
     using System;
     using System.Runtime.Serialization;
 
-    using SyleVel.Core.Patterns.Composite;
 
     [Serializable]
     [DataContract(Namespace = "http://SyleVel.Models/Rating/")]

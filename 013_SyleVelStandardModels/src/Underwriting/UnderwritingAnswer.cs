@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using SyleVel.Standard.Models.VendorData;
-using SyleVel.Standard.Models.PartnerAPI.Common;
-using SyleVel.Standard.Models.PartnerAPI.Response;
 
 namespace SyleVel.Standard.Models.Underwriting
 {

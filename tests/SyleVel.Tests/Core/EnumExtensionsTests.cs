@@ -1,6 +1,8 @@
 using SyleVel.Extensions;
 using SyleVel.Models.Policy;
 using Xunit;
+using CommonLookupOption = SyleVel.LorsaRio.Models.Enums.CommonLookupOption;
+using JaltarixEnumeration = SyleVel.LorsaRio.Models.Enums.JaltarixEnumeration;
 
 namespace SyleVel.Tests
 {
@@ -12,6 +14,13 @@ namespace SyleVel.Tests
             Assert.Equal("Current Policy Term", PolicyTerm.Current.GetStringValue());
             Assert.Equal(PolicyTerm.Renewal, EnumExtensions.ParseByStringValue<PolicyTerm>("policy renewal", true));
             Assert.False(EnumExtensions.TryParseByStringValue<PolicyTerm>("Next Term", out _));
+        }
+
+        [Fact]
+        public void LookupKeyIsTheDescriptionElseTheName()
+        {
+            Assert.Equal("Marital_Status", JaltarixEnumeration.AsLookupKey(CommonLookupOption.MaritalStatus));
+            Assert.Equal("State", JaltarixEnumeration.AsLookupKey(CommonLookupOption.State));
         }
     }
 }

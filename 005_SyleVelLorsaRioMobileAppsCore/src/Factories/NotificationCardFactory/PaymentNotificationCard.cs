@@ -5,7 +5,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments.PaymentService;
-using SyleVel.LorsaRio.MobileApps.Core.Views.ContentViews.Factories;
 using SyleVel.LorsaRio.MobileApps.Core.Views.ContentViews.Models;
 using SyleVel.LorsaRio.Models.BusinessEntity;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;

@@ -1,9 +1,7 @@
 using Microsoft.Extensions.DependencyInjection;
 using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
-using SyleVel.LorsaRio.MobileApps.Core.Helpers.Contract;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
-using SyleVel.LorsaRio.MobileApps.Core.Interfaces.Contract;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide;

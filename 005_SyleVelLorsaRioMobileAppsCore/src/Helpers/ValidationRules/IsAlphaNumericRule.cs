@@ -16,5 +16,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers.ValidationRules
         /// </summary>
         private readonly Regex regex = new("^[a-zA-Z0-9_]+$");
         public string ValidationMessage { get; set; }
+
+        public bool Check(T value) => value != null && regex.IsMatch(value.ToString());
     }
 }

@@ -10,7 +10,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Platforms.iOS;
 /// </summary>
 public class CachingImageFactory : IImageFactory
 {
-    public UIKit.UIImage ToUIImage(Maui.GoogleMaps.BitmapDescriptor descriptor, Microsoft.Maui.IMauiContext mauiContext)
+    public UIKit.UIImage ToUIImage(global::Maui.GoogleMaps.BitmapDescriptor descriptor, Microsoft.Maui.IMauiContext mauiContext)
     {
         // Get Default ImageFactory from the framework
         var defaultFactory = DefaultImageFactory.Instance;

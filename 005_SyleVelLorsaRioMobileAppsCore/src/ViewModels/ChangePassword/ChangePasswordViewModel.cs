@@ -5,7 +5,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Helpers.ValidationRules;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Login;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.ExternalWebView;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Login;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword;
 

@@ -1,14 +1,12 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using SyleVel.LorsaRio.MobileApps.Core.Constants;
-using SyleVel.LorsaRio.MobileApps.Core.Extensions;
+using static SyleVel.LorsaRio.MobileApps.Core.Constants;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Options;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Base;
 using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;

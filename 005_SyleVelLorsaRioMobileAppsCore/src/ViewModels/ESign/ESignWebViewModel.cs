@@ -3,6 +3,10 @@ using SyleVel.LorsaRio.Models.BusinessEntity;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using SyleVel.LorsaRio.Shared.Client.Features.ESignature.Status;
 using CommunityToolkit.Maui.Converters;
+using SyleVel.LorsaRio.MobileApps.Core.Helpers;
+using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
+using SyleVel.LorsaRio.MobileApps.Core.Services;
+using ReactiveUI.Fody.Helpers;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.ESign;
 /// <summary>

@@ -2,6 +2,10 @@ using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard;
 using Microsoft.Maui.ApplicationModel;
 using static SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard.HamburgerMenuViewModel;
+using SyleVel.LorsaRio.MobileApps.Core.Helpers;
+using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
+using SyleVel.LorsaRio.MobileApps.Core.Services;
+using ReactiveUI.Fody.Helpers;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Faqs
 {

@@ -1,4 +1,7 @@
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
+using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
+using SyleVel.LorsaRio.MobileApps.Core.Services;
+using ReactiveUI.Fody.Helpers;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Faqs
 {

@@ -1,5 +1,12 @@
 using System.Reactive.Linq;
 using CommunityToolkit.Maui.Converters;
+using System.Reactive;
+using SyleVel.LorsaRio.MobileApps.Core.Helpers;
+using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
+using SyleVel.LorsaRio.MobileApps.Core.Services;
+using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.IDCard
 {
     /// <summary>

@@ -13,7 +13,6 @@ using CommunityToolkit.Maui.Converters;
 using SyleVel.LorsaRio.Shared.Client.Features.CustomerProfile;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.Maui;
-using SyleVel.LorsaRio.Maui.Controls;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using System.Reactive.Linq;
 

@@ -1,7 +1,6 @@
 using System.Reactive;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using SyleVel.LorsaRio.Maui.Controls;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using ReactiveUI;

@@ -2,7 +2,6 @@ using System.Reactive;
 using System.Collections.ObjectModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using SyleVel.LorsaRio.Maui.Controls;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;

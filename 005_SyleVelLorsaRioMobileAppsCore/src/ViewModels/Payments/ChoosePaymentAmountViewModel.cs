@@ -414,7 +414,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments
 
         private async Task ExecuteStoreLocatorCommand()
         {
-            await _navigationService.PushViewModel<PaymentStoreLocatorViewModel>(pageIsSheet: true);
+            await _navigationService.PushViewModel<PaymentStoreLocatorViewModel>();
         }
 
         private async Task ShowMessageAsync(decimal amount)

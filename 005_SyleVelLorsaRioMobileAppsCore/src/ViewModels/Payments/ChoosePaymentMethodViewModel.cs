@@ -1,7 +1,7 @@
 using Microsoft.Maui;
 using Microsoft.Maui.ApplicationModel;
 using SyleVel.LorsaRio.Models.EndorsementChange;
-using SyleVel.LorsaRio.MobileApps.Core.Constants;
+using static SyleVel.LorsaRio.MobileApps.Core.Constants;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;

@@ -4,7 +4,6 @@ using Microsoft.FeatureManagement;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
-using SyleVel.LorsaRio.MobileApps.Core.Services.ServiceOrchestration;
 using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;

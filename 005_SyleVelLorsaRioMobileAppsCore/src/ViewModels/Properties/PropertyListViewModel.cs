@@ -60,7 +60,7 @@ public class PropertyListViewModel : BaseViewModel
         {
             // The selected property itself is passed as navigation data, and isRoot makes the
             // coverage screen the new navigation root.
-            await _navigationService.PushViewModel<PropertyCoverageViewModel>(property, isRoot: true);
+            await _navigationService.PushViewModel<PropertyCoverageViewModel>(property);
         });
     }
 

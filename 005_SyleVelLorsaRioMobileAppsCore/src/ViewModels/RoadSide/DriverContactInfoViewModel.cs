@@ -4,7 +4,7 @@ using System.Reactive;
 using System.Threading.Tasks;
 using Microsoft.Maui;
 using SyleVel.LorsaRio.ExternalServices.RoadsideAssistance;
-using SyleVel.LorsaRio.MobileApps.Core.Constants;
+using static SyleVel.LorsaRio.MobileApps.Core.Constants;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers.ValidationRules;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;

@@ -17,7 +17,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.Models.BusinessEntity.RoadsideAssistance.Request;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
-using SyleVel.LorsaRio.MobileApps.Core.Services.Interfaces;
 using SyleVel.LorsaRio.Shared.Client.Features.RoadSideAssistance;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

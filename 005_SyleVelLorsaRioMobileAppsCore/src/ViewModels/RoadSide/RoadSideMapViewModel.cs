@@ -11,7 +11,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using Location = Microsoft.Maui.Devices.Sensors.Location;
 using Forms = Microsoft.Maui.Controls;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Help;
 using SyleVel.LorsaRio.Models.BusinessEntity;
 using SyleVel.LorsaRio.Shared.Client.Features.RoadSideAssistance;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;

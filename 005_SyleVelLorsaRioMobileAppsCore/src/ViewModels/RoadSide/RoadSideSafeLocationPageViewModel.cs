@@ -2,7 +2,6 @@ using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using SyleVel.LorsaRio.ExternalServices.RoadsideAssistance;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
-using SyleVel.LorsaRio.MobileApps.Core.Models.BaseClasses;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide;

@@ -3,11 +3,9 @@ using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
-using SyleVel.LorsaRio.MobileApps.Core.Models.BaseClasses;
 using ReactiveUI.Fody.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Claims;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
-using SyleVel.LorsaRio.MobileApps.Core.Models;
 using SyleVel.LorsaRio.Models;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide;

@@ -496,7 +496,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
                 var child = QuestionItems.FirstOrDefault();
                 if (!string.IsNullOrEmpty(child.QuestionText))
                 {
-                    await _navigationService.PushViewModel<RoadSideViewModel>(child.QuestionText, isSwipeBackDelegate: true);
+                    await _navigationService.PushViewModel<RoadSideViewModel>(child.QuestionText);
                 }
             }
             else
@@ -541,7 +541,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
                     if (unhappyPath)
                     {
                         TrackQuestions();
-                        await _navigationService.PushViewModel<RoadSideNonHappyPathViewModel>(isSwipeBackDelegate: true);
+                        await _navigationService.PushViewModel<RoadSideNonHappyPathViewModel>();
                         return;
                     }
 
@@ -582,12 +582,12 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
                             QuestionsService.Questions = filteredQuestions;
                             QuestionsService.CustomerServiceRequest.Service.Name = "LDT";
 
-                            await _navigationService.PushViewModel<RoadsideFinalQuestionsViewModel>(QuestionsService, isSwipeBackDelegate: true);
+                            await _navigationService.PushViewModel<RoadsideFinalQuestionsViewModel>(QuestionsService);
                             return;
                         }
                     }
                    
-                   await _navigationService.PushViewModel<RoadSideMapViewModel>(QuestionsService.CustomerServiceRequest, isSwipeBackDelegate: true);
+                   await _navigationService.PushViewModel<RoadSideMapViewModel>(QuestionsService.CustomerServiceRequest);
                 }
             }
         }
@@ -658,7 +658,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
             if (unhappyPath)
             {
                 TrackQuestions();
-                await _navigationService.PushViewModel<RoadSideNonHappyPathViewModel>(isSwipeBackDelegate: true);
+                await _navigationService.PushViewModel<RoadSideNonHappyPathViewModel>();
                 return;
             }
 
@@ -684,7 +684,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
             // method.
             QuestionsService.CustomerServiceRequest.Service.Name = service;
 
-            await _navigationService.PushViewModel<RoadSideMapViewModel>(QuestionsService.CustomerServiceRequest, isSwipeBackDelegate: true);
+            await _navigationService.PushViewModel<RoadSideMapViewModel>(QuestionsService.CustomerServiceRequest);
             IsBusy = false;
         }
 

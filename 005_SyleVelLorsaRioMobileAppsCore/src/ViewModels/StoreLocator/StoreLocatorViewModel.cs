@@ -5,7 +5,6 @@ using CommunityToolkit.Maui.Converters;
 using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
-using SyleVel.LorsaRio.MobileApps.Core.Ioc;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.StoreLocator;

@@ -1,6 +1,5 @@
 using CommunityToolkit.Maui.Extensions;
 using SyleVel.LorsaRio.Maui;
-using SyleVel.LorsaRio.MobileApps.Core.Extensions;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.StoreLocator;
 using System.Windows.Input;

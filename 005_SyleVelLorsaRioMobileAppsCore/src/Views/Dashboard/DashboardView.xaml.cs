@@ -1,12 +1,7 @@
-using SyleVel.LorsaRio.MobileApps.Core.Common;
-using SyleVel.LorsaRio.MobileApps.Core.Helpers.AppAlert;
-using SyleVel.LorsaRio.MobileApps.Core.Views.ModalViews.Plugin.Services;
 using Microsoft.Extensions.DependencyInjection;
 using SyleVel.LorsaRio.Maui;
-using SyleVel.LorsaRio.MobileApps.Core.Models.Content;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard;
 using SyleVel.LorsaRio.MobileApps.Core.Views.ContentViews;
-using SyleVel.LorsaRio.MobileApps.Core.Views.Dashboard.ContentPlugin;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Views.Dashboard;
 

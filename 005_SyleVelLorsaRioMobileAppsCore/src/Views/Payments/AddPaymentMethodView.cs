@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.PlatformConfiguration;
-using Microsoft.Maui.Controls.PlatformConfiguration.AppleSpecific;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Storage;
 using SyleVel.LorsaRio.MobileApps.Core.Controls;
@@ -14,7 +13,6 @@ using SyleVel.LorsaRio.Models.Apple;
 using SyleVel.LorsaRio.Models.Global;
 using SyleVel.LorsaRio.Models.Global.Protos.Banking;
 using SyleVel.LorsaRio.MobileApps.Core.Factories;
-using SyleVel.LorsaRio.MobileApps.Core.Validator;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Views.Payments;

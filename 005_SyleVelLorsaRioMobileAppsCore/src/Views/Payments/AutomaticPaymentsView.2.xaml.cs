@@ -28,11 +28,6 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views.Payments
         private Button EnrollAutomaticButton;
         private Button ManageEnrollAutomaticButton;
 
-        public AutomaticPaymentsView()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the page in code; StateContainer shows the Loading, Error or content ("None")
         /// view that matches PageState.

@@ -3,10 +3,8 @@ using Microsoft.Maui.Controls.Xaml;
 using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide;
-using SyleVel.LorsaRio.MobileApps.Core.Extensions;
 
 using SyleVel.LorsaRio.MobileApps.Core.Views.ContentViews;
-using SyleVel.LorsaRio.MobileApps.Core.Utilities;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Views.RoadSide;
 

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 
 using Newtonsoft.Json;
 
-using Resources = SyleVel.LorsaRio.ExternalServices.Endorsements.Resources;
 #endregion
 
 namespace SyleVel.LorsaRio.ExternalServices.Endorsements

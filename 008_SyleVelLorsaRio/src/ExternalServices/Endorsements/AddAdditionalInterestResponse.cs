@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 
 using AutoMapper;
 
-using Resources = SyleVel.LorsaRio.ExternalServices.Endorsements.Resources;
 #endregion
 
 namespace SyleVel.LorsaRio.ExternalServices.Endorsements

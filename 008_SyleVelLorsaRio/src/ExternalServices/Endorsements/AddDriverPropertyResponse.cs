@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using AutoMapper;
-using Resources = SyleVel.LorsaRio.ExternalServices.Endorsements.Resources;
 #endregion
 
 namespace SyleVel.LorsaRio.ExternalServices.Endorsements

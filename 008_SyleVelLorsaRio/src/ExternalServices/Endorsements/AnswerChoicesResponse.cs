@@ -2,7 +2,7 @@ using AutoMapper;
 
 using Newtonsoft.Json.Linq;
 
-using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.EndorsementQuestion;
+using static SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.EndorsementQuestion;
 
 namespace SyleVel.LorsaRio.ExternalServices.Endorsements
 {

@@ -1,6 +1,5 @@
 namespace SyleVel.LorsaRio.ExternalServices.Endorsements;
 
-using Models.BusinessEntity.Policies;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

@@ -1,6 +1,6 @@
 using AutoMapper;
 using Newtonsoft.Json.Linq;
-using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.EndorsementQuestion;
+using static SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.EndorsementQuestion;
 
 
 

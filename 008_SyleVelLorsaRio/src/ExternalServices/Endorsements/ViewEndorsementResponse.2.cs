@@ -94,7 +94,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
 
                 // Only the first product in Payload.Products is mapped into Policy. Any later
                 // products in the reply are not read by this map.
-                CreateMap<JToken, EndorsementBundle>()
+                CreateMap<JToken, Models.BusinessEntity.Endorsements.EndorsementBundle>()
                     .ForMember(destination => destination.Key, map => map.MapFrom(source => source.SelectToken("PolicyGroupKey")))
                     .ForMember(destination => destination.Schema, map => map.MapFrom(source => source.SelectToken("UpdatedBySchema")))
                     .ForMember(destination => destination.EventGroupKey, map => map.MapFrom(source => source.SelectToken("EventGroupKey")))

@@ -1,12 +1,9 @@
 using AutoMapper;
 using Newtonsoft.Json.Linq;
-using SyleVel.LorsaRio.Models.BusinessEntity.ModelExtensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SyleVel.LorsaRio.Models.ExternalServices;
 using Newtonsoft.Json;
-using SyleVel.LorsaRio.Models.BusinessEntity.CommonModels;
 using Newtonsoft.Json.Converters;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements;
 using static SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.EndorsementVehicle;
@@ -27,16 +24,16 @@ public partial class ViewEndorsementResponse : RestResponseObject<ViewEndorsemen
             // Driver extensions
 
             CreateMap<KeyValuePair<string, JToken>, EndorsementIncident>()
-                .ForMember(dest => dest.AttributeCode, map => map.MapFrom(src => src.Value["AttributeCode"]))
-                .ForMember(dest => dest.DateAdded, map => map.MapFrom(src => src.Value["DateAdded"]))
-                .ForMember(dest => dest.ConvictedDate, map => map.MapFrom(src => src.Value["ConvictedDate"]))
-                .ForMember(dest => dest.IncidentDate, map => map.MapFrom(src => src.Value["IncidentDate"]))
+                .ForMember(dest => dest.Code, map => map.MapFrom(src => src.Value["AttributeCode"]))
+                .ForMember(dest => dest.Created, map => map.MapFrom(src => src.Value["DateAdded"]))
+                .ForMember(dest => dest.Convicted, map => map.MapFrom(src => src.Value["ConvictedDate"]))
+                .ForMember(dest => dest.Reported, map => map.MapFrom(src => src.Value["IncidentDate"]))
                 .ForMember(dest => dest.Points, map => map.MapFrom(src => src.Value["Points"]));
 
             // Vehicle extensions
 
             CreateMap<KeyValuePair<string, JToken>, EndorsementCoverage>()
-                .ForMember(dest => dest.CoverageName, map => map.MapFrom(src => src.Value["CoverageName"]))
+                .ForMember(dest => dest.Code, map => map.MapFrom(src => src.Value["CoverageName"]))
                 .ForMember(dest => dest.Limit, map => map.MapFrom(src => src.Value["Limit"]));
         }
     }

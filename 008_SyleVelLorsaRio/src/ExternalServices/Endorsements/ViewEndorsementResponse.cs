@@ -63,7 +63,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
                         return Schema.ProductPath;
                     }
 
-                    if (typeof(EndorsementBundle).IsAssignableFrom(Configuration.DestinationType))
+                    if (typeof(Models.BusinessEntity.Endorsements.EndorsementBundle).IsAssignableFrom(Configuration.DestinationType))
                     {
                         return Schema.BundlePath;
                     }

@@ -1,5 +1,4 @@
 using AutoMapper;
-using Formo.Data.Rest.Exceptions;
 using SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements;
 using SyleVel.LorsaRio.Models.Utility;

@@ -96,7 +96,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Lookups
 			}
 
 			// check if the specified option value is supported
-			if ((option & ValidLookupOptions) == CommonLookupOption.None)
+			if ((option & ValidLookupOptions) == 0)
 			{
 				Debug.Assert(false, $"Unsupported '{nameof(CommonLookupOption)}': {option}");
 				return false; // fail if unsupported

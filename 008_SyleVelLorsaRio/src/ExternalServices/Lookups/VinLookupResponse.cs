@@ -9,8 +9,6 @@ using AutoMapper;
 
 using SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup;
 
-using Exceptions = SyleVel.LorsaRio.ExternalServices.Lookups.Exceptions;
-using Resources = SyleVel.LorsaRio.ExternalServices.Lookups.Resources;
 #endregion
 
 namespace SyleVel.LorsaRio.ExternalServices.Lookups

@@ -8,8 +8,6 @@ using Newtonsoft.Json.Linq;
 using AutoMapper;
 
 using SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup;
-using Exceptions = SyleVel.LorsaRio.ExternalServices.Lookups.Exceptions;
-using Resources = SyleVel.LorsaRio.ExternalServices.Lookups.Resources;
 #endregion
 
 namespace SyleVel.LorsaRio.ExternalServices.Lookups

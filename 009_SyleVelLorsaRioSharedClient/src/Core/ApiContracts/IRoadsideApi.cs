@@ -39,7 +39,7 @@ public interface IRoadSideApi
     Task<ApiResponse<StatusResponse>>  GetCallIDX ();
 
     [Get("/RoadsideAssistance/GetEncompassRoadsideUrl")]
-    Task<ApiResponse<EmcompassRoadsideResponse>> GetEncompassRoadsideUrl (string policyNumber);
+    Task<ApiResponse<EncompassRoadsideResponse>> GetEncompassRoadsideUrl (string policyNumber);
     
     [Post("/RoadsideAssistance/CancelCustomerRequest")]
     Task<ApiResponse<CancelResponse>>  CancelCustomerRequest (NsdCancelServiceRequest cancelServiceRequest);

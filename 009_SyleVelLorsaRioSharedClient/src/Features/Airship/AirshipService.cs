@@ -28,7 +28,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Airship
             var response = await _wrap.ExAsync(async () =>
             {
                 return await _airshipApi.OptInPushNotificationsAsync(request);
-            }, isSecuredCall: true, isAcceptTypeSame: false, canAvoidDuplication: false);
+            });
 
             // Returned as is; a failed call is not mapped to a generic failure here.
             return response;
@@ -39,7 +39,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Airship
             var response = await _wrap.ExAsync(async () =>
             {
                 return await _airshipApi.OptOutPushNotificationsAsync(request);
-            }, isSecuredCall: true, isAcceptTypeSame: false, canAvoidDuplication: false);
+            });
 
             return response;
         }

@@ -26,13 +26,13 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.AppUtility
 
         public async Task<ValueResponse<AppVersionResponse>> GetAppVersion(AppVersionRequest request)
         {
-            // Each call runs inside the wrapper so the security and accept-type settings apply
-            // uniformly; the lambda only forwards the arguments unchanged.
+            // Each call runs inside the wrapper so the retry settings apply uniformly; the lambda
+            // only forwards the arguments unchanged.
             var response = await _wrap.ExAsync(async () =>
                 {
                     return await _appUtilityApi.GetAppVersion(request);
                 }
-            , isSecuredCall: true, isAcceptTypeSame: false, canAvoidDuplication: false);
+            );
 
             // Content is read below, so an invalid response has to be stopped here; the checks
             // IsValidResponse makes are defined in the base class.
@@ -57,7 +57,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.AppUtility
                 {
                     return await _appUtilityApi.GetAppVersionById(appVersionId);
                 }
-            , isSecuredCall: true, isAcceptTypeSame: false, canAvoidDuplication: false);
+            );
 
             if (!IsValidResponse(response))
             {
@@ -78,7 +78,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.AppUtility
                 {
                     return await _appUtilityApi.GetAppStateRolloutDetails(appName);
                 }
-                , isSecuredCall: true, isAcceptTypeSame: false, canAvoidDuplication: false);
+                );
 
             if (!IsValidResponse(response))
             {
@@ -103,7 +103,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.AppUtility
                 {
                     return await _appUtilityApi.IsFeatureEnabled(appName.ToString(), feature);
                 }
-                , isSecuredCall: true, isAcceptTypeSame: false, canAvoidDuplication: false);
+                );
 
             if (!IsValidResponse(response))
             {
@@ -127,7 +127,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.AppUtility
                 {
                     return await _appUtilityApi.GetAppFeatures(appName.ToString());
                 }
-                , isSecuredCall: true, isAcceptTypeSame: false, canAvoidDuplication: false);
+                );
 
             if (!IsValidResponse(response))
             {
@@ -152,7 +152,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.AppUtility
                 {
                     return await _appUtilityApi.HasValidRateManual(appName, policyNumber);
                 }
-                , isSecuredCall: true, isAcceptTypeSame: false, canAvoidDuplication: false);
+                );
 
             if (!IsValidResponse(response))
             {
@@ -176,7 +176,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.AppUtility
                 {
                     return await _appUtilityApi.GetAppNameByRateManual(rateManual);
                 }
-                , isSecuredCall: true, isAcceptTypeSame: false, canAvoidDuplication: false);
+                );
 
             if (!IsValidResponse(response))
             {

@@ -4,7 +4,6 @@ using SyleVel.LorsaRio.Models.BusinessEntity.Account.Request;
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy.Request;
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy.Response;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
-using SyleVel.LorsaRio.Shared.Client.Core.Extensions;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;

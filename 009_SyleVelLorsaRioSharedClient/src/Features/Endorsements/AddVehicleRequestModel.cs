@@ -71,8 +71,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         /// ExternalListProvider.
         /// </summary>
         [RequiredIf(
-            propertyName: nameof(Page),
-            value: AddVehicleViewModel.CurrentPage.AddVehicle,
+            dependentProperty: nameof(Page),
+            targetProperty: AddVehicleViewModel.CurrentPage.AddVehicle,
             ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_VinRequired),
             ErrorMessageResourceType = typeof(Strings))]
         [MinLength(17, ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_VinMinLength), ErrorMessageResourceType = typeof(Strings))]
@@ -89,29 +89,29 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         /// empty value is accepted.
         /// </summary>
         [RequiredIf(
-            propertyName: nameof(Page),
-            value: AddVehicleViewModel.CurrentPage.AddVehicle,
+            dependentProperty: nameof(Page),
+            targetProperty: AddVehicleViewModel.CurrentPage.AddVehicle,
             ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_VehicleTypeRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public string VehicleType { get => _VehicleType; set { if (SetProperty(ref _VehicleType, value)) ValidateProperty(value); } }
 
         [RequiredIf(
-            propertyName: nameof(Page),
-            value: AddVehicleViewModel.CurrentPage.AddVehicle,
+            dependentProperty: nameof(Page),
+            targetProperty: AddVehicleViewModel.CurrentPage.AddVehicle,
             ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_VehicleMakeRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public string VehicleMake { get => _VehicleMake; set { if (SetProperty(ref _VehicleMake, value)) ValidateProperty(value); } }
 
         [RequiredIf(
-            propertyName: nameof(Page),
-            value: AddVehicleViewModel.CurrentPage.AddVehicle,
+            dependentProperty: nameof(Page),
+            targetProperty: AddVehicleViewModel.CurrentPage.AddVehicle,
             ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_VehicleModelRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public string VehicleModel { get => _VehicleModel; set { if (SetProperty(ref _VehicleModel, value)) ValidateProperty(value); } }
 
         [RequiredIf(
-            propertyName: nameof(Page),
-            value: AddVehicleViewModel.CurrentPage.AddVehicle,
+            dependentProperty: nameof(Page),
+            targetProperty: AddVehicleViewModel.CurrentPage.AddVehicle,
             ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_VehicleStyleRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public string VehicleStyle { get => _VehicleStyle; set { if (SetProperty(ref _VehicleStyle, value)) ValidateProperty(value); } }
@@ -120,8 +120,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         /// Nullable so that "no year chosen" stays null and can be told apart from a real year.
         /// </summary>
         [RequiredIf(
-            propertyName: nameof(Page),
-            value: AddVehicleViewModel.CurrentPage.AddVehicle,
+            dependentProperty: nameof(Page),
+            targetProperty: AddVehicleViewModel.CurrentPage.AddVehicle,
             ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_VehicleYearRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public int? VehicleYear { get => _VehicleYear; set { if (SetProperty(ref _VehicleYear, value)) ValidateProperty(value); } }
@@ -129,8 +129,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         public string PrincipalDriver { get => _PrincipalDriver; set { if (SetProperty(ref _PrincipalDriver, value)) ValidateProperty(value); } }
 
         [RequiredIf(
-           propertyName: nameof(Page),
-           value: AddVehicleViewModel.CurrentPage.AddVehicle,
+           dependentProperty: nameof(Page),
+           targetProperty: AddVehicleViewModel.CurrentPage.AddVehicle,
            ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_PrimaryUseRequired),
            ErrorMessageResourceType = typeof(Strings))]
         public string PrimaryUse { get => _PrimaryUse; set { if (SetProperty(ref _PrimaryUse, value)) ValidateProperty(value); } }
@@ -146,8 +146,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         /// Required only on the AddVehicle step, like the other vehicle details.
         /// </summary>
         [RequiredIf(
-          propertyName: nameof(Page),
-          value: AddVehicleViewModel.CurrentPage.AddVehicle,
+          dependentProperty: nameof(Page),
+          targetProperty: AddVehicleViewModel.CurrentPage.AddVehicle,
           ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_AntiTheftRequired),
           ErrorMessageResourceType = typeof(Strings))]
         public string AntiTheft { get => _antiTheft; set { if (SetProperty(ref _antiTheft, value)) ValidateProperty(value); } }
@@ -163,16 +163,16 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         /// This is a non-nullable bool, so it always holds true or false. Its default is false.
         /// </summary>
         [RequiredIf(
-            propertyName: nameof(Page),
-            value: AddVehicleViewModel.CurrentPage.AddVehicle,
+            dependentProperty: nameof(Page),
+            targetProperty: AddVehicleViewModel.CurrentPage.AddVehicle,
             ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_IsMakingPaymentsRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public bool IsMakingPayments { get => _isMakingPayments; set { if (SetProperty(ref _isMakingPayments, value)) ValidateProperty(value); } }
         public string OriginalOwner { get => _originalOwner; set { if (SetProperty(ref _originalOwner, value)) ValidateProperty(value); } }
 
         [RequiredIf(
-            propertyName: nameof(Page),
-            value: AddVehicleViewModel.CurrentPage.AddVehicle,
+            dependentProperty: nameof(Page),
+            targetProperty: AddVehicleViewModel.CurrentPage.AddVehicle,
             ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_OwnershipStatusRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public string OwnershipStatus { get => _ownershipStatus; set { if (SetProperty(ref _ownershipStatus, value)) ValidateProperty(value); } }
@@ -204,8 +204,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         /// Required only while Page is VehicleHistory. As a non-nullable int, its default is 0.
         /// </summary>
         [RequiredIf(
-           propertyName: nameof(Page),
-           value: AddVehicleViewModel.CurrentPage.VehicleHistory,
+           dependentProperty: nameof(Page),
+           targetProperty: AddVehicleViewModel.CurrentPage.VehicleHistory,
            ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_OwnershipTermRequired),
            ErrorMessageResourceType = typeof(Strings))]
         public int TitleLength { get => _titleLength; set { if (SetProperty(ref _titleLength, value)) ValidateProperty(value); } }
@@ -214,8 +214,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         /// Required only while Page is VehicleHistory. It defaults to false until it is set.
         /// </summary>
         [RequiredIf(
-           propertyName: nameof(Page),
-           value: AddVehicleViewModel.CurrentPage.VehicleHistory,
+           dependentProperty: nameof(Page),
+           targetProperty: AddVehicleViewModel.CurrentPage.VehicleHistory,
            ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_HasSalvageTitleRequired),
            ErrorMessageResourceType = typeof(Strings))]
         public bool HasSalvageTitle { get => _HasSalvageTitle; set { if (SetProperty(ref _HasSalvageTitle, value)) ValidateProperty(value); } }
@@ -224,8 +224,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         /// Required only while Page is VehicleHistory. It defaults to false until it is set.
         /// </summary>
         [RequiredIf(
-           propertyName: nameof(Page),
-           value: AddVehicleViewModel.CurrentPage.VehicleHistory,
+           dependentProperty: nameof(Page),
+           targetProperty: AddVehicleViewModel.CurrentPage.VehicleHistory,
            ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_HasHadAccidentRequired),
            ErrorMessageResourceType = typeof(Strings))]
         public bool HasHadAccident { get => _HasHadAccident; set { if (SetProperty(ref _HasHadAccident, value)) ValidateProperty(value); } }
@@ -239,8 +239,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         /// Required only while Page is GaragingAddress. It defaults to false.
         /// </summary>
         [RequiredIf(
-          propertyName: nameof(Page),
-          value: AddVehicleViewModel.CurrentPage.GaragingAddress,
+          dependentProperty: nameof(Page),
+          targetProperty: AddVehicleViewModel.CurrentPage.GaragingAddress,
           ErrorMessageResourceName = nameof(Strings.Validation_AddVehicleRequestModel_IsGaragingAddressVerifiedRequired),
           ErrorMessageResourceType = typeof(Strings))]
         public bool IsGaragingAddressVerified { get => _isGaragingAddressVerified; set { if (SetProperty(ref _isGaragingAddressVerified, value)) ValidateProperty(value); } }

@@ -44,6 +44,11 @@ public class AddVehicleViewModel(
     private IQuoteApi _quoteApi = quoteApi;
 
     /// <summary>
+    /// The common lists the add vehicle pages start from: vehicle types and states.
+    /// </summary>
+    private readonly CommonLookupOption _commonLookupToUse = CommonLookupOption.VehicleClasses | CommonLookupOption.States;
+
+    /// <summary>
     /// Enumeration of the add vehicle pages.
     /// </summary>
     public enum CurrentPage

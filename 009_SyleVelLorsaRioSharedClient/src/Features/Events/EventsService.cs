@@ -29,7 +29,7 @@ public class EventsService : BaseService, IEventsService
         var response = await
             _wrap.ExAsync(async () =>
                 await _eventApi.SubmitEventRequestAsync(eventServiceRequest)
-            , requireValidResponse: true);
+            );
 
         // An invalid response gives the generic failure result without reading Content.
         if (!IsValidResponse(response))

@@ -231,7 +231,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Household
             };
         }
 
-        private List<Models.BusinessEntity.Household.PhoneNumber> ConvertBusinessToHomeownersPhoneNumbers(List<SyleVel.LorsaRio.Models.BusinessEntity.Policy.PhoneNumber> phoneNumbers)
+        private List<SyleVel.LorsaRio.Models.BusinessEntity.Household.PhoneNumber> ConvertBusinessToHomeownersPhoneNumbers(List<SyleVel.LorsaRio.Models.BusinessEntity.Policy.PhoneNumber> phoneNumbers)
         {
             // A null list stays null, and the contact update is sent without phone numbers. An
             // empty list gives an empty list.
@@ -239,7 +239,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Household
             {
                 return null;
             }
-            var result = new List<Models.BusinessEntity.Household.PhoneNumber>();
+            var result = new List<SyleVel.LorsaRio.Models.BusinessEntity.Household.PhoneNumber>();
             // Priority starts at 1 and counts only the numbers kept. The input order decides the
             // priority, so reordering the list changes which number ranks first.
             int priority = 0;
@@ -252,7 +252,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Household
                 var num = Regex.Replace(number.Number, "[^0-9]", String.Empty);
                 if (num.Length == 10)
                 {
-                    result.Add(new Models.BusinessEntity.Household.PhoneNumber
+                    result.Add(new SyleVel.LorsaRio.Models.BusinessEntity.Household.PhoneNumber
                     {
                         AllowServiceCalls = number.AllowServiceCalls ?? false,
                         AllowServiceTexts = number.AllowServiceTexts ?? false,
@@ -269,7 +269,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Household
                     // More than 10 digits means everything after the tenth is treated as an
                     // extension. For the example above, the area code is "555", the prefix "123",
                     // the line number "4567" and the extension "89".
-                    result.Add(new Models.BusinessEntity.Household.PhoneNumber
+                    result.Add(new SyleVel.LorsaRio.Models.BusinessEntity.Household.PhoneNumber
                     {
                         AllowServiceCalls = number.AllowServiceCalls ?? false,
                         AllowServiceTexts = number.AllowServiceTexts ?? false,

@@ -45,7 +45,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Lookup
         /// The string array in the request lists what data to fetch. The result is an untyped
         /// dictionary, so callers must cast the values themselves.
         /// </summary>
-        Task<ValueResponse<Dictionary<string, object>>> GetQuoteData(Models.BusinessEntity.Quote.QuoteRequest<string[]> request);
+        Task<ValueResponse<Dictionary<string, object>>> GetQuoteData(SyleVel.LorsaRio.Models.BusinessEntity.Quote.QuoteRequest<string[]> request);
         Task<ValueResponse<GetThemeApiResponse>> GetTheme(string theme, string product, string state, string planCode);
         Task<ValueResponse<string>> GetContactPhoneNumberAsync(string department, string planCode, string mediaCode, string theme);
         Task<ValueResponse<string>> GetFraudPhoneNumberAsync(Context context, string department);
@@ -55,11 +55,11 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Lookup
         /// These overloads take a QuoteRequest and return list responses, unlike the policy-number
         /// overloads above, which return CommonLookupInfo.
         /// </summary>
-        Task<ListResponse<MakeDisplayData>> GetVehicleMakesAsync(Models.BusinessEntity.Quote.QuoteRequest<GetVehicleDataRequest> request);
-        Task<ListResponse<KeyValuePair<string, string>>> GetVehicleModelsAsync(Models.BusinessEntity.Quote.QuoteRequest<GetVehicleDataRequest> request);
-        Task<ListResponse<int>> GetRVVehicleSlidesAsync(Models.BusinessEntity.Quote.QuoteRequest<GetVehicleDataRequest> request);
-        Task<ListResponse<KeyValuePair<string, string>>> GetVehicleBodyStylesAsync(Models.BusinessEntity.Quote.QuoteRequest<GetVehicleDataRequest> request);
-        Task<ValueResponse<NadaData>> GetNadaDataAsync(Models.BusinessEntity.Quote.QuoteRequest<GetVehicleDataRequest> request);
+        Task<ListResponse<MakeDisplayData>> GetVehicleMakesAsync(SyleVel.LorsaRio.Models.BusinessEntity.Quote.QuoteRequest<GetVehicleDataRequest> request);
+        Task<ListResponse<KeyValuePair<string, string>>> GetVehicleModelsAsync(SyleVel.LorsaRio.Models.BusinessEntity.Quote.QuoteRequest<GetVehicleDataRequest> request);
+        Task<ListResponse<int>> GetRVVehicleSlidesAsync(SyleVel.LorsaRio.Models.BusinessEntity.Quote.QuoteRequest<GetVehicleDataRequest> request);
+        Task<ListResponse<KeyValuePair<string, string>>> GetVehicleBodyStylesAsync(SyleVel.LorsaRio.Models.BusinessEntity.Quote.QuoteRequest<GetVehicleDataRequest> request);
+        Task<ValueResponse<NadaData>> GetNadaDataAsync(SyleVel.LorsaRio.Models.BusinessEntity.Quote.QuoteRequest<GetVehicleDataRequest> request);
         /// <summary>
         /// The boolean in the tuple and the returned Address come back together, so a caller gets
         /// the address alongside the check result.
@@ -70,7 +70,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Lookup
         /// The page and field enums come from the concrete LookupService class, so this interface
         /// depends on that type.
         /// </summary>
-        Task<ListResponse<KeyValuePair<string, string>>> GetGeneralAvailabilityOptionsAsync(Context context, LookupService.PageName pageName, LookupService.FieldName fieldName, Models.Enums.HeaderMode headerMode);
+        Task<ListResponse<KeyValuePair<string, string>>> GetGeneralAvailabilityOptionsAsync(Context context, LookupService.PageName pageName, LookupService.FieldName fieldName, SyleVel.LorsaRio.Models.Enums.HeaderMode headerMode);
         Task<ListResponse<KeyValuePair<string, string>>> GetPrimaryUseOptionsAsync(Context context, string vehicleCategory);
         Task<ListResponse<KeyValuePair<string, string>>> GetAnnualUsageAsync(Context context);
         /// <summary>
@@ -80,7 +80,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Lookup
         /// <summary>
         /// Builds the underwriting question display for the named page and applies overrides to it.
         /// </summary>
-        Task<ValueResponse<IList<Models.BusinessEntity.Quote.Underwriting.UWQuestionDisplay>>> CreateUWDisplayAndApplyConairOverridesAsync(Context context, string pageName);
+        Task<ValueResponse<IList<SyleVel.LorsaRio.Models.BusinessEntity.Quote.Underwriting.UWQuestionDisplay>>> CreateUWDisplayAndApplyConairOverridesAsync(Context context, string pageName);
         Task<ValueResponse<string>> GetConsumerReportMessageAsync(Context context);
         Task<ListResponse<KeyValuePair<string, string>>> GetStateList(Context context);
         Task<ListResponse<string>> GetCountyListAsync(Context context);
@@ -91,7 +91,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Lookup
         /// The request pairs the defaulted properties with a list of strings. The result is the
         /// updated defaulted-property list.
         /// </summary>
-        Task<ValueResponse<IList<DefaultedProperty>>> PopulateAndSetDefaultsUWQuestionsAsync(Models.BusinessEntity.Quote.QuoteRequest<System.Tuple<IList<DefaultedProperty>, IList<string>>> request);
+        Task<ValueResponse<IList<DefaultedProperty>>> PopulateAndSetDefaultsUWQuestionsAsync(SyleVel.LorsaRio.Models.BusinessEntity.Quote.QuoteRequest<System.Tuple<IList<DefaultedProperty>, IList<string>>> request);
         Task<ValueResponse<IList<string>>> GetAppliedDiscounts(Context context);
         Task<ListResponse<KeyValuePair<string, string>>> GetAdditionalInterestTypes(Context context);
     }

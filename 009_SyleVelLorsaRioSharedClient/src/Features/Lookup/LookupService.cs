@@ -10,7 +10,6 @@ using SyleVel.LorsaRio.Models.BusinessEntity.Quote.Underwriting;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
-using SyleVel.LorsaRio.Shared.Client.Extensions;
 using SyleVel.Standard.Models.Api.Discount;
 using SyleVel.Standard.Models.Api.ModelDefaults;
 using SyleVel.Standard.Models.Api.Partner;

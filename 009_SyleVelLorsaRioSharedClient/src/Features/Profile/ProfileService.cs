@@ -102,12 +102,12 @@ public class ProfileService : BaseService, IProfileService
                     UserName = user.UserName,
                     EmployeeNumber = user.EmployeeNumber
                 };
-                _logger.LogDebug($"[Request] {nameof(RemoveDriverPhoneNumberAsync)} - {System.Text.Json.JsonSerializer.Serialize(request)}");
+                _logger.LogDebug($"[Request] {nameof(IProfileApi.RemoveDriverPhoneNumberAsync)} - {System.Text.Json.JsonSerializer.Serialize(request)}");
                 var response = await _wrap.ExAsync(async () =>
                 {
                     return await _profileApi.RemoveDriverPhoneNumberAsync(request);
                 }, isReadCall: false);
-                _logger.LogDebug($"[Response] {nameof(RemoveDriverPhoneNumberAsync)} - {JsonSerializer.Serialize(response.Content)}");
+                _logger.LogDebug($"[Response] {nameof(IProfileApi.RemoveDriverPhoneNumberAsync)} - {JsonSerializer.Serialize(response.Content)}");
                 if (!IsValidResponse(response) || !response.Content.Successful)
                 {
                     result.Successful = false;
@@ -172,12 +172,12 @@ public class ProfileService : BaseService, IProfileService
                         UserName = user.UserName,
                         EmployeeNumber = user.EmployeeNumber
                     };
-                    _logger.LogDebug($"[Request] {nameof(RemoveDriverEmailAsync)} - {System.Text.Json.JsonSerializer.Serialize(request)}");
+                    _logger.LogDebug($"[Request] {nameof(IProfileApi.RemoveDriverEmailAsync)} - {System.Text.Json.JsonSerializer.Serialize(request)}");
                     var response = await _wrap.ExAsync(async () =>
                     {
                         return await _profileApi.RemoveDriverEmailAsync(request);
                     }, isReadCall: false);
-                    _logger.LogDebug($"[Response] {nameof(RemoveDriverEmailAsync)} - {JsonSerializer.Serialize(response.Content)}");
+                    _logger.LogDebug($"[Response] {nameof(IProfileApi.RemoveDriverEmailAsync)} - {JsonSerializer.Serialize(response.Content)}");
                     if (!IsValidResponse(response) || !response.Content.Successful)
                     {
                         result.Successful = false;
@@ -198,12 +198,12 @@ public class ProfileService : BaseService, IProfileService
                         UserName = user.UserName,
                         EmployeeNumber = user.EmployeeNumber
                     };
-                    _logger.LogDebug($"[Request] {nameof(UpdateDriverEmailAsync)} - {System.Text.Json.JsonSerializer.Serialize(request)}");
+                    _logger.LogDebug($"[Request] {nameof(IProfileApi.UpdateDriverEmailAsync)} - {System.Text.Json.JsonSerializer.Serialize(request)}");
                     var response = await _wrap.ExAsync(async () =>
                     {
                         return await _profileApi.UpdateDriverEmailAsync(request);
                     }, isReadCall: false);
-                    _logger.LogDebug($"[Response] {nameof(UpdateDriverEmailAsync)} - {JsonSerializer.Serialize(response.Content)}");
+                    _logger.LogDebug($"[Response] {nameof(IProfileApi.UpdateDriverEmailAsync)} - {JsonSerializer.Serialize(response.Content)}");
                     if (!IsValidResponse(response) || !response.Content.Successful)
                     {
                         result.Successful = false;

@@ -1,6 +1,5 @@
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
 using SyleVel.LorsaRio.Models.BusinessEntity.StoreLocator;
-using SyleVel.LorsaRio.Shared.Client.Core.Helpers;
 using SyleVel.LorsaRio.Shared.Client.Models;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.StoreLocator;

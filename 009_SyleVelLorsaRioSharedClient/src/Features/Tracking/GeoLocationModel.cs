@@ -1,6 +1,7 @@
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Policy.SaveMarketingInfoData;
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy.Request;
 using SyleVel.LorsaRio.Shared.Client.Models;
+using SaveMarketingInfoDataRequest = SyleVel.LorsaRio.Models.BusinessEntity.Policy.Request.SaveMarketingInfoDataRequest;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Tracking;
 

@@ -1,9 +1,27 @@
 namespace Refit.Implementation;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Net.Http;
+using System.Reflection;
+using System.Threading.Tasks;
 #pragma warning disable
-internal static partial class Generated
+internal static partial class GeneratedSyleVel_LorsaRio_Shared_Client
 {
     partial class SyleVelLorsaRioSharedClientCoreApiContractsIEndorsementApi : global::SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IEndorsementApi
     {
+        private readonly IRequestBuilder requestBuilder;
+
+        public HttpClient Client { get; }
+
+        public SyleVelLorsaRioSharedClientCoreApiContractsIEndorsementApi(HttpClient client, IRequestBuilder requestBuilder)
+        {
+            Client = client;
+            this.requestBuilder = requestBuilder;
+        }
+
         /// <inheritdoc cref="global::SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IEndorsementApi.GetBundle(string)" />
         public global::System.Threading.Tasks.Task<global::Refit.ApiResponse<global::SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response.BundleResponse>> GetBundle(string key)
         {
@@ -499,6 +517,149 @@ internal static partial class Generated
         ))(Client, [request])
        as global::System.Threading.Tasks.Task<global::Refit.ApiResponse<global::SyleVel.LorsaRio.Models.BusinessEntity.Esignature.GetEsignatureURLWithStatusResponse>>;
         }
+
+        public global::System.Threading.Tasks.Task<global::Refit.ApiResponse<global::SyleVel.LorsaRio.Models.BusinessEntity.Esignature.GetEsignatureURLWithStatusResponse>> UpdateEventWithRecipientDetailsAndNotesAsync(global::SyleVel.LorsaRio.Models.BusinessEntity.Esignature.Request.UpdateEventWithRecipientDetailsRequest request)
+        {
+            return
+       ((global::System.Func<global::System.Net.Http.HttpClient, object?[], object>)requestBuilder.BuildRestResultFuncForMethod(
+        "UpdateEventWithRecipientDetailsAndNotesAsync",
+        new global::System.Type[] { typeof(global::SyleVel.LorsaRio.Models.BusinessEntity.Esignature.Request.UpdateEventWithRecipientDetailsRequest) }
+        ))(Client, [request])
+       as global::System.Threading.Tasks.Task<global::Refit.ApiResponse<global::SyleVel.LorsaRio.Models.BusinessEntity.Esignature.GetEsignatureURLWithStatusResponse>>;
+        }
     }
+
+        #region Interface: SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi
+        partial class SyleVelLorsaRioSharedClientCoreApiContractsIProfileApi : SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi
+        {
+            private readonly IRequestBuilder requestBuilder;
+
+            public HttpClient Client { get; }
+
+            public SyleVelLorsaRioSharedClientCoreApiContractsIProfileApi(HttpClient client, IRequestBuilder requestBuilder)
+            {
+                Client = client;
+                this.requestBuilder = requestBuilder;
+            }
+
+            
+            /// <inheritdoc />
+            public Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>> UpdateOutBoundOptOutAsync(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UpdateOutboundOptInOutRequest request)
+            {
+                // The arguments must be listed in the same order as the Type array and the
+                // interface parameters, because they are matched to the method's parameters by
+                // position.
+                var arguments = new object[] { request };
+                // The method name and the Type array together pick out one interface method.
+                // Renaming the method or changing its parameter list without updating both here
+                // causes the lookup to fail at run time, not at build time.
+                return (Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>>)requestBuilder.BuildRestResultFuncForMethod("UpdateOutBoundOptOutAsync", new Type[] { typeof(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UpdateOutboundOptInOutRequest) })(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            public Task<ApiResponse<bool>> GetAllowAutomatedCalloutsAsync(int agentId)
+            {
+                // The int is boxed into the object array. The Type array below must say
+                // typeof(int), not typeof(long) or typeof(int?), or the method lookup will not
+                // match.
+                var arguments = new object[] { agentId };
+                // The cast to Task<ApiResponse<bool>> has to match the return type declared on the
+                // interface exactly. A mismatch only shows up as an InvalidCastException when the
+                // method is called.
+                return (Task<ApiResponse<bool>>)requestBuilder.BuildRestResultFuncForMethod("GetAllowAutomatedCalloutsAsync", new Type[] { typeof(int) })(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            public Task<ApiResponse<SyleVel.LorsaRio.ExternalServices.UserPreferences.ViewTextingCampaignPreferencesResponse>> GetTextCampaignPreferenceAsync(SyleVel.LorsaRio.ExternalServices.UserPreferences.ViewTextingCampaignPreferencesRequest request)
+            {
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.ExternalServices.UserPreferences.ViewTextingCampaignPreferencesResponse>>)requestBuilder.BuildRestResultFuncForMethod("GetTextCampaignPreferenceAsync", new Type[] { typeof(SyleVel.LorsaRio.ExternalServices.UserPreferences.ViewTextingCampaignPreferencesRequest) })(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            public Task<ApiResponse<SyleVel.LorsaRio.ExternalServices.UserPreferences.SaveTextingPreferenceResponse>> SaveTextCampaignPreferenceAsync(SyleVel.LorsaRio.ExternalServices.UserPreferences.SaveTextingPreferenceRequest request)
+            {
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.ExternalServices.UserPreferences.SaveTextingPreferenceResponse>>)requestBuilder.BuildRestResultFuncForMethod("SaveTextCampaignPreferenceAsync", new Type[] { typeof(SyleVel.LorsaRio.ExternalServices.UserPreferences.SaveTextingPreferenceRequest) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.Policy.LoadPhoneNumbersResponse>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.GetPhoneNumbersAsync(int policyId)
+            {
+                // The policy id is passed as a boxed int. How it ends up in the request, as a path
+                // or a query value, depends on the interface attributes.
+                var arguments = new object[] { policyId };
+                return (Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.Policy.LoadPhoneNumbersResponse>>)requestBuilder.BuildRestResultFuncForMethod("GetPhoneNumbersAsync", new Type[] { typeof(int) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.Policy.UpdatePolicyPhoneNumbersResponse>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.UpdatePhoneNumbersAsync(SyleVel.LorsaRio.Models.BusinessEntity.Policy.UpdatePolicyPhoneNumbersRequest request)
+            {
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.Policy.UpdatePolicyPhoneNumbersResponse>>)requestBuilder.BuildRestResultFuncForMethod("UpdatePhoneNumbersAsync", new Type[] { typeof(SyleVel.LorsaRio.Models.BusinessEntity.Policy.UpdatePolicyPhoneNumbersRequest) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.UpdateDriverPhoneNumberAsync(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UpdateDriverPhoneNumberRequest request)
+            {
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>>)requestBuilder.BuildRestResultFuncForMethod("UpdateDriverPhoneNumberAsync", new Type[] { typeof(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UpdateDriverPhoneNumberRequest) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.RemoveDriverPhoneNumberAsync(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.RemoveDriverPhoneNumberRequest request)
+            {
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>>)requestBuilder.BuildRestResultFuncForMethod("RemoveDriverPhoneNumberAsync", new Type[] { typeof(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.RemoveDriverPhoneNumberRequest) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.UpdateDriverEmailAsync(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UpdateDriverEmailRequest request)
+            {
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>>)requestBuilder.BuildRestResultFuncForMethod("UpdateDriverEmailAsync", new Type[] { typeof(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UpdateDriverEmailRequest) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.RemoveDriverEmailAsync(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.RemoveDriverEmailRequest request)
+            {
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>>)requestBuilder.BuildRestResultFuncForMethod("RemoveDriverEmailAsync", new Type[] { typeof(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.RemoveDriverEmailRequest) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.UpdateMarketingOptOutAsync(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UpdateMarketingOptInOutRequest request)
+            {
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>>)requestBuilder.BuildRestResultFuncForMethod("UpdateMarketingOptOutAsync", new Type[] { typeof(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UpdateMarketingOptInOutRequest) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.UpdateOutBoundOptOutAsync(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UpdateOutboundOptInOutRequest request)
+            {
+                // This method body is the same as the public UpdateOutBoundOptOutAsync above.
+                // Calls made through an IProfileApi reference reach this explicit implementation,
+                // so any change has to be made in both places.
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UserProfileResponse>>)requestBuilder.BuildRestResultFuncForMethod("UpdateOutBoundOptOutAsync", new Type[] { typeof(SyleVel.LorsaRio.Models.BusinessEntity.UserProfile.UpdateOutboundOptInOutRequest) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<bool>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.GetAllowAutomatedCalloutsAsync(int agentId)
+            {
+                // This is the same as the public GetAllowAutomatedCalloutsAsync. Callers that hold
+                // the interface type run this version.
+                var arguments = new object[] { agentId };
+                return (Task<ApiResponse<bool>>)requestBuilder.BuildRestResultFuncForMethod("GetAllowAutomatedCalloutsAsync", new Type[] { typeof(int) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<SyleVel.LorsaRio.ExternalServices.UserPreferences.ViewTextingCampaignPreferencesResponse>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.GetTextCampaignPreferenceAsync(SyleVel.LorsaRio.ExternalServices.UserPreferences.ViewTextingCampaignPreferencesRequest request)
+            {
+                // This is the same as the public GetTextCampaignPreferenceAsync. Callers that hold
+                // the interface type run this version.
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.ExternalServices.UserPreferences.ViewTextingCampaignPreferencesResponse>>)requestBuilder.BuildRestResultFuncForMethod("GetTextCampaignPreferenceAsync", new Type[] { typeof(SyleVel.LorsaRio.ExternalServices.UserPreferences.ViewTextingCampaignPreferencesRequest) })(Client, arguments);
+            }
+            /// <inheritdoc />
+            Task<ApiResponse<SyleVel.LorsaRio.ExternalServices.UserPreferences.SaveTextingPreferenceResponse>> SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IProfileApi.SaveTextCampaignPreferenceAsync(SyleVel.LorsaRio.ExternalServices.UserPreferences.SaveTextingPreferenceRequest request)
+            {
+                // This is the same as the public SaveTextCampaignPreferenceAsync. Callers that
+                // hold the interface type run this version.
+                var arguments = new object[] { request };
+                return (Task<ApiResponse<SyleVel.LorsaRio.ExternalServices.UserPreferences.SaveTextingPreferenceResponse>>)requestBuilder.BuildRestResultFuncForMethod("SaveTextCampaignPreferenceAsync", new Type[] { typeof(SyleVel.LorsaRio.ExternalServices.UserPreferences.SaveTextingPreferenceRequest) })(Client, arguments);
+            }
+        }
+        #endregion
 }
 #pragma warning restore

@@ -4,7 +4,6 @@ namespace SyleVel.Models.Reports.Email
     using System.Collections.Generic;
     using System.Runtime.Serialization;
 
-    using SyleVel.Core.Patterns.Composite;
 
     [Serializable]
     [DataContract(Namespace = "http://SyleVel.Models/Reports/Email/")]

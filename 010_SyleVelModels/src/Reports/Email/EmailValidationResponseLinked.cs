@@ -5,7 +5,6 @@ namespace SyleVel.Models.Reports.Email
     using System.Collections.ObjectModel;
     using System.Runtime.Serialization;
 
-    using SyleVel.Core.Patterns.Composite;
 
     [Serializable]
     [DataContract(Namespace = "http://SyleVel.Models/Reports/Email/")]

@@ -13,5 +13,5 @@ public class SaveQuoteAuxiliaryApiRequest
     /// <summary>
     /// Gets or sets the auxiliary data.
     /// </summary>
-    public AuxiliaryModel? AuxiliaryData { get; set; }
+    public AuxDataModel? AuxiliaryData { get; set; }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using SyleVel.Models.Documents.ESignature;
 
 namespace SyleVel.Standard.Models.Api.Esignature
 {
@@ -15,6 +16,6 @@ namespace SyleVel.Standard.Models.Api.Esignature
 		/// <summary>
 		/// Gets or sets the recipients.
 		/// </summary>
-		public List<EsignatureRecipient> Recipients { get; set; }
+		public List<ESignatureRecipient> Recipients { get; set; }
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using SyleVel.Models.Documents.ESignature;
 using SyleVel.Standard.Models.Api.Enums;
 
 namespace SyleVel.Standard.Models.Api.Esignature
@@ -26,7 +27,7 @@ namespace SyleVel.Standard.Models.Api.Esignature
 		/// <summary>
 		/// Gets or sets the recipients.
 		/// </summary>
-		public List<EsignatureRecipient> Recipients { get; set; }
+		public List<ESignatureRecipient> Recipients { get; set; }
 
 		/// <summary>
 		/// Show Signature Required Popup

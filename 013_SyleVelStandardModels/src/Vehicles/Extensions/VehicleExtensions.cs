@@ -97,7 +97,7 @@ namespace SyleVel.Standard.Models.Vehicles.Extensions
         /// type is CV or PPA. The CV product treats every vehicle as CV whatever its Type.
         /// </summary>
         public static bool IsVinValidationRequired(this Vehicle vehicle, Common.LineOfBusiness LOB, bool AllowVINPattern) =>
-            !vehicle.IsVINOptional(LOB, AllowVINPattern) && vehicle.Year >= 1981 && ((LOB.Product.Equals(ProductEnum.CV) ? "CV" : vehicle.Type) switch
+            !vehicle.IsVINOptional(LOB, AllowVINPattern) && vehicle.Year >= 1981 && ((LOB.Product.Equals(Product.Commercial) ? "CV" : vehicle.Type) switch
             {
                 "CV" => true,
                 "PPA" => true,
@@ -108,7 +108,7 @@ namespace SyleVel.Standard.Models.Vehicles.Extensions
         /// Some types never need a VIN; for the listed types and for CV it depends on
         /// AllowVINPattern; any other type always needs one.
         /// </summary>
-        public static bool IsVINOptional(this Vehicle vehicle, Common.LineOfBusiness LOB, bool AllowVINPattern) => (LOB.Product.Equals(ProductEnum.CV) ? "CV" : vehicle.Type) switch
+        public static bool IsVINOptional(this Vehicle vehicle, Common.LineOfBusiness LOB, bool AllowVINPattern) => (LOB.Product.Equals(Product.Commercial) ? "CV" : vehicle.Type) switch
         {
             "NAMN" or "UTIL" or "GC" or "ATV" => true,
             "MC" or "CV" => AllowVINPattern,

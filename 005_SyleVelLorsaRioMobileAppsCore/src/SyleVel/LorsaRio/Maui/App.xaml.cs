@@ -21,7 +21,7 @@ using Task = System.Threading.Tasks.Task;
 
 namespace SyleVel.LorsaRio.Maui;
 
-public partial class App : Application
+public partial class App : Microsoft.Maui.Controls.Application
 {
     public readonly ILoggingService LoggingService;
     private readonly IFeatureManager _featureManager;

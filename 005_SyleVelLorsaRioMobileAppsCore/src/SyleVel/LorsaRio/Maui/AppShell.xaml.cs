@@ -1,7 +1,7 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using SyleVel.LorsaRio.MobileApps.Core;
-using SyleVel.LorsaRio.MobileApps.Core.Constants;
+using static SyleVel.LorsaRio.MobileApps.Core.Constants;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
@@ -40,7 +40,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Views.StoreLocator;
 using SyleVel.LorsaRio.MobileApps.Core.Views.Vehicles;
 using Platform = Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific.Application;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication;
-using SyleVel.LorsaRio.MobileApps.Core.Extensions;
 
 namespace SyleVel.LorsaRio.Maui
 {

@@ -384,7 +384,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
                 var isValid = await CheckRegistrationInfoIsValid();
                 if (isValid)
                 {
-                    await _navigationService.PushViewModel<ForgotPasswordViewModel_UserId>(initData: new RegisterRequestModel
+                    await _navigationService.PushViewModel<ForgotPasswordViewModel_UserId>(new RegisterRequestModel
                     {
                         PolicyNumber = PolicyNumber.Item1.Value.Trim(),
                         LastName = EntryFormatHelper.UndoSmartPunctuation(LastName.Item1.Value?.Trim()),
@@ -427,7 +427,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
 
             if (checkForMultipleAccounts)
             {
-                await _navigationService.PushViewModel<ForgotPasswordViewModel_UserId>(initData: new RegisterRequestModel
+                await _navigationService.PushViewModel<ForgotPasswordViewModel_UserId>(new RegisterRequestModel
                 {
                     PolicyNumber = PolicyNumber.Item1.Value.Trim(),
                     BusinessName = EntryFormatHelper.UndoSmartPunctuation(BusinessEntry.Item1.Value.Trim()),
@@ -437,7 +437,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
             }
             else
             {
-                await _navigationService.PushViewModel<NewPasswordViewModel>(initData: new ResetPasswordRequestModel
+                await _navigationService.PushViewModel<NewPasswordViewModel>(new ResetPasswordRequestModel
                 {
                     PolicyNumber = PolicyNumber.Item1.Value.Trim(),
                     BusinessName = EntryFormatHelper.UndoSmartPunctuation(BusinessEntry.Item1.Value.Trim()),
@@ -516,7 +516,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
                     UserName = username,
                     PolicyType = PolicyTypeEnum.PersonalAuto
                 };
-                await _navigationService.PushViewModel<NewPasswordViewModel>(initData: requestModel);
+                await _navigationService.PushViewModel<NewPasswordViewModel>(requestModel);
             }
             else
             {

@@ -127,7 +127,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
             {
                 // Values are taken back from the register view model's request model, not from the
                 // stored DTO.
-                await _navigationService.PushViewModel<NewPasswordViewModel>(initData: new ResetPasswordRequestModel
+                await _navigationService.PushViewModel<NewPasswordViewModel>(new ResetPasswordRequestModel
                 {
                     PolicyNumber = _registerVM.RequestModel.PolicyNumber,
                     LastName = EntryFormatHelper.UndoSmartPunctuation(_registerVM.RequestModel.LastName),

@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.MobileApps.Core.Extensions;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers.ValidationRules;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Options;
@@ -15,9 +14,7 @@ using SyleVel.LorsaRio.Shared.Client.Features.Policy.PolicyData;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Type;
 using System.Reactive;
 using System.Reactive.Linq;
-using MaxLengthBehavior = SyleVel.LorsaRio.MobileApps.Core.Behaviors.MaxLengthBehavior;
 using Microsoft.Extensions.Options;
-using SyleVel.LorsaRio.MobileApps.Core.Interfaces.Platform;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,7 @@ using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using System.Reactive;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
-using SyleVel.LorsaRio.Maui.App;
+using static SyleVel.LorsaRio.Maui.App;
 using System;
 using System.Threading.Tasks;
 using Microsoft.Maui.ApplicationModel;

@@ -1,8 +1,6 @@
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
-using SyleVel.LorsaRio.MobileApps.Core.Messages;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Chat;
 using ReactiveUI;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Coverages

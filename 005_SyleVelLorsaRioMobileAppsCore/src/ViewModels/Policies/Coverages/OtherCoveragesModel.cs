@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SyleVel.LorsaRio.Mobile.Common.App.Extensions;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Coverages

@@ -5,7 +5,6 @@ using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Chat;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

@@ -1,8 +1,6 @@
 using SyleVel.LorsaRio.MobileApps.Core.Controls;
-using SyleVel.LorsaRio.MobileApps.Core.Controls.JALTARIX_RequiredButton.Themes;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassword;
-using SyleVel.LorsaRio.MobileApps.Core.Views.Authentication.Register;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Views.Authentication.ForgotPassword;
 

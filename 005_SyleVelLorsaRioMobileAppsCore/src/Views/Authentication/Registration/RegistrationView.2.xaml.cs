@@ -7,9 +7,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Enums;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Registration;
 using SyleVel.LorsaRio.MobileApps.Core.Views.ContentViews;
-using SyleVel.LorsaRio.MobileApps.Shared.Framework.Exceptions;
-using SyleVel.LorsaRio.MobileApps.Shared.Framework.Extensions;
-using SyleVel.LorsaRio.MobileApps.Core.Resources.Constants;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Views.Authentication.Registration
 {
@@ -22,11 +19,6 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views.Authentication.Registration
         private StackLayout CVPolicyStack;
         private JALTARIX_RequiredEntry BirthDateEntry;
         private JALTARIX_RequiredEntry ZipCodeEntry;
-
-        public RegistrationView(RegistrationViewModel viewModel) : base(viewModel)
-        {
-            InitializeComponent();
-        }
 
         public static bool UseCVorNPSDropdown()
         {

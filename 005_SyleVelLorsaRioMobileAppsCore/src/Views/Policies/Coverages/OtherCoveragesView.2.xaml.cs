@@ -11,14 +11,9 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views.Policies.Coverages
 {
     public partial class OtherCoveragesView : BasePage<OtherCoveragesViewModel>
     {
-        /// <summary>
-        /// Coverage and driver rows come from templates bound to the view model's Coverages and
-        /// Drivers.
-        /// </summary>
-        public OtherCoveragesView()
-        {
-            InitializeComponent();
-        }
+        private OtherCoveragesView PolicyCoveragePage;
+        private ScrollView myscrollView;
+        private VerticalStackLayout ParentStackLayout;
 
         /// <summary>
         /// Builds the page in code instead of XAML; the attributes tell the compiler the named
@@ -103,7 +98,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views.Policies.Coverages
             ParentStackLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Coverages");
             Grid.SetRow(ParentStackLayout, 1);
             ParentStackLayout.Spacing = 0.0;
-            BindableLayout.SetItemTemplate(ParentStackLayout, new DataTemplate(CreateCoverageItemTemplate));
+            BindableLayout.SetItemTemplate(ParentStackLayout, CreateCoverageItemTemplate());
             contentGrid.Children.Add(ParentStackLayout);
 
             var driversLabel = new Label();
@@ -121,7 +116,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views.Policies.Coverages
             driversLayout.Orientation = StackOrientation.Vertical;
             driversLayout.Spacing = 0.0;
             driversLayout.VerticalOptions = LayoutOptions.StartAndExpand;
-            BindableLayout.SetItemTemplate(driversLayout, new DataTemplate(CreateDriverItemTemplate));
+            BindableLayout.SetItemTemplate(driversLayout, new DataTemplate(new DriverLicenseTemplate().LoadDataTemplate));
             contentGrid.Children.Add(driversLayout);
 
             var disclaimer = new CoverageDisclaimerControl();

@@ -1,7 +1,6 @@
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Coverages;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Coverages.Items;
 using Microsoft.Maui.Controls;
-using static Microsoft.Maui.Layouts.LayoutAlignment;
+using static Microsoft.Maui.Primitives.LayoutAlignment;
 using Microsoft.Maui.Layouts;
 namespace SyleVel.LorsaRio.MobileApps.Core.Views.Policies.Coverages;
 

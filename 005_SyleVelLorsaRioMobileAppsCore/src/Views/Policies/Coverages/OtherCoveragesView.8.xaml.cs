@@ -4,14 +4,8 @@ using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Coverages;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Views.Policies.Coverages;
 
-[XamlFilePath("Views/Policies/Coverages/OtherCoveragesView.xaml")]
 public partial class OtherCoveragesView : BasePage<OtherCoveragesViewModel>
 {
-    public OtherCoveragesView()
-    {
-        InitializeComponent();
-    }
-
     private DataTemplate CreateSectionHeaderTemplate()
     {
         return new DataTemplate(() =>

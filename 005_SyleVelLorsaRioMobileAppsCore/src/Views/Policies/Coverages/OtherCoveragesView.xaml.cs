@@ -1,9 +1,7 @@
 using Microsoft.Extensions.DependencyInjection;
 using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Applications;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Coverages;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Vehicles;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Views.Policies.Coverages;
 

@@ -1,16 +1,10 @@
 using Microsoft.Maui.Controls;
-using SyleVel.LorsaRio.MobileApps.Core.Utilities;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Coverages;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Views.Policies.Coverages;
 
 public partial class OtherCoveragesView : BasePage<OtherCoveragesViewModel>
 {
-	public OtherCoveragesView()
-	{
-		InitializeComponent();
-	}
-
 	private sealed partial class DriverLicenseTemplate
 	{
 		/// <summary>

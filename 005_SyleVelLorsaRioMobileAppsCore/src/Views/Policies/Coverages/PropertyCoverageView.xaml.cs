@@ -1,6 +1,5 @@
 using SyleVel.LorsaRio.Maui;
-using SyleVel.LorsaRio.MobileApps.Core.Constants;
-using SyleVel.LorsaRio.MobileApps.Core.Utilities;
+using static SyleVel.LorsaRio.MobileApps.Core.Constants;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Coverages;
 using Microsoft.Extensions.DependencyInjection;

@@ -25,11 +25,11 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup
 
         #endregion Constructors
 
-        public string PhoneNumber { get { return _contactNumber; } set { Set(ref _contactNumber, value, isTracked: true); } }
+        public string PhoneNumber { get { return _contactNumber; } set { Set(ref _contactNumber, value, setAsDirty: true); } }
         /// <summary>
         /// Holds an error message for the lookup next to the number, not a separate response
         /// object.
         /// </summary>
-        public string ApiError { get { return _apiError; } set { Set(ref _apiError, value, isTracked: true); } }
+        public string ApiError { get { return _apiError; } set { Set(ref _apiError, value, setAsDirty: true); } }
     }
 }

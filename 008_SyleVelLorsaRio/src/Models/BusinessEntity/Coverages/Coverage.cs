@@ -3,7 +3,7 @@ using System;
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Coverages
 {
     /// <summary>
-    /// Coverage line item. Every property setter goes through Set with isTracked true, so each
+    /// Coverage line item. Every property setter goes through Set with setAsDirty true, so each
     /// assignment takes part in the base change tracking.
     /// </summary>
     public class Coverage : ChangeTrackingRoot
@@ -43,21 +43,21 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Coverages
 
         #endregion Constructors
 
-        public string CoverageName { get { return _coverageName; } set { Set(ref _coverageName, value, isTracked: true); } }
-        public string CoverageDescription { get { return _coverageDescription; } set { Set(ref _coverageDescription, value, isTracked: true); } }
-        public string PrintDisplay { get { return _printDisplay; } set { Set(ref _printDisplay, value, isTracked: true); } }
-        public string Limit { get { return _limit; } set { Set(ref _limit, value, isTracked: true); } }
-        public string PrintValue { get { return _printValue; } set { Set(ref _printValue, value, isTracked: true); } }
-        public DateTime? EffectiveDate { get { return _effectiveDate; } set { Set(ref _effectiveDate, value, isTracked: true); } }
-        public string CoverageType { get { return _coverageType; } set { Set(ref _coverageType, value, isTracked: true); } }
-        public string CoverageLevel { get { return _coverageLevel; } set { Set(ref _coverageLevel, value, isTracked: true); } }
-        public string Status { get { return _status; } set { Set(ref _status, value, isTracked: true); } }
-        public int UnitNumber { get { return _unitNumber; } set { Set(ref _unitNumber, value, isTracked: true); } }
+        public string CoverageName { get { return _coverageName; } set { Set(ref _coverageName, value, setAsDirty: true); } }
+        public string CoverageDescription { get { return _coverageDescription; } set { Set(ref _coverageDescription, value, setAsDirty: true); } }
+        public string PrintDisplay { get { return _printDisplay; } set { Set(ref _printDisplay, value, setAsDirty: true); } }
+        public string Limit { get { return _limit; } set { Set(ref _limit, value, setAsDirty: true); } }
+        public string PrintValue { get { return _printValue; } set { Set(ref _printValue, value, setAsDirty: true); } }
+        public DateTime? EffectiveDate { get { return _effectiveDate; } set { Set(ref _effectiveDate, value, setAsDirty: true); } }
+        public string CoverageType { get { return _coverageType; } set { Set(ref _coverageType, value, setAsDirty: true); } }
+        public string CoverageLevel { get { return _coverageLevel; } set { Set(ref _coverageLevel, value, setAsDirty: true); } }
+        public string Status { get { return _status; } set { Set(ref _status, value, setAsDirty: true); } }
+        public int UnitNumber { get { return _unitNumber; } set { Set(ref _unitNumber, value, setAsDirty: true); } }
         /// <summary>
         /// Cost and AnnualPremium are separate tracked values. Setting one never recalculates the
         /// other.
         /// </summary>
-        public decimal Cost { get { return _cost; } set { Set(ref _cost, value, isTracked: true); } }
-        public decimal AnnualPremium { get { return _annualPremium; } set { Set(ref _annualPremium, value, isTracked: true); } }
+        public decimal Cost { get { return _cost; } set { Set(ref _cost, value, setAsDirty: true); } }
+        public decimal AnnualPremium { get { return _annualPremium; } set { Set(ref _annualPremium, value, setAsDirty: true); } }
     }
 }

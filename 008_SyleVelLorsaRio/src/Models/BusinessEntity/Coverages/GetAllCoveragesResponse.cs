@@ -47,7 +47,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Coverages
         /// <summary>
         /// Represents whether or not the API call returned without error (whether it returned with payload or not)
         /// </summary>
-        public bool Successful { get { return _successful; } set { Set(ref _successful, value, isTracked: true); } }
+        public bool Successful { get { return _successful; } set { Set(ref _successful, value, setAsDirty: true); } }
 
         /// <summary>
         /// Contains information about the response content

@@ -45,7 +45,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements
         /// <summary>
         /// Indicates how much of an impact this information should make.
         /// </summary>
-        [JsonProperty(ItemConverterType = typeof(EnumStringJsonConverter))]
+        [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
         public EndorsementCoverageLevel Level
         {
             get
@@ -62,7 +62,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements
             }
         }
 
-        [JsonProperty(ItemConverterType = typeof(EnumStringJsonConverter))]
+        [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
         public EndorsementCoverageAction Action { get; set; }
         #endregion Properties
     }//End of Class EndorsementCoverageInfo

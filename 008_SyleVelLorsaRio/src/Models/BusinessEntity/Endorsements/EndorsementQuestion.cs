@@ -1,7 +1,6 @@
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements
 {
     using Newtonsoft.Json;
-    using SyleVel.LorsaRio.Models.BusinessEntity.Policies;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;

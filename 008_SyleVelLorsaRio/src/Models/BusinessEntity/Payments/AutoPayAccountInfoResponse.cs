@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 
+using SyleVel.LorsaRio.Models.BusinessEntity.Account;
+
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Payments
 {
     public class AutoPayAccountInfoResponse : ChangeTrackingRoot, IBaseResponse

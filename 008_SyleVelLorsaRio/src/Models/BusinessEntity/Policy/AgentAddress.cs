@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.Contracts;
 using SyleVel.LorsaRio.Models.Enums;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Policy

@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.Contracts;
 using System.Collections.Generic;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Policy

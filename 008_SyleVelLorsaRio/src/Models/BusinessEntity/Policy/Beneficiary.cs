@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.Contracts;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Policy
 {

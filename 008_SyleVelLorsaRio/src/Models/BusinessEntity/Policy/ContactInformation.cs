@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.Contracts;
 using System;
 using System.Collections.Generic;
 

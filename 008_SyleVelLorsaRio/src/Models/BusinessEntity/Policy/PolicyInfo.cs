@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SyleVel.LorsaRio.Models.BusinessEntity.Household.Policy;
-using SyleVel.LorsaRio.Models.Payment;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Policy
 {

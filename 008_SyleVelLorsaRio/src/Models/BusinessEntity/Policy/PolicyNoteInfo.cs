@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.Interfaces;
 using System;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Policy

@@ -1,5 +1,7 @@
 using SyleVel.LorsaRio.Models.BusinessEntity;
 using SyleVel.LorsaRio.Models.BusinessEntity.Account;
+using SyleVel.LorsaRio.Models.BusinessEntity.Account.Request;
+using SyleVel.LorsaRio.Models.BusinessEntity.Account.Response;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;

@@ -9,11 +9,8 @@ using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using SyleVel.LorsaRio.Shared.Client.Core.ViewModels;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
-using SyleVel.LorsaRio.Shared.Client.Features.Activity.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.Lookup;
-using SyleVel.LorsaRio.Shared.Client.Features.ModelProvider;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
-using SyleVel.LorsaRio.Shared.Client.Features.Premium.Shared;
 using Microsoft.Extensions.Logging;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Nis;

@@ -1,7 +1,6 @@
 using SyleVel.LorsaRio.Models.BusinessEntity;
 using SyleVel.LorsaRio.Models.BusinessEntity.Claims;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
-using SyleVel.LorsaRio.Shared.Client.Core.Extensions;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Claims.Shared;
 using LogLevel = SyleVel.LorsaRio.Models.Enums.LogLevel;

@@ -58,9 +58,6 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards.Send
             };
         }
 
-        /// <summary>
-        /// Unlike email and post, this call passes useChaos: true to the wrapper.
-        /// </summary>
         public async Task<GenericResponse> FaxIdCardAsync(SendIdCardRequestModel request, IPolicy policy, int employeeNumber)
         {
 
@@ -77,8 +74,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards.Send
                         faxNumber = request.FaxNumber,
                         faxToName = request.Attention
                     });
-                },
-                useChaos: true);
+                });
 
             if (!IsValidResponse(response))
                 return GenericFailureResponse<GenericResponse>();

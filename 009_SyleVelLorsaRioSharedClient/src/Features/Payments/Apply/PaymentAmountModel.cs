@@ -1,8 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations;
-using SyleVel.LorsaRio.Shared.Client.Core.Formatters;
-using SyleVel.LorsaRio.Shared.Client.Core.Resources;
 using SyleVel.LorsaRio.Shared.Client.Resources;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply

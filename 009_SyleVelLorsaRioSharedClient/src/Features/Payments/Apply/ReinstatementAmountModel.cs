@@ -1,6 +1,5 @@
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations;
-using SyleVel.LorsaRio.Shared.Client.Core.Resources;
 using SyleVel.LorsaRio.Shared.Client.Resources;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply

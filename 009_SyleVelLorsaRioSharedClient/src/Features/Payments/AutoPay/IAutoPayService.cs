@@ -18,8 +18,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.AutoPay
         /// <summary>
         /// Overload taking a ready-built business request instead of the signed-in user and policy.
         /// </summary>
-        Task<GenericResponse> RemoveAutoPayAsync(Models.BusinessEntity.Payments.Request.RemoveAutoPayRequest request);
+        Task<GenericResponse> RemoveAutoPayAsync(SyleVel.LorsaRio.Models.BusinessEntity.Payments.Request.RemoveAutoPayRequest request);
 
-        Task<GenericResponse> CreateAutoPayWelcomeLetterAsync(Models.BusinessEntity.Household.Request.WelcomeLetterJobIdRequest request);
+        Task<GenericResponse> CreateAutoPayWelcomeLetterAsync(SyleVel.LorsaRio.Models.BusinessEntity.Household.Request.WelcomeLetterJobIdRequest request);
     }
 }

@@ -42,7 +42,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Terms
                 // error body, which may itself be null.
                 return ListResponse<PolicyTermModel>.AsFailure(
                     new List<string> { "An unexepected error occured loading policy terms." },
-                    new List<string> { response.Error?.Content });
+                    new List<string> { (response.Error as Refit.ApiException)?.Content });
             }
 
             // if all is well, project the response from the model convention

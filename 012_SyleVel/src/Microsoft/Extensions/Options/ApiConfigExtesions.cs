@@ -1,4 +1,5 @@
 using System;
+using SyleVel.Services;
 using SyleVel.Services.Api;
 using Microsoft.Extensions.Options;
 

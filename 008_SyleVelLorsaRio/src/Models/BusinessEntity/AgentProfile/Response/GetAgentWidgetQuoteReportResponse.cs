@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SyleVel.LorsaRio.Models.BusinessEntity.Base;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.AgentProfile.Response;
 

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using SyleVel.LorsaRio.Models.BusinessEntity.Base;
-using SyleVel.LorsaRio.Models.EF;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Response;
 

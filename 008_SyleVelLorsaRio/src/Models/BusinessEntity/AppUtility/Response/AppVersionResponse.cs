@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SyleVel.LorsaRio.Models.BusinessEntity.Base;
-using SyleVel.LorsaRio.Models.Common;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Response;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SyleVel.LorsaRio.Models.BusinessEntity.Base;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Response;
 

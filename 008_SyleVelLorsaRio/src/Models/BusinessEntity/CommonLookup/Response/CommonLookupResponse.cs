@@ -39,17 +39,17 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup.Response
         /// <summary>
         /// Represents whether or not the API call returned without error (whether it returned with payload or not)
         /// </summary>
-        public bool Successful { get { return _successful; } set { Set(ref _successful, value, isTracked: true); } }
+        public bool Successful { get { return _successful; } set { Set(ref _successful, value, setAsDirty: true); } }
 
         /// <summary>
         /// Contains information about the response content
         /// </summary>
-        public List<string> Messages { get { return _messages; } set { Set(ref _messages, value, isTracked: true); } }
+        public List<string> Messages { get { return _messages; } set { Set(ref _messages, value, setAsDirty: true); } }
 
         /// <summary>
         /// Replacing the info object is tracked. Changes made inside the existing object are not.
         /// </summary>
-        public CommonLookupInfo CommonLookupInfo { get { return _commonLookupInfo; } set { Set(ref _commonLookupInfo, value, isTracked: true); } }
+        public CommonLookupInfo CommonLookupInfo { get { return _commonLookupInfo; } set { Set(ref _commonLookupInfo, value, setAsDirty: true); } }
 
         #endregion Properties
     }

@@ -31,15 +31,15 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup.Response
         /// <summary>
         /// Represents whether or not the API call returned without error (whether it returned with payload or not)
         /// </summary>
-        public bool Successful { get { return _successful; } set { Set(ref _successful, value, isTracked: true); } }
+        public bool Successful { get { return _successful; } set { Set(ref _successful, value, setAsDirty: true); } }
         /// <summary>
         /// Contains information about the response content
         /// </summary>
-        public List<string> Messages { get { return _messages; } set { Set(ref _messages, value, isTracked: true); } }
+        public List<string> Messages { get { return _messages; } set { Set(ref _messages, value, setAsDirty: true); } }
         /// <summary>
         /// Assigning a new collection is tracked. Adding addresses to the existing one is not.
         /// </summary>
-        public NameAddressCollection Content { get { return _Content; } set { Set(ref _Content, value, isTracked: true); } }
+        public NameAddressCollection Content { get { return _Content; } set { Set(ref _Content, value, setAsDirty: true); } }
         #endregion Properties
     }
 }

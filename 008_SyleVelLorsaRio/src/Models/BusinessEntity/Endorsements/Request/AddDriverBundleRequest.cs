@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
+using SyleVel.LorsaRio.ExternalServices.Endorsements;
 using SyleVel.LorsaRio.Models.Enums;
 using System;
 using System.Collections.Specialized;
@@ -194,7 +195,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Request
             EndorsementProperties = new EndorsementPropertyCollection();
             // The handler is attached after the collection exists so every later add goes through
             // EndorsementPropertiesChanged.
-            EndorsementProperties.CollectionChanged += EndorsementPropertiesChanged;
+            ((INotifyCollectionChanged)EndorsementProperties).CollectionChanged += EndorsementPropertiesChanged;
         }
 
         [JsonObject(MemberSerialization.OptIn)]

@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Helpers;
 using Newtonsoft.Json;
 using System;
 

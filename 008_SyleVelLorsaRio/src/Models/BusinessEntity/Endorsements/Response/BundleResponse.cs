@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.Shared;
 using System.Collections.Generic;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response

@@ -1,6 +1,3 @@
-using SyleVel.LorsaRio.Models.BusinessEntity.Validations;
-using SyleVel.LorsaRio.Models.Models.Http;
-using SyleVel.LorsaRio.Models.Shared;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SyleVel.LorsaRio.Models.Shared;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response
 {

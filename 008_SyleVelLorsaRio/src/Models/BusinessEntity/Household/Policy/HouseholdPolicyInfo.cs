@@ -1,5 +1,4 @@
 using SyleVel.LorsaRio.Models.BusinessEntity.Extentions.Common;
-using SyleVel.LorsaRio.Models.BusinessEntity.Extentions.Household;
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
 using System;
 using System.Collections.Generic;

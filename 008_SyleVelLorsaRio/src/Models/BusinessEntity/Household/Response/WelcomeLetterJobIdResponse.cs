@@ -1,5 +1,4 @@
 using SyleVel.LorsaRio.Models.BusinessEntity.Extentions.Common;
-using SyleVel.LorsaRio.Models.BusinessEntity.Extentions.Household;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 

@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.Entities.Policy;
 
 namespace SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Household
 {

@@ -2,7 +2,7 @@ using System;
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments.AutoPay;
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments.Enums;
 
-namespace SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments
+namespace SyleVel.LorsaRio.Models.BusinessEntity.Payments
 {
     /// <summary>
     /// Card payment request; value-type fields fall back to 0, false, Guid.Empty or

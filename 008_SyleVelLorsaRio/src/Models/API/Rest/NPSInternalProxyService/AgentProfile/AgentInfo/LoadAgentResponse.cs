@@ -43,6 +43,6 @@ namespace SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.AgentProfile.
     /// </summary>
     public class AddressType
     {
-        public Enums.AddressType Name { get; set; }
+        public Models.Enums.AddressType Name { get; set; }
     }
 }

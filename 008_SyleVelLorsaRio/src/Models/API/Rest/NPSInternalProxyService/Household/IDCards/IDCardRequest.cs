@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.Policies.Endorsements;
 
 namespace SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Household.IDCards
 {

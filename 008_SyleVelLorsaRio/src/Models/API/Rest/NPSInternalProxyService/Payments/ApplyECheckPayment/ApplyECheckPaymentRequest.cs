@@ -1,3 +1,5 @@
+using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
+
 namespace SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments.ApplyECheckPayment
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Policy.GetToDoListByPolicyId;
-using SyleVel.LorsaRio.Models.Helpers;
 
 namespace SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Policy.GetAccountHolderPolicyInfoByPolicyID
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SyleVel.LorsaRio.Models.Helpers;
 
 namespace SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Policy.GetToDoListByPolicyId
 {

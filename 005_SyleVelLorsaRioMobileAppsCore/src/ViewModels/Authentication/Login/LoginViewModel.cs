@@ -1,0 +1,113 @@
+using System.Reactive;
+using CommunityToolkit.Maui.Converters;
+using CommunityToolkit.Mvvm.Messaging;
+using SyleVel.LorsaRio.Maui;
+using SyleVel.LorsaRio.MobileApps.Core.Helpers;
+using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
+using SyleVel.LorsaRio.MobileApps.Core.Resources;
+using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassword;
+using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Registration;
+using SyleVel.LorsaRio.Shared.Client.Features.Account.Login;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
+using Plugin.Fingerprint.Abstractions;
+
+namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Login;
+
+/// <summary>
+/// The login page: the shared client's ILoginViewModel (ViewModel) holds the entered credentials
+/// and signs in; on success the app goes to the dashboard, otherwise its messages show as the
+/// page's alert. Registration and password reset results arrive as LoginMessage.
+/// </summary>
+public class LoginViewModel : BaseViewModel
+{
+    private readonly IBiometricService _biometricService;
+
+    public LoginViewModel(ILoggingService l, IEssentialsWrapper essentials, IPopUpHelper p,
+        INavigationService n, IMessagingCenterWrapper m, IConnectivityChecks c) : base(l, essentials, p, n, m, c)
+    {
+        ViewModel = Service<ILoginViewModel>();
+        _biometricService = Service<IBiometricService>();
+        LoadingText = "Logging in...";
+
+        LoginCommand = ReactiveCommand.CreateFromTask(ExecuteLoginAsync);
+        BiometricCommand = ReactiveCommand.CreateFromTask(ExecuteBiometricLoginAsync);
+        RegisterCommand = ReactiveCommand.CreateFromTask(() => _navigationService.PushViewModel<RegistrationViewModel>(true));
+        ForgotPasswordCommand = ReactiveCommand.CreateFromTask(() => _navigationService.PushViewModel<ForgotPasswordViewModel>(true));
+        PageRetryCommand = new Command(() => PageState = LayoutState.None);
+
+        WeakReferenceMessenger.Default.Register<LoginMessage>(this, (_, message) =>
+        {
+            IsSuccessAlertMessage = message.Success;
+            AlertMessage = message.Value == "RegistrationStatusToken"
+                ? (message.Success ? AppResources.RegistrationSuccessful : AppResources.RegistrationUnsuccessful)
+                : (message.Success ? "Your password has been updated." : "Your password could not be updated.");
+            ShowAlertMessage = true;
+            if (message.Success)
+            {
+                ViewModel.RequestModel.UserName = message.UserName ?? ViewModel.RequestModel.UserName;
+                ViewModel.RequestModel.Password = message.Password ?? ViewModel.RequestModel.Password;
+            }
+        });
+    }
+
+    /// <summary>The shared client's login view model; the page binds its RequestModel.</summary>
+    public ILoginViewModel ViewModel { get; }
+
+    /// <summary>Set by the page: scrolls the form back to its top.</summary>
+    public Action OnResetScrollView { get; set; }
+
+    public string Brand => MauiProgram.Brand.ToString();
+
+    [Reactive] public string BiometricText { get; set; }
+    [Reactive] public string BiometricsImage { get; set; }
+    [Reactive] public string LoadingText { get; set; }
+
+    public ReactiveCommand<Unit, Unit> LoginCommand { get; }
+    public ReactiveCommand<Unit, Unit> BiometricCommand { get; }
+    public ReactiveCommand<Unit, Unit> RegisterCommand { get; }
+    public ReactiveCommand<Unit, Unit> ForgotPasswordCommand { get; }
+    public Command PageRetryCommand { get; }
+
+    public override async Task Init(NavModel initData)
+    {
+        await base.Init(initData);
+        await ViewModel.InitializeAsync();
+        if (await _biometricService.HasBiometricsAsync())
+        {
+            BiometricText = "Log in with Face ID";
+            BiometricsImage = "faceid.png";
+        }
+        PageState = LayoutState.None;
+    }
+
+    private async Task ExecuteLoginAsync()
+    {
+        ShowAlertMessage = false;
+        PageState = LayoutState.Loading;
+        var loggedIn = await ViewModel.LoginAsync(AppInfo.Current.Name);
+        PageState = LayoutState.None;
+
+        if (loggedIn)
+        {
+            ViewModel.RequestModel.Password = string.Empty;
+            OnResetScrollView?.Invoke();
+            _navigationService.NavigateToDashboard();
+            return;
+        }
+
+        IsSuccessAlertMessage = false;
+        AlertMessage = ViewModel.Messages?.FirstOrDefault() ?? AppResources.InvalidUsernamePasswordMessage;
+        ShowAlertMessage = true;
+        OnResetScrollView?.Invoke();
+    }
+
+    private async Task ExecuteBiometricLoginAsync()
+    {
+        var result = await _biometricService.ConfirmBiometricsAsync();
+        if (result.Status == FingerprintAuthenticationResultStatus.Succeeded)
+        {
+            await ExecuteLoginAsync();
+        }
+    }
+}

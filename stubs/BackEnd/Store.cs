@@ -1,0 +1,114 @@
+// Back-end stand-in for the app's REST API: the in-memory store the routes read and change,
+// seeded from seed.json (users, policy terms with vehicles, drivers, coverages and billing,
+// payments, claims, notifications, stores and each app's features).
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments;
+using SyleVel.LorsaRio.Models.BusinessEntity.AppUtility;
+using SyleVel.LorsaRio.Models.BusinessEntity.Claims;
+using SyleVel.LorsaRio.Models.BusinessEntity.IDCards;
+using SyleVel.LorsaRio.Models.BusinessEntity.Notifications;
+using SyleVel.LorsaRio.Models.BusinessEntity.OptInOptOut.Request;
+using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
+using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
+using SyleVel.LorsaRio.Models.BusinessEntity.PolicyDocuments;
+using SyleVel.LorsaRio.Models.BusinessEntity.StoreLocator;
+using SyleVel.LorsaRio.Models.Enums;
+
+namespace BackEnd;
+
+public class Store
+{
+    public List<User> Users { get; set; } = new();
+    public List<PolicyRecord> Policies { get; set; } = new();
+    public List<StoreLocationInfo> Stores { get; set; } = new();
+    public Dictionary<string, List<AppNameFeature>> AppFeatures { get; set; } = new();
+    /// <summary>Which app serves which rate manual, and where each app is found.</summary>
+    public List<AppStateRolloutDetail> AppRollouts { get; set; } = new();
+    public List<AppPlatformUrl> AppUrls { get; set; } = new();
+    /// <summary>The company's contact data for each rate manual.</summary>
+    public List<CompanyContact> CompanyContacts { get; set; } = new();
+    /// <summary>Bank names by routing number.</summary>
+    public Dictionary<string, string> Banks { get; set; } = new();
+    /// <summary>Web sites the app is sent to (self-service, claim reporting), by name.</summary>
+    public Dictionary<string, string> Sites { get; set; } = new();
+    /// <summary>Push channels opted in, by channel id.</summary>
+    [JsonIgnore] public Dictionary<string, OptInOptOutPushRequest> PushChannels { get; } = new();
+    /// <summary>Id-card jobs started by the IDCard routes, by job id.</summary>
+    [JsonIgnore] public Dictionary<System.Guid, IDCardRequest> IdCardJobs { get; } = new();
+
+    public static Store Load(string path) => JsonSerializer.Deserialize<Store>(File.ReadAllText(path), BackEndServer.Json);
+
+    public User User(string userName) =>
+        Users.FirstOrDefault(u => string.Equals(u.UserName, userName?.Trim(), System.StringComparison.OrdinalIgnoreCase));
+
+    public List<User> UsersOf(string policyNumber) => Users.Where(u => u.PolicyNumbers.Contains(policyNumber?.Trim())).ToList();
+
+    public PolicyRecord Policy(int policyId) => Policies.FirstOrDefault(p => p.PolicyId == policyId);
+
+    public List<PolicyRecord> Terms(string policyNumber) => Policies.Where(p => p.PolicyNumber == policyNumber?.Trim()).ToList();
+
+    /// <summary>The current term of a policy number, else its first term.</summary>
+    public PolicyRecord Policy(string policyNumber) => Terms(policyNumber).OrderBy(p => p.Term != PolicyTerm.Current).FirstOrDefault();
+
+    /// <summary>
+    /// The identity check of registration and forgot password: last name and birth date
+    /// (MM/dd/yyyy) of the named insured, or, for a business, its name and ZIP code.
+    /// </summary>
+    public static bool Matches(PolicyRecord policy, string lastName, string dob, string businessName, string zipCode)
+    {
+        var contact = policy.PolicyInfo.ContactInformation;
+        if (!string.IsNullOrEmpty(businessName))
+            return string.Equals(policy.PolicyInfo.SubData?.BusinessName, businessName.Trim(), System.StringComparison.OrdinalIgnoreCase)
+                   && contact.HomeAddress?.ZipCode == zipCode?.Trim();
+        return string.Equals(contact.LastName, lastName?.Trim(), System.StringComparison.OrdinalIgnoreCase)
+               && contact.Dob?.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) == dob?.Replace('-', '/');
+    }
+}
+
+public class CompanyContact
+{
+    public int RateManual { get; set; }
+    public string PhoneNumber { get; set; }
+    public string Email { get; set; }
+    public string WebSiteUrl { get; set; }
+}
+
+/// <summary>A sign-in account: its credentials, contact data and the policies it holds.</summary>
+public class User
+{
+    public string UserName { get; set; }
+    public string Password { get; set; }
+    public string EmailAddress { get; set; }
+    public string FirstName { get; set; }
+    public string LastName { get; set; }
+    public string Phone { get; set; }
+    public int EmployeeNumber { get; set; }
+    public List<string> PolicyNumbers { get; set; } = new();
+}
+
+/// <summary>One term of a policy, with what the app reads about it.</summary>
+public class PolicyRecord
+{
+    public PolicyTerm Term { get; set; }
+    public PolicyTypeEnum PolicyType { get; set; }
+    public int AccountHolderId { get; set; }
+    public PolicyInfo PolicyInfo { get; set; }
+    public List<PaymentHistoryInfo> PaymentHistory { get; set; } = new();
+    public List<SavedCreditCardInfo> SavedCreditCards { get; set; } = new();
+    public List<SavedECheckInfo> SavedEChecks { get; set; } = new();
+    public List<ScheduledInfo> Schedule { get; set; } = new();
+    public List<Claim> Claims { get; set; } = new();
+    public List<NotificationInfo> Notifications { get; set; } = new();
+    /// <summary>The policy's documents; those of file type Contract are its contracts.</summary>
+    public List<PolicyDocsInfo> Documents { get; set; } = new();
+    /// <summary>The state of the policy's document signing: None when nothing waits for a signature.</summary>
+    public EsigNotification ESignature { get; set; } = EsigNotification.None;
+
+    [JsonIgnore] public int PolicyId => PolicyInfo.CoreDetails.PolicyId ?? 0;
+    [JsonIgnore] public string PolicyNumber => PolicyInfo.CoreDetails.PolicyNumber;
+    [JsonIgnore] public BillingDetails Billing => PolicyInfo.BillingDetails;
+}
