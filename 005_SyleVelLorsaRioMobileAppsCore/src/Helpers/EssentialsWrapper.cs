@@ -1,6 +1,5 @@
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
-using SyleVel.LorsaRio.Shared.Client.Core.Utilities;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.ESignature.Status;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;

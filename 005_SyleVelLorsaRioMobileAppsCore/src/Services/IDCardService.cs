@@ -2,7 +2,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.IDCard;
-using SyleVel.LorsaRio.Shared.Client.Features.Autotimation;
 using SyleVel.LorsaRio.Shared.Client.Features.Documents;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Coverages;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;

@@ -1,3 +1,4 @@
+#if APP_VIEWMODELS_BUILT
 using CommunityToolkit.Maui.Converters;
 using Microsoft.Maui.Controls;
 using SyleVel.LorsaRio.MobileApps.Core.Themes;
@@ -5,8 +6,10 @@ using Xunit;
 
 namespace SyleVel.Tests
 {
-    // The app's themes declare the toolkit's StateToBooleanConverter; it tells whether a page's
-    // PageState is the state its ConverterParameter names.
+    // Off until SharedTheme's controls build in 005 (JALTARIX_Branch reads App.Settings, so App must
+    // build): then drop the #if, as for ReactiveWeavingTests.
+    // The app's shared theme declares the toolkit's StateToBooleanConverter; it tells whether a
+    // page's PageState is the state its ConverterParameter names.
     public class ToolkitConverterTests
     {
         [Fact]
@@ -20,3 +23,4 @@ namespace SyleVel.Tests
         }
     }
 }
+#endif

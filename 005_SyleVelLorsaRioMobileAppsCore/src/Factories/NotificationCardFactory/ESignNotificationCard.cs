@@ -1,6 +1,5 @@
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.Views.ContentViews.Models;
-using SyleVel.LorsaRio.Shared.Client.Constants;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.Shared.Client.Features.ESignature.Status;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;

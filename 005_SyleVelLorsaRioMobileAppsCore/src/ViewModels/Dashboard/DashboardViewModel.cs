@@ -34,13 +34,22 @@ public class DashboardViewModel : PolicyBaseViewModel
 
         IDCardCommand = ReactiveCommand.CreateFromTask(async () =>
         {
+            LoggingService.LogEvent(LogEventNames.Home_ID_Card_Click);
             if (Policy is PolicyModel term && await IsIdCardAllowed(term))
             {
                 await _idCardService.HandleIDCardClick(term);
             }
         });
-        ClaimsCommand = ReactiveCommand.CreateFromTask(() => _navigationService.PushViewModel<ClaimsViewModel>(true, false, false));
-        RoadSideCommand = ReactiveCommand.CreateFromTask(() => _navigationService.PushViewModel<RoadSideViewModel>(true, false, false));
+        ClaimsCommand = ReactiveCommand.CreateFromTask(() =>
+        {
+            LoggingService.LogEvent(LogEventNames.Home_Claims_Clicks);
+            return _navigationService.PushViewModel<ClaimsViewModel>(true, false, false);
+        });
+        RoadSideCommand = ReactiveCommand.CreateFromTask(() =>
+        {
+            LoggingService.LogEvent(LogEventNames.Home_Roadside_Click);
+            return _navigationService.PushViewModel<RoadSideViewModel>(true, false, false);
+        });
         PayNowCommand = ReactiveCommand.CreateFromTask(async () =>
         {
             LoggingService.LogEvent(LogEventNames.Home_Pay_Now_Click);

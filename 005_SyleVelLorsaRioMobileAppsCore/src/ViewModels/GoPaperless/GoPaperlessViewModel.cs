@@ -7,7 +7,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers.ValidationRules;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard;
-using SyleVel.LorsaRio.Shared.Client.ApiHandlers;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.UpdateEmailAddress;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;

@@ -10,7 +10,6 @@ using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Microsoft.Maui.Controls.Shapes;
 using CommunityToolkit.Maui.Converters;
-using SyleVel.LorsaRio.Shared.Client.Features.CustomerProfile;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;

@@ -1,14 +1,11 @@
 using Microsoft.Maui;
 using Microsoft.Maui.ApplicationModel;
-using SyleVel.LorsaRio.Models.EndorsementChange;
 using static SyleVel.LorsaRio.MobileApps.Core.Constants;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Methods;
-using SyleVel.LorsaRio.Shared.Client.Features.Payments.Payment;
-using SyleVel.LorsaRio.Shared.Client.Features.Payments.Payment.Entity;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

@@ -1,6 +1,5 @@
 using System;
 using SyleVel.LorsaRio.Shared.Client.Core;
-using SyleVel.LorsaRio.Shared.Client.Features.Account.Eligibility;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
@@ -21,12 +20,8 @@ using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
-using SyleVel.LorsaRio.Shared.Client.Features.Account.Sso;
-using SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply.MakePayment.Eligibility;
-using SyleVel.LorsaRio.Shared.Client.Features.Payments.Updates;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.BillingDetails;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.ReinstatementDetails;
-using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared.Policy;
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments;
 
 /// <summary>

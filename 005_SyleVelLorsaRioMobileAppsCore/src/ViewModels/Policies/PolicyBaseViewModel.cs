@@ -11,8 +11,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Documents;
 using SyleVel.LorsaRio.Maui;
-using SyleVel.LorsaRio.Shared.Client.Features.Customers.GetCustomerById;
-using SyleVel.LorsaRio.Shared.Client.Features.Mywallet;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies

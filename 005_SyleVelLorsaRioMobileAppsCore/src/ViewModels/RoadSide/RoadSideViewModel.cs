@@ -17,7 +17,6 @@ using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.AccidentChecklist;
-using SyleVel.LorsaRio.Shared.Client.Features.FileUpload;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Coverages;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.RoadSideAssistance;

@@ -9,9 +9,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments;
 using Microsoft.Extensions.DependencyInjection;
 using SyleVel.LorsaRio.Maui;
-using SyleVel.LorsaRio.Models.Apple;
-using SyleVel.LorsaRio.Models.Global;
-using SyleVel.LorsaRio.Models.Global.Protos.Banking;
 using SyleVel.LorsaRio.MobileApps.Core.Factories;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels;
 

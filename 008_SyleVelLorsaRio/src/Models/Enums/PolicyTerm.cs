@@ -12,5 +12,9 @@ public enum PolicyTerm
     [EnumMember]
     Current,
     [EnumMember]
-    Renewal
+    Renewal,
+    [EnumMember]
+    Future,
+    [EnumMember]
+    Twin
 }

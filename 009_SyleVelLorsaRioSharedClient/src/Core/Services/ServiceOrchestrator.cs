@@ -38,7 +38,7 @@ public class ServiceOrchestrator : BaseService, IServiceOrchestrator
     /// Term Priority have to be in order of when is displayed and picked first
     /// If new terms are added, this needs to be updated
     /// </summary>
-    private readonly List<PolicyTerm> TermPriority = [PolicyTerm.Current, PolicyTerm.PriorTerm, PolicyTerm.Renewal];
+    private readonly List<PolicyTerm> TermPriority = [PolicyTerm.Current, PolicyTerm.Previous, PolicyTerm.Renewal];
 
     public ServiceOrchestrator(
         StateManagerContainer state,

@@ -8,7 +8,6 @@ using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using System.Net;
-using LogLevel = SyleVel.LorsaRio.Models.Enums.LogLevel;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Bridge
 {

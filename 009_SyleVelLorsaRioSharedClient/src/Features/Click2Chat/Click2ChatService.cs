@@ -32,7 +32,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Click2Chat
                 {
                     BypassChatbot = false,
                     PolicyNumber = policy.PolicyNumber,
-                    Channel = policy.DistributionChannel == SyleVel.LorsaRio.Models.Enums.Channel.Agent ?
+                    Channel = policy.DistributionChannel == SyleVel.LorsaRio.Models.Enums.Channel.Agency ?
                         "Agent" : brand == "belmeto" ? "Direct General" : "Direct",
                     ChatSource = "Insured",
                     Department = "Service",

@@ -32,7 +32,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
             // the base initialisation supplies.
             await base.InitializeAsync();
             ValueResponse<CommonLookupInfo> lookupResponse;
-            lookupResponse = await _lookupService.GetCommonOptionsAsync(Policy.PolicyNumber, CommonLookupOption.AddDriverDriverViolationCodes);
+            lookupResponse = await _lookupService.GetCommonOptionsAsync(Policy.PolicyNumber, CommonLookupOption.Violation);
             if (lookupResponse.Successful)
             {
                 LookupInfo = lookupResponse.Value;

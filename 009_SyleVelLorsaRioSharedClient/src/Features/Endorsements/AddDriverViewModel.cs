@@ -31,12 +31,12 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
             ValueResponse<CommonLookupInfo> lookupResponse;
             // The options are flags combined into one value so a single lookup call returns every
             // list the form needs.
-            lookupResponse = await _lookupService.GetCommonOptionsAsync(Policy.PolicyNumber, (CommonLookupOption)CommonLookupOption.DriverRelationshipTypes
-                                                                                            | CommonLookupOption.DriverTypes
+            lookupResponse = await _lookupService.GetCommonOptionsAsync(Policy.PolicyNumber, (CommonLookupOption)CommonLookupOption.RelationshipStatus
+                                                                                            | CommonLookupOption.DriverStatus
                                                                                             | CommonLookupOption.Gender
                                                                                             | CommonLookupOption.MaritalStatus
-                                                                                            | CommonLookupOption.LicenseStatus
-                                                                                            | CommonLookupOption.States);
+                                                                                            | CommonLookupOption.DriverLicenseStatus
+                                                                                            | CommonLookupOption.State);
             if (lookupResponse.Successful)
             {
                 LookupInfo = lookupResponse.Value;

@@ -46,7 +46,7 @@ public class AddVehicleViewModel(
     /// <summary>
     /// The common lists the add vehicle pages start from: vehicle types and states.
     /// </summary>
-    private readonly CommonLookupOption _commonLookupToUse = CommonLookupOption.VehicleClasses | CommonLookupOption.States;
+    private readonly CommonLookupOption _commonLookupToUse = CommonLookupOption.VehicleClass | CommonLookupOption.State;
 
     /// <summary>
     /// Enumeration of the add vehicle pages.
@@ -342,15 +342,15 @@ public class AddVehicleViewModel(
 
             // The model year is read from the Category of the first style entry. Convert.ToInt32
             // throws if that text is not numeric.
-            var year = Convert.ToInt32(response.Value[CommonLookupOption.VehicleStyles].FirstOrDefault().Category);
+            var year = Convert.ToInt32(response.Value[CommonLookupOption.VehicleStyle].FirstOrDefault().Category);
 
             RequestModel.AddVehicleRequestModel.VehicleYear = year;
-            RequestModel.AddVehicleRequestModel.VehicleType = response.Value[CommonLookupOption.VehicleClasses].FirstOrDefault().Key;
-            RequestModel.AddVehicleRequestModel.VehicleMake = response.Value[CommonLookupOption.VehicleMakes].FirstOrDefault().Key;
-            RequestModel.AddVehicleRequestModel.VehicleModel = response.Value[CommonLookupOption.VehicleModels].FirstOrDefault().Key;
-            RequestModel.AddVehicleRequestModel.VehicleStyle = response.Value[CommonLookupOption.VehicleStyles].FirstOrDefault().Key;
+            RequestModel.AddVehicleRequestModel.VehicleType = response.Value[CommonLookupOption.VehicleClass].FirstOrDefault().Key;
+            RequestModel.AddVehicleRequestModel.VehicleMake = response.Value[CommonLookupOption.VehicleMake].FirstOrDefault().Key;
+            RequestModel.AddVehicleRequestModel.VehicleModel = response.Value[CommonLookupOption.VehicleModel].FirstOrDefault().Key;
+            RequestModel.AddVehicleRequestModel.VehicleStyle = response.Value[CommonLookupOption.VehicleStyle].FirstOrDefault().Key;
 
-            VinVehicleMakeDisplayName = response.Value[CommonLookupOption.VehicleMakes].FirstOrDefault().DisplayName;
+            VinVehicleMakeDisplayName = response.Value[CommonLookupOption.VehicleMake].FirstOrDefault().DisplayName;
             VinVerified = true;
 
             // Makes, models and styles are reloaded in this order because each list is filtered by
@@ -375,7 +375,7 @@ public class AddVehicleViewModel(
     /// <returns>Task.</returns>
     public async Task GetVehicleMakes()
     {
-        if (Policy.Type == PolicyTypeEnum.Ho)
+        if (Policy.Type == PolicyTypeEnum.HO)
         {
             // On an Ho policy the class is forced to this fixed value before the lookup,
             // overwriting whatever class was chosen.
@@ -385,7 +385,7 @@ public class AddVehicleViewModel(
         var makes = await _lookupService.GetVehicleMakesAsync(Policy.PolicyNumber, RequestModel.AddVehicleRequestModel.VehicleYear.Value, RequestModel.AddVehicleRequestModel.VehicleClass);
         // Makes.Value is read without checking Successful, so a failed lookup surfaces here as an
         // exception rather than as a message.
-        Makes = new Collection<LookupItemInfo>(makes.Value[CommonLookupOption.VehicleMakes]);
+        Makes = new Collection<LookupItemInfo>(makes.Value[CommonLookupOption.VehicleMake]);
     }
 
     /// <summary>
@@ -394,13 +394,13 @@ public class AddVehicleViewModel(
     /// <returns>Task.</returns>
     public async Task GetVehicleModels()
     {
-        if (Policy.Type == PolicyTypeEnum.Ho)
+        if (Policy.Type == PolicyTypeEnum.HO)
         {
             RequestModel.AddVehicleRequestModel.VehicleClass = "Auto, Pickup/Van/SUV";
         }
 
         var models = await _lookupService.GetVehicleModelsAsync(Policy.PolicyNumber, RequestModel.AddVehicleRequestModel.VehicleYear.Value, RequestModel.AddVehicleRequestModel.VehicleClass, RequestModel.AddVehicleRequestModel.VehicleMake);
-        Models = new Collection<LookupItemInfo>(models.Value[CommonLookupOption.VehicleModels]);
+        Models = new Collection<LookupItemInfo>(models.Value[CommonLookupOption.VehicleModel]);
     }
 
     /// <summary>
@@ -412,7 +412,7 @@ public class AddVehicleViewModel(
         // Unlike makes and models, no Ho override is applied here; the class must already be set
         // by an earlier call.
         var styles = await _lookupService.GetVehicleStylesAsync(Policy.PolicyNumber, RequestModel.AddVehicleRequestModel.VehicleYear.Value, RequestModel.AddVehicleRequestModel.VehicleClass, RequestModel.AddVehicleRequestModel.VehicleMake, RequestModel.AddVehicleRequestModel.VehicleModel);
-        Styles = new Collection<LookupItemInfo>(styles.Value[CommonLookupOption.VehicleStyles]);
+        Styles = new Collection<LookupItemInfo>(styles.Value[CommonLookupOption.VehicleStyle]);
     }
 
     /// <summary>

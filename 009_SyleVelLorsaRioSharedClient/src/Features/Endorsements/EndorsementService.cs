@@ -4,7 +4,6 @@ using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Request;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
-using SyleVel.RefitClient.Identity.ClientCredentials;
 using Refit;
 using EvaluationContextOption = SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.EvaluationContextOption;
 

@@ -94,7 +94,7 @@ public class EndorsementUnderwritingViewModel : EndorsementViewModel
         }
 
         var validationResponse = await _endorsementService.ValidateBundleAsync((BundleKey)RequestModel.BundleKey,
-            EvaluationContextOption.Question);
+            EvaluationContextOption.Underwriting);
 
         // A successful validation can still block the change when any result is marked IsStop.
         if (!validationResponse.Successful || validationResponse.Value.Value.Any(i => i.IsStop))

@@ -127,7 +127,7 @@ public class EndorsementViewModel : BaseViewModel
     /// </summary>
     public async Task<bool> CheckForFeature()
     {
-        var response = await _appUtilityService.GetAppFeatures(AppName.E);
+        var response = await _appUtilityService.GetAppFeatures(AppName.Encompass);
 
         if (response.Successful)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
-using SyleVel.LorsaRio.Models.API.Rest.Endorsements;
 using SyleVel.LorsaRio.Models.BusinessEntity;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Request;
@@ -12,7 +11,6 @@ using Context = SyleVel.LorsaRio.Models.BusinessEntity.Quote.QuoteContext;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using Refit;
-using SyleVel.Standard.Models.Api.Billing.Endorsement;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
 {

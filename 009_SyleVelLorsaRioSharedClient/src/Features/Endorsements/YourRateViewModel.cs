@@ -113,7 +113,7 @@ public class YourRateViewModel : EndorsementViewModel
 		await _endorsementService.GetUnderwritingQuestionsAsync(this.RequestModel.BundleKey);
 		await _endorsementService.SaveUnderwritingQuestionsAsync(this.RequestModel.BundleKey, this.RequestModel.QuoteNumber.Value, this.RequestModel.EndorsementUnderwritingRequestModel.UnderwritingQuestions);
 
-		ValueResponse<ValidateBundleResponse> validateResponse = await _endorsementService.ValidateBundleAsync(RequestModel.BundleKey, EvaluationContextOption.BindFinish);
+		ValueResponse<ValidateBundleResponse> validateResponse = await _endorsementService.ValidateBundleAsync(RequestModel.BundleKey, EvaluationContextOption.WrapUp);
 
 		// A failed call or any stop rule blocks submission; messages from the service are shown
 		// first, then each stop description once.
@@ -347,7 +347,7 @@ public class YourRateViewModel : EndorsementViewModel
 
 			// Validation runs here only to explain the rating failure with stop-rule messages; if
 			// no stop rule fires, a generic error is added.
-			ValueResponse<ValidateBundleResponse> validateResponse = await _endorsementService.ValidateBundleAsync(RequestModel.BundleKey, EvaluationContextOption.Initial);
+			ValueResponse<ValidateBundleResponse> validateResponse = await _endorsementService.ValidateBundleAsync(RequestModel.BundleKey, EvaluationContextOption.Rate);
 
 			if (!validateResponse.Successful || validateResponse.Value.Value.Any(i => i.IsStop))
 			{
@@ -429,7 +429,7 @@ public class YourRateViewModel : EndorsementViewModel
 			this.Messages = new ObservableCollection<string>(response.Messages);
 		}
 
-		ValueResponse<ValidateBundleResponse> validateResponse = await _endorsementService.ValidateBundleAsync(RequestModel.BundleKey, EvaluationContextOption.Updated);
+		ValueResponse<ValidateBundleResponse> validateResponse = await _endorsementService.ValidateBundleAsync(RequestModel.BundleKey, EvaluationContextOption.CoveragesNewRate);
 
 		if (!validateResponse.Successful || validateResponse.Value.Value.Any(i => i.IsStop))
 		{

@@ -1,10 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
-using SyleVel.LorsaRio.Models.API.Rest.Endorsements;
 using SyleVel.LorsaRio.Models.API.Rest.Events;
 using SyleVel.LorsaRio.Models.BusinessEntity;
-using SyleVel.LorsaRio.Models.BusinessEntity.Events;
-using SyleVel.LorsaRio.Models.BusinessEntity.Events.Request;
-using SyleVel.LorsaRio.Models.BusinessEntity.Events.Response;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
 using System.Threading.Tasks;
 

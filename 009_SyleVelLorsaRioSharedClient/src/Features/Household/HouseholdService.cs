@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using ContactInformation = SyleVel.LorsaRio.Models.BusinessEntity.Household.ContactInformation;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Household
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using SyleVel.Core.Extensions;
 using SyleVel.LorsaRio.Models;
 using SyleVel.LorsaRio.Models.BusinessEntity;
 using SyleVel.LorsaRio.Models.BusinessEntity.Household;
@@ -11,9 +10,7 @@ using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.UpdateEmailAddress;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments;
 using SyleVel.LorsaRio.Shared.Client.Features.Household.Profile;
-using SyleVel.Standard.Extensions;
 using SyleVel.LorsaRio.Shared.Client.Features.Household.MortgageBillStructure;
-using SyleVel.Standard.Models.Api.Account.Validate;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Household
 {

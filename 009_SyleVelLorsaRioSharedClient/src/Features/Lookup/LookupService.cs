@@ -16,7 +16,6 @@ using SyleVel.Standard.Models.Api.Partner;
 using SyleVel.Standard.Models.Api.VehicleData;
 using SyleVel.Standard.Models.Container.Underwriting;
 using SyleVel.Standard.Models.Container.VendorData.VehicleData;
-using SyleVel.Standard.Models.Contract;
 using System.ComponentModel;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Lookup;
@@ -181,9 +180,9 @@ public class LookupService : BaseService, ILookupService
         var lookupRequest = new CommonLookupInfoRequest
         {
             PolicyNumber = policyNumber,
-            OptionFlag = CommonLookupOption.LookupByVIN
+            OptionFlag = CommonLookupOption.VinAuto
         };
-        // The LookupByVIN flag is sent together with this parameter.
+        // The VinAuto flag is sent together with this parameter.
         lookupRequest.Parameters.Add(new VinLookupParameter(vin));
         var response = await _wrap.ExAsync(async () =>
         {
@@ -210,7 +209,7 @@ public class LookupService : BaseService, ILookupService
         var lookupRequest = new CommonLookupInfoRequest
         {
             PolicyNumber = policyNumber,
-            OptionFlag = CommonLookupOption.VehicleMakes
+            OptionFlag = CommonLookupOption.VehicleMake
         };
         // Only class and year are sent here. Make and model are left to the overloads further on.
         lookupRequest.Parameters.Add(new VehicleLookupParameter(vehicleClass, vehicleYear));
@@ -236,7 +235,7 @@ public class LookupService : BaseService, ILookupService
         var lookupRequest = new CommonLookupInfoRequest
         {
             PolicyNumber = policyNumber,
-            OptionFlag = CommonLookupOption.VehicleModels
+            OptionFlag = CommonLookupOption.VehicleModel
         };
         // Same parameter type as for makes, with the make added. The class and year must be the
         // ones used to fetch the makes list.
@@ -263,7 +262,7 @@ public class LookupService : BaseService, ILookupService
         var lookupRequest = new CommonLookupInfoRequest
         {
             PolicyNumber = policyNumber,
-            OptionFlag = CommonLookupOption.VehicleStyles
+            OptionFlag = CommonLookupOption.VehicleStyle
         };
         // Adds the model to the class, year and make used in the earlier steps.
         lookupRequest.Parameters.Add(new VehicleLookupParameter(vehicleClass, vehicleYear, vehicleMake, vehicleModel));
@@ -595,7 +594,7 @@ public class LookupService : BaseService, ILookupService
         var request = new CommonLookupInfoRequest
         {
             PolicyNumber = policyNumber,
-            OptionFlag = CommonLookupOption.CoverageLimits
+            OptionFlag = CommonLookupOption.AvailableCoverages
         };
 
         // Parameter names are plain strings. The spelling has to match what the lookup API reads,

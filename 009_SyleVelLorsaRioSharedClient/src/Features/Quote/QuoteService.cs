@@ -1,6 +1,5 @@
 using SyleVel.LorsaRio.Models.BusinessEntity;
 using SyleVel.LorsaRio.Models.BusinessEntity.Esignature;
-using SyleVel.LorsaRio.Models.BusinessEntity.LookUp;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments.Response;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote;
@@ -8,7 +7,6 @@ using SyleVel.LorsaRio.Models.BusinessEntity.Quote.Coverages;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote.Rate;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote.Underwriting;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote.VendorData;
-using SyleVel.LorsaRio.Models.ResponseModels.QuoteStructure;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.Standard.Models.Enums;

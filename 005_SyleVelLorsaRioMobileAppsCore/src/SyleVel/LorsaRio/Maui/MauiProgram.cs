@@ -25,7 +25,6 @@ using SyleVel.LorsaRio.MobileApps.Core.Platforms.iOS;
 using SyleVel.LorsaRio.MobileApps.Core.Platforms.iOS.Handlers;
 using SyleVel.LorsaRio.Shared.Client;
 using SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection;
-using SyleVel.LorsaRio.Shared.Client.Core.Interfaces;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using ObjCRuntime;
 using Plugin.Fingerprint;

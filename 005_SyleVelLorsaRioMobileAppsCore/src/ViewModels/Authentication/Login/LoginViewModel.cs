@@ -85,7 +85,7 @@ public class LoginViewModel : BaseViewModel
     {
         ShowAlertMessage = false;
         PageState = LayoutState.Loading;
-        var loggedIn = await ViewModel.LoginAsync(AppInfo.Current.Name);
+        var loggedIn = await ViewModel.LoginAsync(App.Settings.AppName.ToString());
         PageState = LayoutState.None;
 
         if (loggedIn)

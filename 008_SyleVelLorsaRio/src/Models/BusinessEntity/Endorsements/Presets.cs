@@ -65,6 +65,10 @@ public enum EndorsementCoverageAction
     /// Remove an existing coverage.
     /// </summary>
     Remove = 2,
+    /// <summary>
+    /// Leave the coverage as it is.
+    /// </summary>
+    None = 3,
 }
 
 /// <summary>

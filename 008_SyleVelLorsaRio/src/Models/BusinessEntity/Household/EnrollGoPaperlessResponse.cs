@@ -43,7 +43,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Household
         public List<string>? Messages
         {
             get => _messages;
-            set => Set(ref _messages, value);
+            set => SetDirty(ref _messages, value);
         }
     }
 }

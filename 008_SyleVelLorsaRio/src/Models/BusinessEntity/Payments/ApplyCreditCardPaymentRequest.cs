@@ -26,10 +26,11 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Payments
     }
 
     /// <summary>
-    /// A card payment that reinstates a lapsed policy; the reinstatement terms travel in the
-    /// payment info.
+    /// A card payment that reinstates a lapsed policy; the reinstatement terms travel in
+    /// ReinstatementPaymentInfo.
     /// </summary>
     public class ApplyReinstatementCreditCardPaymentRequest : ApplyCreditCardSavePaymentRequest
     {
+        public ReinstatementPaymentInfo ReinstatementPaymentInfo { get; set; }
     }
 }

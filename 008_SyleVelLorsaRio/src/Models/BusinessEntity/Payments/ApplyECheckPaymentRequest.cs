@@ -26,10 +26,11 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Payments
     }
 
     /// <summary>
-    /// A bank account payment that reinstates a lapsed policy; the reinstatement terms travel in the
-    /// payment info.
+    /// A bank account payment that reinstates a lapsed policy; the reinstatement terms travel in
+    /// ReinstatementPaymentInfo.
     /// </summary>
     public class ApplyReinstatementECheckPaymentRequest : ApplyECheckSavePaymentRequest
     {
+        public ReinstatementPaymentInfo ReinstatementPaymentInfo { get; set; }
     }
 }

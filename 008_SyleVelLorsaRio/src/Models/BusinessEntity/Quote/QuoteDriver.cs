@@ -102,10 +102,10 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Quote
         [Required]
         public string RelationshipToInsured { get; set; }
         /// <summary>
-        /// Spouse is operator or not.
+        /// Spouse is a non-operator or not.
         /// </summary>
         [Required]
-        public bool IsSpouseOperator { get; set; }
+        public bool IsSpouseNonOperator { get; set; }
         /// <summary>
         /// Driver status
         /// Example: Active or Excluded

@@ -30,7 +30,7 @@ public class DriverLicenseValidationResponse : ChangeTrackingRoot, IBaseResponse
 	{
 		get => _messages;
 
-		set => Set(ref _messages, value, true, nameof(Messages));
+		set => SetDirty(ref _messages, value, nameof(Messages));
 	}
 
 	/// <summary>

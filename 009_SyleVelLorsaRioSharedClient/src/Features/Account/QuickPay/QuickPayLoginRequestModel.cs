@@ -20,9 +20,9 @@ public class QuickPayLoginRequestModel : ValidatableObject, IToBusinessEntity<Lo
 {
     private string _policyNumber;
     /// <summary>
-    /// Starts as Personal, so LastName is required until a lookup sets another type.
+    /// Starts as PPA, so LastName is required until a lookup sets another type.
     /// </summary>
-    private PolicyTypeEnum _policyType = PolicyTypeEnum.Personal;
+    private PolicyTypeEnum _policyType = PolicyTypeEnum.PPA;
     private string _lastName;
     private string _businessName;
 
@@ -54,11 +54,11 @@ public class QuickPayLoginRequestModel : ValidatableObject, IToBusinessEntity<Lo
     }
 
     /// <summary>
-    /// Last name is required for Personal and Mortgage policies; Business policies need
+    /// Last name is required for PPA and HO policies; CV policies need
     /// BusinessName instead.
     /// </summary>
-    [RequiredIf(nameof(PolicyType), PolicyTypeEnum.Personal, ErrorMessageResourceName = nameof(Strings.Validation_QuickPayLoginRequestModel_LastNameRequired), ErrorMessageResourceType = typeof(Strings))]
-    [RequiredIf(nameof(PolicyType), PolicyTypeEnum.Mortgage, ErrorMessageResourceName = nameof(Strings.Validation_QuickPayLoginRequestModel_LastNameRequired), ErrorMessageResourceType = typeof(Strings))]
+    [RequiredIf(nameof(PolicyType), PolicyTypeEnum.PPA, ErrorMessageResourceName = nameof(Strings.Validation_QuickPayLoginRequestModel_LastNameRequired), ErrorMessageResourceType = typeof(Strings))]
+    [RequiredIf(nameof(PolicyType), PolicyTypeEnum.HO, ErrorMessageResourceName = nameof(Strings.Validation_QuickPayLoginRequestModel_LastNameRequired), ErrorMessageResourceType = typeof(Strings))]
     public string LastName
     {
         get => _lastName;
@@ -69,7 +69,7 @@ public class QuickPayLoginRequestModel : ValidatableObject, IToBusinessEntity<Lo
         }
     }
 
-    [RequiredIf(nameof(PolicyType), PolicyTypeEnum.Business, ErrorMessageResourceName = nameof(Strings.Validation_QuickPayLoginRequestModel_BusinessNameRequired), ErrorMessageResourceType = typeof(Strings))]
+    [RequiredIf(nameof(PolicyType), PolicyTypeEnum.CV, ErrorMessageResourceName = nameof(Strings.Validation_QuickPayLoginRequestModel_BusinessNameRequired), ErrorMessageResourceType = typeof(Strings))]
     public string BusinessName
     {
         get => _businessName;

@@ -14,13 +14,13 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
 {
     /// <summary>
     /// Registration input with per-field validation. PolicyType decides which identity fields are
-    /// required and sent: business name and zip for CommercialLines, last name and date of birth
+    /// required and sent: business name and zip for CV, last name and date of birth
     /// otherwise.
     /// </summary>
     public class RegisterRequestModel : ValidatableObject, IToBusinessEntity<RegistrationRequest>
     {
         private string? _policyNumber;
-        private PolicyTypeEnum _policyType = PolicyTypeEnum.PersonalLines;
+        private PolicyTypeEnum _policyType = PolicyTypeEnum.PPA;
         private string? _userName;
         private string? _password;
         private string? _confirmPassword;
@@ -129,8 +129,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
             }
         }
 
-        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.PersonalLines, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_LastNameRequired), ErrorMessageResourceType = typeof(Strings))]
-        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.FinancialLines, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_LastNameRequired), ErrorMessageResourceType = typeof(Strings))]
+        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.PPA, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_LastNameRequired), ErrorMessageResourceType = typeof(Strings))]
+        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.HO, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_LastNameRequired), ErrorMessageResourceType = typeof(Strings))]
         public string? LastName
         {
             get { return _lastName; }
@@ -143,8 +143,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
             }
         }
 
-        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.PersonalLines, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_DateOfBirthRequired), ErrorMessageResourceType = typeof(Strings))]
-        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.FinancialLines, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_DateOfBirthRequired), ErrorMessageResourceType = typeof(Strings))]
+        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.PPA, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_DateOfBirthRequired), ErrorMessageResourceType = typeof(Strings))]
+        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.HO, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_DateOfBirthRequired), ErrorMessageResourceType = typeof(Strings))]
         public DateTime? DateOfBirth
         {
             // A date exists only when all three parts are set. An impossible combination such as
@@ -209,7 +209,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
             }
         }
 
-        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.CommercialLines, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_BusinessNameRequired), ErrorMessageResourceType = typeof(Strings))]
+        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.CV, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_BusinessNameRequired), ErrorMessageResourceType = typeof(Strings))]
         public string? BusinessName
         {
             get { return _businessName; }
@@ -222,7 +222,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
             }
         }
 
-        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.CommercialLines, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_ZipCodeRequired), ErrorMessageResourceType = typeof(Strings))]
+        [RequiredIf(nameof(PolicyType), PolicyTypeEnum.CV, ErrorMessageResourceName = nameof(Strings.Validation_RegisterRequestModel_ZipCodeRequired), ErrorMessageResourceType = typeof(Strings))]
         public string? ZipCode
         {
             get { return _zipCode; }
@@ -258,7 +258,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
             };
             // Only one set of identity fields is sent for the policy type; the other set stays
             // null on the request even if the user filled it in.
-            if (PolicyType == PolicyTypeEnum.CommercialLines)
+            if (PolicyType == PolicyTypeEnum.CV)
             {
                 requestBe.BusinessName = BusinessName?.Trim();
                 requestBe.ZipCode = ZipCode?.Trim();

@@ -14,13 +14,13 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
 {
     /// <summary>
     /// Form model for password reset. Each setter validates its own field only when the value
-    /// actually changes. Personal and Both policy types need last name and date of birth, while
-    /// Commercial needs business name and zip code.
+    /// actually changes. PPA and HO policy types need last name and date of birth, while
+    /// CV needs business name and zip code.
     /// </summary>
     public class ResetPasswordRequestModel : ValidatableObject
     {
         private string _policyNumber;
-        private PolicyTypeEnum _policyType = PolicyTypeEnum.Personal;
+        private PolicyTypeEnum _policyType = PolicyTypeEnum.PPA;
         private string _password;
         private string _confirmPassword;
         private string _lastName;
@@ -154,18 +154,18 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
         }
 
         /// <summary>
-        /// Two RequiredIf attributes cover both Personal and Both; removing either drops the
+        /// Two RequiredIf attributes cover both PPA and HO; removing either drops the
         /// last-name requirement for that type.
         /// </summary>
         [SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations.RequiredIf(
             nameof(PolicyType),
-            PolicyTypeEnum.Personal,
+            PolicyTypeEnum.PPA,
             ErrorMessageResourceName = nameof(Strings.Validation_ResetPasswordRequestModel_LastNameRequired),
             ErrorMessageResourceType = typeof(Strings))]
 
         [SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations.RequiredIf(
             nameof(PolicyType),
-            PolicyTypeEnum.Both,
+            PolicyTypeEnum.HO,
             ErrorMessageResourceName = nameof(Strings.Validation_ResetPasswordRequestModel_LastNameRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public string LastName
@@ -186,13 +186,13 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
 
         [SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations.RequiredIf(
             nameof(PolicyType),
-            PolicyTypeEnum.Personal,
+            PolicyTypeEnum.PPA,
             ErrorMessageResourceName = nameof(Strings.Validation_ResetPasswordRequestModel_DateOfBirthRequired),
             ErrorMessageResourceType = typeof(Strings))]
 
         [SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations.RequiredIf(
             nameof(PolicyType),
-            PolicyTypeEnum.Both,
+            PolicyTypeEnum.HO,
             ErrorMessageResourceName = nameof(Strings.Validation_ResetPasswordRequestModel_DateOfBirthRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public DateTime? DateOfBirth
@@ -275,7 +275,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
 
         [SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations.RequiredIf(
             nameof(PolicyType),
-            PolicyTypeEnum.Commercial,
+            PolicyTypeEnum.CV,
             ErrorMessageResourceName = nameof(Strings.Validation_ResetPasswordRequestModel_BusinessNameRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public string BusinessName
@@ -296,7 +296,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
 
         [SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations.RequiredIf(
             nameof(PolicyType),
-            PolicyTypeEnum.Commercial,
+            PolicyTypeEnum.CV,
             ErrorMessageResourceName = nameof(Strings.Validation_ResetPasswordRequestModel_ZipCodeRequired),
             ErrorMessageResourceType = typeof(Strings))]
         public string ZipCode
@@ -348,8 +348,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
                 UserName =UserName?.Trim()
             };
 
-            // Any type other than Commercial, including Both, takes the personal branch.
-            if (PolicyType == PolicyTypeEnum.Commercial)
+            // Any type other than CV, including HO, takes the personal branch.
+            if (PolicyType == PolicyTypeEnum.CV)
             {
                 model.BusinessName = BusinessName?.Trim();
                 model.ZipCode = ZipCode?.Trim();

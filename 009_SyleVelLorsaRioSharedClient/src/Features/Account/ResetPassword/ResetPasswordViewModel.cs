@@ -53,7 +53,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
             if (e.PropertyName == nameof(RequestModel.PolicyNumber))
             {
                 // The policy type is looked up only once exactly 10 characters are entered; any
-                // other length keeps the current PolicyType, which starts as PersonalLines.
+                // other length keeps the current PolicyType, which starts as PPA.
                 if (RequestModel.PolicyNumber.Length == 10)
                 {
                     var response = await _policyTypeService.GetPolicyTypeAsync(RequestModel.PolicyNumber);

@@ -1,5 +1,4 @@
 using SyleVel.LorsaRio.Models.BusinessEntity;
-using SyleVel.LorsaRio.Models.BusinessEntity.Claims.Response;
 using SyleVel.LorsaRio.Shared.Client.Features.Claims.Shared;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Claims.History;

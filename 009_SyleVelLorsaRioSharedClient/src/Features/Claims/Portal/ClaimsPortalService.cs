@@ -4,7 +4,6 @@ using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Claims.Shared;
-using LogLevel = SyleVel.LorsaRio.Models.Enums.LogLevel;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Claims.Portal
 {

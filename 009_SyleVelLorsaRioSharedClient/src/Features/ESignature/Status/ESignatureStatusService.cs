@@ -56,7 +56,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.ESignature.Status
                     Value = new ESignatureStatusModel
                     {
                         Required = false,
-                        Status = eSignNotification.HasValue ? eSignNotification.Value : EsigNotification.NoESignNotification
+                        Status = eSignNotification.HasValue ? eSignNotification.Value : EsigNotification.None
                     }
                 };
             }

@@ -106,21 +106,21 @@ public class HOProfileViewModel : BaseViewModel, IHOProfileViewModel
             // default name and country code "1" is created so that edits have somewhere to go.
             this.Phone1 = phoneNumbers.Where(n => n.UnitTypeCode == "Policy" && n.Priority.GetValueOrDefault() == 1).FirstOrDefault() ?? new PhoneNumberModel()
             {
-                Name = PhoneName.HomePhone.ToString(),
+                Name = PhoneName.PhoneOne.ToString(),
                 Priority = 1,
                 UnitTypeCode = "Policy",
                 CountryCode = "1"
             };
             this.Phone2 = phoneNumbers.Where(n => n.UnitTypeCode == "Policy" && n.Priority.GetValueOrDefault() == 2).FirstOrDefault() ?? new PhoneNumberModel()
             {
-                Name = PhoneName.CellPhone.ToString(),
+                Name = PhoneName.PhoneTwo.ToString(),
                 Priority = 2,
                 UnitTypeCode = "Policy",
                 CountryCode = "1"
             };
             this.Phone3 = phoneNumbers.Where(n => n.UnitTypeCode == "Policy" && n.Priority.GetValueOrDefault() == 3).FirstOrDefault() ?? new PhoneNumberModel()
             {
-                Name = PhoneName.WorkPhone.ToString(),
+                Name = PhoneName.PhoneThree.ToString(),
                 Priority = 3,
                 UnitTypeCode = "Policy",
                 CountryCode = "1"

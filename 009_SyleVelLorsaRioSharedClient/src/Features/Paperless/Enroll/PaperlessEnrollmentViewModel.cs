@@ -72,13 +72,13 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Paperless.Enroll
             AuthenticatedUserModel user = await _stateManagerContainer.Session.GetAsync<AuthenticatedUserModel>("User");
             IPolicy policy = await _serviceOrchestrator.GetDefaultPolicyAsync();
 
-            Models.BusinessEntity.GenericResponse response;
+            SyleVel.LorsaRio.Models.BusinessEntity.GenericResponse response;
 
             // Household policies are confirmed through the household service using fixed source
             // and status values. All other policies use the agent-based confirm call.
             if (policy is HouseholdPolicyModel)
             {
-                response = await _householdService.ConfirmPaperlessEnrollmentAsync(employeenumber: user.EmployeeNumber, source: "GoPaperless", policyId: policy.PolicyId, paperlessEnrollment: "Verified");
+                response = await _householdService.ConfirmPaperlessEnrollmentAsync(employeeNumber: user.EmployeeNumber, itemType: "GoPaperless", policyId: policy.PolicyId, updateStatus: "Verified");
             }
             else
             {
@@ -153,7 +153,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Paperless.Enroll
                 await _updateEmailAddressService.UpdateEmailAddressAsync(RequestModel);
             }
 
-            Models.BusinessEntity.GenericResponse response;
+            SyleVel.LorsaRio.Models.BusinessEntity.GenericResponse response;
 
             if (policy is HouseholdPolicyModel)
             {
@@ -161,7 +161,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Paperless.Enroll
                 // session under its own key.
                 string emailAddress = string.IsNullOrEmpty(RequestModel.EmailAddress) ? await _stateManagerContainer.Session.GetAsync<string>("PaperlessEmailAddressUpdatedValue") : RequestModel.EmailAddress;
 
-                response = await _householdService.EnrollPaperlessAsync(isTransfer: true, employeenumber: user.EmployeeNumber, isPaperless: true, addpaymentmethod: true, enrollmentDate: DateTime.Now, relationship: "Insured", policyId: policy.PolicyId, userName: user.UserName, email: emailAddress);
+                response = await _householdService.EnrollPaperlessAsync(allowMarketingEmails: true, employeeNumber: user.EmployeeNumber, isESignatureSelected: true, isGoPaperlessSelected: true, goPaperlessConsentDate: DateTime.Now, loginType: "Insured", policyId: policy.PolicyId, userName: user.UserName, insEmail: emailAddress);
             }
             else if (policy is AssociatedPolicyModel)
             {

@@ -55,7 +55,7 @@ public class ApplyPaymentService : BaseService, IApplyPaymentService
                 CreditCardZip = payment.Method.ZipCode,
                 CreditCardCVV = payment.Method.SecurityCode,
                 CreditCardHolderName = payment.Method.AccountHolderName,
-                CreditCardType = payment.Method.Processor,
+                CreditCardType = payment.Method.Processor?.ToString(),
 
                 #endregion
 
@@ -207,7 +207,7 @@ public class ApplyPaymentService : BaseService, IApplyPaymentService
                 ECheckAccountNum = payment.Method.AccountNumber,
                 ECheckNum = "1",
                 ECheckBankName = bankName,
-                AccountType = payment.Method.CheckAccountType == "checking" ? BankAccountType.Checking : BankAccountType.Savings,
+                AccountType = (payment.Method.CheckAccountType == "checking" ? BankAccountType.Checking : BankAccountType.Savings).ToString(),
                 ECheckAccountHolderName = payment.Method.AccountHolderName,
                 ECheckRoutingNum = payment.Method.RoutingNumber,
                 UserId = user.EmployeeNumber,
@@ -378,7 +378,7 @@ public class ApplyPaymentService : BaseService, IApplyPaymentService
                 CreditCardZip = payment.Method.ZipCode,
                 CreditCardCVV = payment.Method.SecurityCode,
                 CreditCardHolderName = payment.Method.AccountHolderName,
-                CreditCardType = payment.Method.Processor,
+                CreditCardType = payment.Method.Processor?.ToString(),
 
                 #endregion
 
@@ -470,7 +470,7 @@ public class ApplyPaymentService : BaseService, IApplyPaymentService
                 ECheckAccountNum = payment.Method.AccountNumber,
                 ECheckNum = "1",
                 ECheckBankName = bankName,
-                AccountType = payment.Method.CheckAccountType == "checking" ? BankAccountType.Checking : BankAccountType.Savings,
+                AccountType = (payment.Method.CheckAccountType == "checking" ? BankAccountType.Checking : BankAccountType.Savings).ToString(),
                 ECheckAccountHolderName = payment.Method.AccountHolderName,
                 ECheckRoutingNum = payment.Method.RoutingNumber,
                 UserId = user.EmployeeNumber,

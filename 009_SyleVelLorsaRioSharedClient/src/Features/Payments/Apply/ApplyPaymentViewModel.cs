@@ -1,9 +1,6 @@
 using System.Collections.ObjectModel;
 using Microsoft.Extensions.Logging;
 using SyleVel.LorsaRio.Models.BusinessEntity;
-using SyleVel.LorsaRio.Models.Enum.Core;
-using SyleVel.LorsaRio.Models.Enum.PaymentMethod;
-using SyleVel.LorsaRio.Models.Enum.PaymentType;
 using SyleVel.LorsaRio.Shared.Client.Core;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;

@@ -5,7 +5,6 @@ using SyleVel.LorsaRio.Shared.Client.Features.Payments.Methods;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Schedule;
 using System.ComponentModel;
 using System.IO;
-using SyleVel.Standard.Models.Api.Billing.Endorsement;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.ReinstatementDetails;
 

@@ -1,6 +1,4 @@
 using SyleVel.LorsaRio.Models.BusinessEntity;
-using SyleVel.LorsaRio.Models.Enum.Endorsement;
-using SyleVel.LorsaRio.Models.Enum.PaymentMethod;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Methods;
 

@@ -193,7 +193,7 @@ public class AutoPayViewModel : BaseViewModel, IAutoPayViewModel
         RemoveWarnings = [];
 
         var isEftEnrolled = Policy.Discounts.Any(d => d.Code == "EFT");
-        var isAgencyPortalCall = Policy.DistributionChannel == Channel.AgencyPortal;
+        var isAgencyPortalCall = Policy.DistributionChannel == Channel.Agency;
         var isHome = Policy.SiteName == "HO";
         var isEftPaymentMethod = Policy.BillingDetails.PaymentMethod == "AC";
 

@@ -120,7 +120,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
             {
                 Id = entity.AgentId.Value,
                 Name = entity.AgencyName,
-                Address = AddressModel.FromBusinessEntity(entity.Addresses?.Where(a => a.AddressType == AddressType.Location).FirstOrDefault() ?? entity.Address),
+                Address = AddressModel.FromBusinessEntity(entity.Addresses?.Where(a => a.AddressType == AddressType.Street).FirstOrDefault() ?? entity.Address),
                 MailingAddress = AddressModel.FromBusinessEntity(entity.Addresses?.Where(a => a.AddressType == AddressType.Mailing).FirstOrDefault()),
                 PhoneNumber = entity.AgencyPhoneNumber,
                 FaxNumber = entity.AgencyFaxNumber,

@@ -26,6 +26,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
         }
 
         public string OriginalNumber { get; set; }
+        public string FullNumber { get; set; }
         public string PhoneNumberId { get; set; }
         public string Name { get; set; }
         public string Type { get; set; }
@@ -44,6 +45,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
             {
                 _number = entity.Number,
                 OriginalNumber = entity.Number,
+                FullNumber = entity.FullNumber,
                 PhoneNumberId = entity.PhoneNumberId,
                 Name = entity.PhoneName,
                 Type = entity.Type,
@@ -63,6 +65,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
             return new PhoneNumber
             {
                 Number = Number,
+                FullNumber = FullNumber,
                 PhoneNumberId = PhoneNumberId,
                 PhoneName = Name,
                 Type = Type,

@@ -17,15 +17,16 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
         public bool IsEligibleForEndorsements { get; set; }
         public bool IsEnrolledInAutoPay { get; set; }
         public bool CanEnrollInAutoPay { get; set; }
-        public bool CanChangeAutoPay { get; set; }
+        public bool? CanChangeAutoPay { get; set; }
         public bool IsECheckPaymentAllowed { get; set; }
-        public bool CanEnrollInPaperlessBilling { get; set; }
-        public bool IsPaperlessBillingConsentPending { get; set; }
-        public bool MarketingOptOut { get; set; }
-        public string EmailOptIn { get; set; }
+        public bool? CanEnrollInPaperlessBilling { get; set; }
+        public bool? IsPaperlessBillingConsentPending { get; set; }
+        public bool? MarketingOptOut { get; set; }
+        public bool? EmailOptIn { get; set; }
 
         /// <summary>
-        /// A policy counts as paid in full when nothing of its premium remains to be paid.
+        /// A policy counts as paid in full when nothing of its premium remains to be paid. The
+        /// e-mail opt-in arrives as text ("Y" or "true" for yes).
         /// </summary>
         public static PolicyFlagsModel FromBusinessEntity(PolicyInfo info)
         {
@@ -40,12 +41,12 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
                 AreIdCardsAvailable = sub?.IsEligibleForIDCards,
                 IsEnrolledInAutoPay = sub?.IsEnrolledInAutoPay ?? false,
                 CanEnrollInAutoPay = sub?.IsEligibleForAutoPayEnroll ?? false,
-                CanChangeAutoPay = sub?.IsEligibleForAutoPayChange ?? false,
+                CanChangeAutoPay = sub?.IsEligibleForAutoPayChange,
                 IsECheckPaymentAllowed = sub?.IsEligibleForACHPayments ?? false,
-                CanEnrollInPaperlessBilling = sub?.IsEligibleForEnrollGopaperless ?? false,
-                IsPaperlessBillingConsentPending = sub?.IsGoPaperlessConsentPending ?? false,
-                MarketingOptOut = sub?.MarketingOptOut ?? false,
-                EmailOptIn = sub?.EmailOptIn
+                CanEnrollInPaperlessBilling = sub?.IsEligibleForEnrollGopaperless,
+                IsPaperlessBillingConsentPending = sub?.IsGoPaperlessConsentPending,
+                MarketingOptOut = sub?.MarketingOptOut,
+                EmailOptIn = string.IsNullOrEmpty(sub?.EmailOptIn) ? null : sub.EmailOptIn is "Y" or "y" || bool.TryParse(sub.EmailOptIn, out var optIn) && optIn
             };
         }
     }

@@ -459,7 +459,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote.Driver
                 ManuallyReportedAccidentCount = businessEntity.ManuallyReportedAccidentCount,
                 ManuallyReportedTicketCount = businessEntity.ManuallyReportedTicketCount,
                 IsAtFault = businessEntity.IsAtFault,
-                HasStateFiling = businessEntity.HasStateFiling,
+                HasStateFiling = businessEntity.HasStateFiling.GetValueOrDefault(),
                 StateFiling = businessEntity.StateFiling,
                 IsNDOCovered = businessEntity.IsNDOCovered
             };

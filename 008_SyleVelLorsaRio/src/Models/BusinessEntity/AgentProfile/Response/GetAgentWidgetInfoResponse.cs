@@ -19,7 +19,7 @@ public class GetAgentWidgetInfoResponse : ChangeTrackingRoot, IBaseResponse
     public List<string> Messages
     {
         get => _messages;
-        set => Set(ref _messages, value);
+        set => SetDirty(ref _messages, value);
     }
 
     private int _logoid;

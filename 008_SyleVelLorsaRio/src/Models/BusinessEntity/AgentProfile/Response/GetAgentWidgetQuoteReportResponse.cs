@@ -20,7 +20,7 @@ public class GetAgentWidgetQuoteReportResponse : ChangeTrackingRoot, IBaseRespon
     public List<string> Messages
     {
         get => _messages;
-        set => Set(ref _messages, value);
+        set => SetDirty(ref _messages, value);
     }
 
     /// <summary>

@@ -38,7 +38,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Response
             }
             set
             {
-                Set(ref _messages, value);
+                SetDirty(ref _messages, value);
             }
         }
 

@@ -35,7 +35,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Response
             }
             set
             {
-                Set(ref _messages, value);
+                SetDirty(ref _messages, value);
             }
         }
 
@@ -47,7 +47,6 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Response
             }
             set
             {
-                // Replacing the rollout list uses SetDirty, while Messages uses Set.
                 SetDirty(ref _appStateRollouts, value);
             }
         }

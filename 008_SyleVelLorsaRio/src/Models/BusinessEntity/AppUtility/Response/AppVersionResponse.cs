@@ -28,7 +28,7 @@ public class AppVersionResponse : ChangeTrackingRoot,IBaseResponse
     public List<string> Messages
     {
         get => _messages;
-        set => Set(ref _messages, value);
+        set => SetDirty(ref _messages, value);
     }
 
     #endregion

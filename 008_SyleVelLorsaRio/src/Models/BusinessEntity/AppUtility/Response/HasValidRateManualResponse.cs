@@ -18,7 +18,7 @@ public class HasValidRateManualResponse : ChangeTrackingRoot, IBaseResponse
     public List<string> Messages
     {
         get => _messages;
-        set => Set(ref _messages, value);
+        set => SetDirty(ref _messages, value);
     }
 
     /// <summary>
@@ -39,7 +39,7 @@ public class HasValidRateManualResponse : ChangeTrackingRoot, IBaseResponse
     public List<AppPlatformUrl> AppNamePlatformUrls
     {
         get => _appNamePlatformUrls;
-        set => Set(ref _appNamePlatformUrls, value);
+        set => SetDirty(ref _appNamePlatformUrls, value);
     }
 
     #region Constructors

@@ -19,7 +19,7 @@ public class RelatedAppNamesResponse : ChangeTrackingRoot, IBaseResponse
     public List<string> Messages
     {
         get => _messages;
-        set => Set(ref _messages, value);
+        set => SetDirty(ref _messages, value);
     }
 
     /// <summary>
@@ -29,8 +29,6 @@ public class RelatedAppNamesResponse : ChangeTrackingRoot, IBaseResponse
     public List<string> RelatedAppNames
     {
         get => _relatedAppNames;
-        // Uses SetDirty rather than Set, unlike the other properties here, so assigning this list
-        // goes through a separate path in the base class.
         set => SetDirty(ref _relatedAppNames, value);
     }
 

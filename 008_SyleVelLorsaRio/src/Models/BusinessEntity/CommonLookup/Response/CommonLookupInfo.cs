@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using Newtonsoft.Json;
 using SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup;
 using SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup.Request;
@@ -27,7 +28,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup.Response
         /// contains, in dictionary order. Example: State|VehicleMake gives both lists joined. An
         /// index of 0 would match only a key of 0.
         /// </summary>
-        public IReadOnlyCollection<LookupItemInfo> this[CommonLookupOption index]
+        public ReadOnlyCollection<LookupItemInfo> this[CommonLookupOption index]
         {
             get
             {

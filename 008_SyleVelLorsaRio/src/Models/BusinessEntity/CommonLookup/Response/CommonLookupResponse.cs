@@ -6,8 +6,7 @@ using Newtonsoft.Json;
 namespace SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup.Response
 {
     /// <summary>
-    /// Tracked wrapper around CommonLookupInfo. Messages uses the tracked Set here, unlike the
-    /// coverage responses, which use SetDirty.
+    /// Tracked wrapper around CommonLookupInfo.
     /// </summary>
     public class CommonLookupResponse : ChangeTrackingRoot, IBaseResponse
     {
@@ -44,7 +43,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup.Response
         /// <summary>
         /// Contains information about the response content
         /// </summary>
-        public List<string> Messages { get { return _messages; } set { Set(ref _messages, value, setAsDirty: true); } }
+        public List<string> Messages { get { return _messages; } set { SetDirty(ref _messages, value); } }
 
         /// <summary>
         /// Replacing the info object is tracked. Changes made inside the existing object are not.

@@ -35,7 +35,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup.Response
         /// <summary>
         /// Contains information about the response content
         /// </summary>
-        public List<string> Messages { get { return _messages; } set { Set(ref _messages, value, setAsDirty: true); } }
+        public List<string> Messages { get { return _messages; } set { SetDirty(ref _messages, value); } }
         /// <summary>
         /// Assigning a new collection is tracked. Adding addresses to the existing one is not.
         /// </summary>

@@ -14,7 +14,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response
         public List<string> Messages
         {
             get { return _messages; }
-            set { Set(ref _messages, value); }
+            set { SetDirty(ref _messages, value); }
         }
 
         /// <summary>

@@ -25,6 +25,6 @@ public class AddRemoveUserReadResponse : ChangeTrackingRoot, IBaseResponse
 	{
 		get => _messages;
 
-		set => Set(ref _messages, value, true, nameof(Messages));
+		set => SetDirty(ref _messages, value, nameof(Messages));
 	}
 }

@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 namespace SyleVel.LorsaRio.Models.BusinessEntity.TheHub.Response;
 
 /// <summary>
-/// Messages uses Set but AgentRoleDetails uses SetDirty when assigned.
+/// Messages and AgentRoleDetails use SetDirty when assigned.
 /// </summary>
 public class AgentRoleResponse : ChangeTrackingRoot, IBaseResponse
 {
@@ -28,7 +28,7 @@ public class AgentRoleResponse : ChangeTrackingRoot, IBaseResponse
 	{
 		get => _messages;
 
-		set => Set(ref _messages, value, true, nameof(Messages));
+		set => SetDirty(ref _messages, value, nameof(Messages));
 	}
 
 	public List<AgentRoleDetail> AgentRoleDetails

@@ -27,7 +27,7 @@ public class ContentResponse : ChangeTrackingRoot, IBaseResponse
 	{
 		get => _messages;
 
-		set => Set(ref _messages, value, true, nameof(Messages));
+		set => SetDirty(ref _messages, value, nameof(Messages));
 	}
 
 	public AgentInformation? AgentInformation

@@ -1,7 +1,7 @@
 namespace SyleVel.LorsaRio.Models.BusinessEntity.TheHub.Response;
 
 /// <summary>
-/// Messages uses Set, while FilterDetails uses SetDirty when the whole list is replaced.
+/// Messages and FilterDetails use SetDirty when the whole list is replaced.
 /// </summary>
 public class FilterResponse : ChangeTrackingRoot, IBaseResponse
 {
@@ -23,7 +23,7 @@ public class FilterResponse : ChangeTrackingRoot, IBaseResponse
 	{
 		get => _messages;
 
-		set => Set(ref _messages, value, true, nameof(Messages));
+		set => SetDirty(ref _messages, value, nameof(Messages));
 	}
 
 	public List<FilterDetail> FilterDetails

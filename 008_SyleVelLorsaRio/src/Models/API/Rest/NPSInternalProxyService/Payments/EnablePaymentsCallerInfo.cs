@@ -112,6 +112,8 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Payments
     {
         public int PolicyId { get; set; }
 
+        public string PolicyNumber { get; set; }
+
         public decimal Amount { get; set; }
 
         public string ECheckAccountNum { get; set; }

@@ -16,5 +16,8 @@ public enum SavedSourceSystem
     IVRPL,
     IVRHO,
     HRPL,
-    HRHO
+    HRHO,
+    DswW9,
+    NPS,
+    Unknown
 }

@@ -1,0 +1,9 @@
+namespace SyleVel.LorsaRio.Models.Core.Constants
+{
+    /// <summary>
+    /// Business constants; NotificationModel imports it statically and reads no member yet.
+    /// </summary>
+    public static class BusinessConstants
+    {
+    }
+}
