@@ -245,7 +245,7 @@ public partial class PolicyListViewControl : StackLayout
         string[] rvTypes = Shared.Client.Core.Constants.RecreationalVehicleProducts;
 
         // Removed vehicles are ignored; a null IsRemoved counts as not removed.
-        if (PolicyMdl.Vehicles.Where(a => !a.IsRemoved.GetValueOrDefault()).Any(a => rvTypes.Contains(a.Type)))
+        if (PolicyMdl.Vehicles.Where(a => !a.IsRemoved).Any(a => rvTypes.Contains(a.Type)))
             return "RecreationalVehicleIcon";
 
         return "PersonalAutoIcon";

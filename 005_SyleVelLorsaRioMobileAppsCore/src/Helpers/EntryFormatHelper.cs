@@ -75,7 +75,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
         /// Replaces the curly quotes and dashes iOS inserts automatically with plain ASCII. Other
         /// platforms get the input back unchanged.
         /// </summary>
-        public static string UndoSmartPunctuation(string input)
+        public static string UndoSmartPunctuation(this string input)
         {
             if (SyleVel.LorsaRio.Maui.App.isiOS == false)
             {

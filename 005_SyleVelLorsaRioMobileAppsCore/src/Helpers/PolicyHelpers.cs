@@ -27,7 +27,7 @@ public static class PolicyHelpers
     public static bool HasMultipleVehicleTypes(IEnumerable<PolicyModel> policies)
         => policies?.Where(p => p?.Vehicles is not null)
                .SelectMany(p => p.Vehicles)
-               .Where(v => !v.IsRemoved.GetValueOrDefault())
+               .Where(v => v.IsRemoved != true)
                .Select(v => v.Type)
                .Distinct()
                .Count() > 1;

@@ -177,6 +177,11 @@ public partial class BaseViewModel : ObservableObject, IReactiveObject, IActivat
         PropertyChanged?.Invoke(this, args);
     }
 
+    public void RaisePropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
+    {
+        RaisePropertyChanged(new PropertyChangedEventArgs(propertyName));
+    }
+
     public void RaisePropertyChanging(System.ComponentModel.PropertyChangingEventArgs args)
     {
         PropertyChanging?.Invoke(this, args);

@@ -1062,7 +1062,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels
             {
                 // The following type codes only show for Direct, but seemed unnessary to check that
                 string[] rvTypes = SyleVel.LorsaRio.Shared.Client.Core.Constants.RecreationalVehicleProducts;
-                bool vehiclesContainRV = policyTerm.Vehicles.Where(a => !a.IsRemoved.GetValueOrDefault() && rvTypes.Contains(a.Type)).Any();
+                bool vehiclesContainRV = policyTerm.Vehicles.Where(a => !a.IsRemoved && rvTypes.Contains(a.Type)).Any();
                 bool PolicyIsRvTrailer = (_policy.FriendlyType == "RV"); // These policies won't have vehicles, but should still show the popup
 
                 if (showDialog && (vehiclesContainRV || PolicyIsRvTrailer))
@@ -1487,7 +1487,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels
                 INotificationCard? card;
                 // Agency policies get the cancelled card when expired or not eligible; other
                 // channels get the new-quote card when not eligible.
-                if (Policy.DistributionChannel == Channel.AGNCY)
+                if (Policy.DistributionChannel == Channel.Agency)
                 {
                     if (Policy?.Flags?.IsExpired ?? false)
                     {

@@ -27,7 +27,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views
         /// </summary>
         public BasePage()
         {
-            Page.SetUseSafeArea(this, true);
+            Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific.Page.SetUseSafeArea(this, true);
 
             // Guards against registering the same page twice with the messenger, which would run
             // the reset twice.
@@ -56,8 +56,8 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views
             Shell.SetTabBarIsVisible(this, isTabbed);
             Shell.SetNavBarIsVisible(this, false);
             Shell.SetNavBarHasShadow(this, false);
-            NavigationPage.SetHasNavigationBar(this, false); // make sure the nav title bar is hidden      
-            NavigationPage.SetBackButtonTitle(this, null);
+            Microsoft.Maui.Controls.NavigationPage.SetHasNavigationBar(this, false); // make sure the nav title bar is hidden      
+            Microsoft.Maui.Controls.NavigationPage.SetBackButtonTitle(this, null);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text;
@@ -8,8 +9,10 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Http;
+using Microsoft.FeatureManagement;
 using SyleVel.LorsaRio.Shared.Client.Core;
 using SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection;
+using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.BillingDetails;
 using Xunit;
 
@@ -60,6 +63,22 @@ namespace SyleVel.Tests.SharedClient
                 Assert.Equal(new[] { SharedStrings.Get("Error:Generic") }, failed.Messages);
                 Assert.StartsWith("We are currently experiencing issues", failed.Messages[0]);
             }
+        }
+
+        [Fact]
+        public void EveryContractTheLibraryRegistersResolvesOnceTheAppAddsFeaturesAndState()
+        {
+            var configuration = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string>
+            {
+                ["ApiClient.ILorsaRioClient:BaseAddress"] = "http://api.test/LorsaRio/",
+            }).Build();
+            var services = new ServiceCollection().AddLogging().AddLorsaRioApiClient(configuration);
+            services.AddFeatureManagement(configuration);
+            services.AddStateManagement<InMemoryStateManager, InMemoryStateManager>();
+            var provider = services.BuildServiceProvider();
+
+            foreach (var contract in services.Select(d => d.ServiceType).Where(t => t.Assembly == typeof(SharedStrings).Assembly).Distinct())
+                Assert.NotNull(provider.GetRequiredService(contract));
         }
     }
 }

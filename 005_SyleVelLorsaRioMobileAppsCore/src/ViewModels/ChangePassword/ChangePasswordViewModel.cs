@@ -6,6 +6,7 @@ using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Login;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Login;
+using LoginViewModel = SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Login.LoginViewModel;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.ChangePassword

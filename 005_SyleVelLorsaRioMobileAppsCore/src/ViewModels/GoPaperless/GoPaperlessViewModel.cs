@@ -1,4 +1,5 @@
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
+using SyleVel.LorsaRio.MobileApps.Core.Services;
 using ReactiveUI;
 using System.Reactive;
 using SyleVel.LorsaRio.Shared.Client.Features.Paperless.Enroll;
@@ -157,6 +158,23 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.GoPaperless
         private ReactiveCommand<Unit, Unit> _submitCommand;
         private ReactiveCommand<Unit, Unit> _noThanksCommand;
 
+        public GoPaperlessViewModel(ILoggingService l, IEssentialsWrapper essentials, IPopUpHelper p,
+            INavigationService n, IMessagingCenterWrapper m, IConnectivityChecks c, IDCardService idc)
+            : base(l, essentials, p, n, m, c, idc)
+        {
+            _state = Service<StateManagerContainer>();
+            _popUpHelper = p;
+            _updateEmailAddressService = Service<IUpdateEmailAddressService>();
+            _paperlessEnrollmentViewModel = Service<IPaperlessEnrollmentViewModel>();
+            EmailAddress = new ValidatableObject<string>();
+            Acknowledgement = new ValidatableObject<bool>();
+
+            WebsiteLinkCommand = ReactiveCommand.CreateFromTask(() => essentials.OpenBrowser(new Uri(AppSettings.GoPaperlessUrl)));
+            SubmitCommand = ReactiveCommand.CreateFromTask(ExecuteSubmission);
+            NoThanksCommand = ReactiveCommand.CreateFromTask(NavigateOffPage);
+            PageRetryCommand = new Microsoft.Maui.Controls.Command(() => PageState = CommunityToolkit.Maui.Converters.LayoutState.None);
+        }
+
         public override async Task Init(NavModel initData)
         {
             try
@@ -166,8 +184,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.GoPaperless
                 // a successful submit.
                 _callingViewModel = initData.Caller;
                 UseGenericHeader = true;
-                // Init expects the current email address as a string in the data. Calling .Value
-                // needs EmailAddress to exist already, which this class never assigns itself.
+                // Init expects the current email address as a string in the data.
                 var email = (string)initData.Data;
                 EmailAddress.Value = email;
                 AddValidationRules();

@@ -2,6 +2,7 @@ using System.Reactive.Linq;
 using CommunityToolkit.Maui.Converters;
 using System.Reactive;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
+using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;

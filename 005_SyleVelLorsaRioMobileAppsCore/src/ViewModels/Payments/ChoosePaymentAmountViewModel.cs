@@ -205,7 +205,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments
                     ? true
                     : ((App.IsBrandJALTARIX || App.IsBrandJALTARIX360)
                         ? ((App.IsBrandJALTARIX || App.IsBrandJALTARIX360)
-                            ? Policy?.DistributionChannel != Channel.AGENCY
+                            ? Policy?.DistributionChannel != Channel.Agency
                             : false)
                         : true);
 
@@ -407,7 +407,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments
                 ? true
                 : ((App.IsBrandJALTARIX || App.IsBrandJALTARIX360)
                     ? ((App.IsBrandJALTARIX || App.IsBrandJALTARIX360)
-                        ? Policy?.DistributionChannel != Channel.AGENCY
+                        ? Policy?.DistributionChannel != Channel.Agency
                         : false)
                     : true);
         }

@@ -346,7 +346,7 @@ public class PolicyDetailsViewModel : PolicyBaseViewModel, IQueryAttributable
                 // Counts distinct types among the selected term's active vehicles; a null type
                 // counts as one type.
                 int uniqueTypesCount = SelectedPolicyTerm.Vehicles
-                .Where(v => !v.IsRemoved.GetValueOrDefault())
+                .Where(v => !v.IsRemoved)
                 .Select(v => v.Type)
                 .Distinct()
                 .Count();
@@ -359,7 +359,7 @@ public class PolicyDetailsViewModel : PolicyBaseViewModel, IQueryAttributable
                     // as a single RV type and returns false. Example: types {A, B}, both RV, give
                     // matchingCount 2 == distinct 2, so the result is false.
                     var activeVehicle = CurrentTerm.Vehicles?.
-                    Where(v => !v.IsRemoved.GetValueOrDefault());
+                    Where(v => !v.IsRemoved);
                     
                     if(activeVehicle is null)
                         return true;
@@ -369,7 +369,7 @@ public class PolicyDetailsViewModel : PolicyBaseViewModel, IQueryAttributable
 
                     foreach (var vehicle in activeVehicle)
                     {
-                        if (vehicle.IsRemoved.GetValueOrDefault())
+                        if (vehicle.IsRemoved)
                             continue;
 
                         if (rvTypes.Contains(vehicle.Type) && !distinctType.Contains(vehicle.Type))
@@ -908,7 +908,7 @@ public class PolicyDetailsViewModel : PolicyBaseViewModel, IQueryAttributable
         {
             string[] rvTypes = SyleVel.LorsaRio.Shared.Client.Core.Constants.RecreationalVehicleProducts;
             bool hasRVVehicle = CurrentTerm?.Vehicles
-                ?.Where(a => !a.IsRemoved.GetValueOrDefault())
+                ?.Where(a => !a.IsRemoved)
                 .Any(a => rvTypes.Contains(a.Type)) ?? false;
             if (HasMultipleVehicleType)
                 return "Policy";

@@ -2,6 +2,7 @@ using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
+using SyleVel.LorsaRio.MobileApps.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using ReactiveUI.Fody.Helpers;
 

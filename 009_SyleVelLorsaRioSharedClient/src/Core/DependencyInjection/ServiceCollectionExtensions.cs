@@ -7,25 +7,25 @@ using Refit;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
+using SyleVel.RefitClient;
 
 namespace SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection;
 
 /// <summary>
-/// Registers the client library: one Refit client per API contract in Core.ApiContracts, all sent
-/// to the base address of "ApiClient.ILorsaRioClient", and every service and view model of the
+/// Registers the client library: one Refit client per API contract in Core.ApiContracts, built by
+/// the RefitClient builders with the options of "ApiClient.ILorsaRioClient" (its BaseAddress), and every service and view model of the
 /// library under its interface (the class X behind the interface IX).
 /// </summary>
 public static class ServiceCollectionExtensions
 {
     public static IServiceCollection AddLorsaRioApiClient(this IServiceCollection services, IConfiguration configuration)
     {
-        var baseAddress = new Uri(configuration["ApiClient.ILorsaRioClient:BaseAddress"]);
         var settings = new RefitSettings(new SystemTextJsonContentSerializer(JsonSettings.JsonSerializerOptions));
         var types = typeof(ServiceCollectionExtensions).Assembly.GetTypes();
 
         foreach (var api in types.Where(t => t.IsInterface && t.Namespace == typeof(IApiCallWrapper).Namespace
                      && t.GetMethods().Any(m => m.IsDefined(typeof(HttpMethodAttribute), true))))
-            services.AddRefitClient(api, settings).ConfigureHttpClient(c => c.BaseAddress = baseAddress);
+            services.AddApiClient(api, settings).SetOptions(configuration, "ApiClient.ILorsaRioClient");
 
         services.AddSingleton<IApiCallWrapper>(p => new ApiCallWrapper(configuration, p.GetRequiredService<ILogger<IApiCallWrapper>>()));
         // The library's settings classes (SharedSettings) are read from the section of their name.

@@ -15,6 +15,9 @@ public class RoadSideQuestion : ReactiveObject
     [Reactive] public string ServiceType { get; set; }
     [Reactive] public RoadSideQuestionType? QuestionType { get; set; }
     [Reactive] public int Value { get; set; }
+    [Reactive] public int QuestionIdDependency { get; set; }
+    [Reactive] public bool IsLast { get; set; }
+    [Reactive] public bool IsValid { get; set; }
     [Reactive] public bool ValidateUnHappyPath { get; set; }
     [Reactive] public bool IsYes { get; set; }
     [Reactive] public bool IsNo { get; set; }

@@ -6,5 +6,5 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Model.RoadSide.RoadSideQuestion;
 /// </summary>
 public enum RoadSideQuestionType
 {
-    Text, YesNo, Dropdown, Numeric
+    Text, YesNo, Dropdown, Numeric, TextNumber
 }
