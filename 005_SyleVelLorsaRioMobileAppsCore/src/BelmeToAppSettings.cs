@@ -83,7 +83,7 @@ public class BelmeToAppSettings : IAppSettings
 
 	public AppName AppName => AppName.BelmeTo;
 
-	public List<PolicyTypeEnum> AllowedPolicyTypes => new() { PolicyTypeEnum.Auto };
+	public List<PolicyTypeEnum> AllowedPolicyTypes => new() { PolicyTypeEnum.PPA };
 
 	public string VerifyRegistrationText => "Let's verify your details to register for an account.";
 

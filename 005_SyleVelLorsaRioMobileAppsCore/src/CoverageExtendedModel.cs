@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using System.Globalization;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.Maui;
+using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 
 namespace SyleVel.LorsaRio.MobileApps.Core
 {
@@ -59,8 +60,8 @@ namespace SyleVel.LorsaRio.MobileApps.Core
                     {
                         string perDayAmount = this.Limit.Split("/")[0];
                         string maxAmount =    this.Limit.Split("/")[1];
-                        string perDayAmountStr = FormatCost(perDayAmount);
-                        string maxAmountStr =    FormatCost(maxAmount);
+                        string perDayAmountStr = perDayAmount.FormatCost();
+                        string maxAmountStr =    maxAmount.FormatCost();
                         return this.FriendlyValue.Replace("<covlimitperday>", perDayAmountStr).Replace("<covlimitmax>", maxAmountStr) ?? "";
                     }
 
@@ -212,45 +213,10 @@ namespace SyleVel.LorsaRio.MobileApps.Core
             return string.Join("", asf).Trim();
         }
 
-        private string FormatCost(string rawValue, string suffixValue = "")
-        {
-            if (string.IsNullOrEmpty(rawValue))
-                rawValue = "";
-            var noSuffix = string.IsNullOrEmpty(suffixValue);
-
-            if ((!noSuffix && rawValue.EndsWith(suffixValue)) ||
-                ((noSuffix && rawValue.StartsWith("$"))))
-                return rawValue;
-
-            // Takes the first number in the text, with an optional leading "$" and commas. A match
-            // that already starts with "$" leaves the text as it was.
-            var match = Regex.Match(rawValue, @"\$?[0-9,]+\.??\d+");
-            var strVal = match.Value;
-
-            if (string.IsNullOrEmpty(strVal))
-                return rawValue;
-
-            if (strVal.StartsWith("$"))
-                return rawValue;
-
-            Decimal dcmVal;
-            Decimal.TryParse(strVal, out dcmVal);
-            // Currency formatting follows the device culture, so the symbol and separators change
-            // with it. A whole amount loses its ".00" ending, so 1500 becomes "$1,500" rather than
-            // "$1,500.00".
-            var result = dcmVal.ToString("C", CultureInfo.CurrentCulture);
-            if (result.EndsWith(".00"))
-                result = result.Remove(result.Length - 3);
-            if (string.IsNullOrEmpty(result))
-                return rawValue;
-
-            // Only the matched number is swapped out, so any words around it in the raw text stay
-            // as they are.
-            result = rawValue.Replace(strVal, result);
-            if (!string.IsNullOrEmpty(suffixValue))
-                result = result + " " + suffixValue;
-            return result;
-        }
+        /// <summary>
+        /// The pages bind FriendlyValue, so the brand's display rules are applied to it once, here.
+        /// </summary>
+        private void ProcessValue() => FriendlyValue = FriendlyValueExtended;
 
         private void ShowReportOnConsole()
         {

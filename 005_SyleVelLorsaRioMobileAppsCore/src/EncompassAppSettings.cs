@@ -1,5 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Devices;
+using SyleVel.LorsaRio.MobileApps.Core.Enums;
 using SyleVel.LorsaRio.Models.BusinessEntity.AgentProfile.Response;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Features.QuoteRouting.AgentLookup;
@@ -88,7 +89,7 @@ public class EncompassAppSettings : IAppSettings
 
 	public AppName AppName => AppName.Encompass;
 
-	public List<PolicyTypeEnum> AllowedPolicyTypes => new() { PolicyTypeEnum.AutoHopper, PolicyTypeEnum.Auto };
+	public List<PolicyTypeEnum> AllowedPolicyTypes => new() { PolicyTypeEnum.HO, PolicyTypeEnum.PPA };
 
 	public string VerifyRegistrationText => "Let's verify your details to register for an account. Please note that the Tailspin mobile app is only available in Tennessee. Please check back as we continue to add more states.";
 

@@ -128,12 +128,12 @@ public class JALTARIX360AppSettings : IAppSettings
 
 	public Enums.ApplicationBrand Brand => Enums.ApplicationBrand.JALTARIX360;
 
-	public AppName AppName => AppName.SyleVelIns;
+	public AppName AppName => AppName.Custom360;
 
 	/// <summary>
 	/// Quote routing allows only Auto here.
 	/// </summary>
-	public List<PolicyTypeEnum> AllowedPolicyTypes => new() { PolicyTypeEnum.Auto };// If this changes, and the platform decides to support home for JALTARIX360, this value should be changed to AnyPolicyType
+	public List<PolicyTypeEnum> AllowedPolicyTypes => new() { PolicyTypeEnum.PPA };// If this changes, and the platform decides to support home for JALTARIX360, this value should be changed to AnyPolicyType
 
 	public string VerifyRegistrationText => "Let's verify your details to register for an account.";
 

@@ -427,7 +427,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core;
         {
             get
             {
-                return Models.Enums.AppName.NGICPORTAL;
+                return Models.Enums.AppName.JALTARIX;
             }
         }
 
@@ -440,7 +440,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core;
             get
             {
                 return new List<Models.Enums.PolicyTypeEnum>{
-                    Models.Enums.PolicyTypeEnum.Auto
+                    Models.Enums.PolicyTypeEnum.PPA
             };
             }
         }

@@ -34,7 +34,18 @@ namespace AepCore
         internal static string AppId { get; set; }
         internal static bool LifecycleStarted { get; set; }
 
+        public static List<(string Action, Dictionary<string, string> Data)> TrackedActions { get; } = new();
+
         public static void SetWrapperType(AEPWrapperType type) => WrapperType = type;
+
+        public static void TrackAction(string action, NSDictionary<NSString, NSString> data)
+        {
+            var values = new Dictionary<string, string>();
+            if (data != null)
+                foreach (var key in data.Keys)
+                    values[key.ToString()] = data[key]?.ToString();
+            TrackedActions.Add((action, values));
+        }
         public static void SetLogLevel(AEPLogLevel level) => LogLevel = level;
 
         public static void RegisterExtensions(Class[] extensions, Action completion)

@@ -46,6 +46,12 @@ namespace Akavache
             entries.TryRemove(key, out _);
             return Observable.Return(Unit.Default);
         }
+
+        public IObservable<Unit> InvalidateAll()
+        {
+            entries.Clear();
+            return Observable.Return(Unit.Default);
+        }
     }
 }
 

@@ -150,6 +150,10 @@ namespace WebKit
         public WKNavigationDelegate NavigationDelegate { get; set; }
         public UIScrollView ScrollView { get; } = new();
         public List<string> EvaluatedScripts { get; } = new();
+        public NSUrl Url { get; private set; }
+
+        /// <summary>The address is kept as the page shown; nothing is fetched.</summary>
+        public void LoadRequest(NSUrlRequest request) => Url = request.Url;
 
         /// <summary>The script is kept (nothing runs it) and the handler is told it ran.</summary>
         public void EvaluateJavaScript(string javascript, WKJavascriptEvaluationResult completionHandler)

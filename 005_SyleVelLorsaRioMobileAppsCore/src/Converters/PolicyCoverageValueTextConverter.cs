@@ -33,6 +33,25 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Converters
             return limit;
         }
 
+        /// <summary>
+        /// Spells out the per-person/per-accident and per-day/maximum limits, leaves a value that
+        /// already carries two amounts ("$100/$300") as it is, and formats any other amount.
+        /// </summary>
+        private string PreProcess(object value, object parameter)
+        {
+            var limitValue = value.ToString();
+            if (limitValue.StartsWith("PerPersonPerAccident:"))
+            {
+                return FormatPerPersonPerAccident(limitValue);
+            }
+            if (limitValue.StartsWith("PerDayTillMaximum:"))
+            {
+                return FormatPerDayTillMaximum(limitValue);
+            }
+
+            return IsLimitValue(limitValue) ? limitValue : FormatAmount(limitValue, "{0}");
+        }
+
         private string PostProcess(string value)
         {
             // Only text whose trimmed start is "$$" is changed, and then every "$$" in it is
@@ -58,7 +77,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Converters
             }
 
             var stateManager = App.Services.GetService<IServiceProvider>().GetRequiredService<StateManagerContainer>();
-            var policy = await PolicyHelpers.GetPolicyByTerm(PolicyTerm.CurrentPolicy);
+            var policy = await PolicyHelpers.GetPolicyByTerm(PolicyTerm.Current);
             if (policy == null)
             {
                 return new PolicyTermData();

@@ -10,6 +10,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Enums
         PKG,
         HO,
         MC,
+        BELMETO,
         Other
     }
 }

@@ -32,7 +32,7 @@ public class ESignService : IESignService
     {
 
         // The third argument is passed as an empty string; the app URI comes from global settings.
-        var result = await _eSignatureStatusService.GetStatusAsync(policyId, App.Settings.AppURI, "");
+        var result = await _eSignatureStatusService.GetStatusAsync(policyId, App.Settings.AppURIForEsign, "");
         // A failed call, a null value or a signature not required all fall through to the
         // dashboard.
         if (result.Successful && result.Value != null && result.Value.Required)

@@ -104,7 +104,7 @@ public class LoggingService : ILoggingService
     /// <param name="ex">Exception</param>
     /// <param name="parameters">Custom parameters against the exception</param>
     /// <param name="isAnonymous">Whether the log should be anonymous</param>
-    public void LogException(Exception ex, IDictionary<string, string>? parameters = null, bool isAnonymous = true)
+    public void LogException(Exception ex, IDictionary<string, string>? parameters = null, bool isAnonymous = true, string when = null, bool showAlert = false)
     {
         // Crash reporting runs through ExceptionHelper, which applies its own flags and message
         // filters. Adobe is called separately and ignores the UseLoggingServices flag.
@@ -118,26 +118,27 @@ public class LoggingService : ILoggingService
     /// This method tracks an event
     /// </summary>
     /// <param name="eventName">Main name of the event</param>
-    /// <param name="parameters">Custom parameters against the event</param>
+    /// <param name="data">Custom parameters against the event</param>
     /// <param name="isAnonymous">Whether to track username</param>
-    public void LogEvent(LogEventNames eventName, IDictionary<string, string>? parameters = null, bool isAnonymous = true)
+    public void LogEvent(LogEventNames eventName, IDictionary<string, string>? data = null, bool isAnonymous = true, bool isPageOpened = false, bool addBrandToEventName = false, bool showToastOnAppCenter = false)
     {
         if(!ExceptionHelper.UseLoggingServices)
             return;
 
         // The user name is added here only when isAnonymous is false and a name is known.
-        parameters = ExceptionHelper.CheckRequiredParms(isAnonymous, parameters);
+        var parameters = ExceptionHelper.CheckRequiredParms(isAnonymous, data);
 
         string sEventName = eventName.ToString();
+        string sLoggedName = addBrandToEventName ? $"{sEventName}_{App.Settings.Brand}" : sEventName;
         if(ExceptionHelper.UseAppCenterLogging)
-            Analytics.TrackEvent(sEventName, parameters);
+            Analytics.TrackEvent(sLoggedName, parameters);
 
         //Firebase limits event names to 19 characters and must start with a letter: [a-zA-Z]
         if (ExceptionHelper.UseFirebaseLogging && _firebaseAnalyticsService != null && Enum.IsDefined(typeof(FirebaseEventNames), sEventName))
-            _firebaseAnalyticsService.LogEvent(sEventName, parameters);
+            _firebaseAnalyticsService.LogEvent(sLoggedName, parameters);
 
         if (ExceptionHelper.UseAdobeAnalyticsLogging && _adobeAnalyticsService != null)
-            _adobeAnalyticsService.LogEvent(sEventName, parameters);
+            _adobeAnalyticsService.LogEvent(sLoggedName, parameters);
     }
 
     /// <summary>

@@ -29,7 +29,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
             _featureManager = f;
         }
 
-        public void NavigateToLoginVM(bool animate = true, bool isModal = false)
+        public void NavigateToLoginVM(bool animate = true, bool isModal = false, bool isClearNav = true)
         {
             // Broadcasts log-off before the route change so subscribers can tear down session
             // state.
@@ -82,7 +82,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
             return;
         }
 
-        public async Task PopViewModel(bool animate = true, bool isModal = false)
+        public async Task PopViewModel(bool animate = true, bool isModal = false, bool shouldCleanPreviousView = false, bool isNavigatedOnStartOfStack = true)
         {
             MainThread.BeginInvokeOnMainThread(()
                 => {

@@ -11,8 +11,8 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Interfaces
     public interface ILoggingService
     {
         void SetUserName(string userName);
-        void LogException(Exception ex, IDictionary<string, string> parameters = null, bool isAnonymous = true);
-        void LogEvent(LogEventNames eventName, IDictionary<string, string> parameters = null, bool isAnonymous = true);
+        void LogException(Exception ex, IDictionary<string, string> parameters = null, bool isAnonymous = true, string when = null, bool showAlert = false);
+        void LogEvent(LogEventNames eventName, IDictionary<string, string> data = null, bool isAnonymous = true, bool isPageOpened = false, bool addBrandToEventName = false, bool showToastOnAppCenter = false);
         /// <summary>
         /// Returns a callback that must be passed to TrackEventDurationEnd to close the timing.
         /// </summary>

@@ -16,7 +16,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Interfaces
 		/// </summary>
 		Task<bool> PopPagesBackToViewModelFromWithinTab<T>() where T : BaseViewModel;
 		Task PopToTabRoot(bool animate = false);
-		Task PopViewModel(bool animate = true, bool isModal = false);
+		Task PopViewModel(bool animate = true, bool isModal = false, bool shouldCleanPreviousView = false, bool isNavigatedOnStartOfStack = true);
 		/// <summary>
 		/// forceMainContainer defaults to false. The data object is untyped, so the target view
 		/// model must interpret it.
@@ -26,7 +26,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Interfaces
 		/// <summary>
 		/// This call and NavigateToDashboard return void, so callers cannot await them.
 		/// </summary>
-		void NavigateToLoginVM(bool animate = true, bool isModal = false);
+		void NavigateToLoginVM(bool animate = true, bool isModal = false, bool isClearNav = true);
 		void NavigateToDashboard();
 	}
 }

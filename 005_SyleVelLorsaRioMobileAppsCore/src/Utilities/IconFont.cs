@@ -1,3 +1,6 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+
 namespace SyleVel.LorsaRio.MobileApps.Core.Utilities;
 
 /// <summary>
@@ -6,4 +9,18 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Utilities;
 public static class IconFont
 {
     public const string ChevronRight = "\uf054";
+    public const string Times = "\uf00d";
+}
+
+/// <summary>
+/// {IconResource Name} in XAML: the IconFont glyph of that name.
+/// </summary>
+[ContentProperty(nameof(Icon))]
+public class IconResource : IMarkupExtension<string>
+{
+    public string Icon { get; set; }
+
+    public string ProvideValue(IServiceProvider serviceProvider) => (string)typeof(IconFont).GetField(Icon).GetValue(null);
+
+    object IMarkupExtension.ProvideValue(IServiceProvider serviceProvider) => ProvideValue(serviceProvider);
 }

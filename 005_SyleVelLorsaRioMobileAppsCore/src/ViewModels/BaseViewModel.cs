@@ -90,6 +90,10 @@ public partial class BaseViewModel : ObservableObject, IReactiveObject, IActivat
     public BaseViewModel(ILoggingService l, IEssentialsWrapper essentials, IPopUpHelper p,
         INavigationService n, IMessagingCenterWrapper m, IConnectivityChecks c)
     {
+        // ReactiveUI raises a hand-written IReactiveObject's PropertyChanging/PropertyChanged only
+        // once these subscriptions exist; the woven [Reactive] setters go through it.
+        this.SubscribePropertyChangingEvents();
+        this.SubscribePropertyChangedEvents();
         LoggingService = l;
         _essentials = essentials;
         _navigationService = n;
@@ -177,15 +181,25 @@ public partial class BaseViewModel : ObservableObject, IReactiveObject, IActivat
         PropertyChanged?.Invoke(this, args);
     }
 
+    // By name, through ReactiveUI (as its this.RaisePropertyChanged(name) extension does), so that
+    // WhenAnyValue sees the change as well as the PropertyChanged event.
     public void RaisePropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
     {
-        RaisePropertyChanged(new PropertyChangedEventArgs(propertyName));
+        IReactiveObjectExtensions.RaisePropertyChanged(this, propertyName);
     }
 
     public void RaisePropertyChanging(System.ComponentModel.PropertyChangingEventArgs args)
     {
         PropertyChanging?.Invoke(this, args);
     }
+
+    // [ObservableProperty] fields (PageState, ...) notify through ObservableObject's own events, which the
+    // two events above hide; hand its notifications to ReactiveUI, which raises the events above.
+    protected override void OnPropertyChanged(PropertyChangedEventArgs e)
+        => IReactiveObjectExtensions.RaisePropertyChanged(this, e.PropertyName);
+
+    protected override void OnPropertyChanging(System.ComponentModel.PropertyChangingEventArgs e)
+        => IReactiveObjectExtensions.RaisePropertyChanging(this, e.PropertyName);
 
     /// <summary>
     /// The setters below all skip equal values, so a change notification fires only when the value

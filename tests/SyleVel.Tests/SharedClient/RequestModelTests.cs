@@ -1,5 +1,6 @@
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Register;
+using SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply;
 using Xunit;
 
 namespace SyleVel.Tests.SharedClient
@@ -20,6 +21,17 @@ namespace SyleVel.Tests.SharedClient
             Assert.Contains(nameof(RegisterRequestModel.LastName), home.ValidationResults.Keys);
             Assert.Contains(nameof(RegisterRequestModel.DateOfBirth), home.ValidationResults.Keys);
             Assert.DoesNotContain(nameof(RegisterRequestModel.BusinessName), home.ValidationResults.Keys);
+        }
+
+        [Fact]
+        public void ValidateReturnsTheErrorsThePaymentPagesShowByField()
+        {
+            var other = new PaymentAmountModel { Type = PaymentAmountType.Other, Amount = 0 };
+            var error = Assert.Single(other.Validate());
+            Assert.Equal(new[] { nameof(PaymentAmountModel.Amount) }, error.MemberNames);
+            Assert.False(string.IsNullOrEmpty(error.ErrorMessage));
+
+            Assert.Empty(new PaymentAmountModel { Type = PaymentAmountType.AmountDue, Amount = 0 }.Validate());
         }
     }
 }

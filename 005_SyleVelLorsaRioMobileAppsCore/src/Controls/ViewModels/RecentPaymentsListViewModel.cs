@@ -167,7 +167,7 @@ public class RecentPaymentsListViewModel
             }
             else
             {
-                var rvTypes = Constants.RecreationalVehicleProducts;
+                var rvTypes = Shared.Client.Core.Constants.RecreationalVehicleProducts;
                 // Despite its name, this is true when any non-removed vehicle is an RV product,
                 // not only when all are.
                 var onlyBoatsAndRVs = policy.AsPolicy().Vehicles

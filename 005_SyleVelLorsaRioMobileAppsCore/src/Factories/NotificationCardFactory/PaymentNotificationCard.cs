@@ -47,13 +47,13 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Factories.NotificationCardFactory
             {
                 // Billing for the CAP term is required; the UW term's billing and policy only
                 // decide whether the renewal amount is shown instead.
-                var billingDetails = await _stateManagerContainer.Session.GetAsync<BillingDetailsModel>(StateKey.BillingDetails(LorsaRio.Models.Enums.PolicyTerm.CAP));
+                var billingDetails = await _stateManagerContainer.Session.GetAsync<BillingDetailsModel>(StateKey.BillingDetails(LorsaRio.Models.Enums.PolicyTerm.Current));
                 var policy = await PolicyHelpers.GetCurrentOrDefaultPolicy();
 
                 var reinstatementDetails = await _stateManagerContainer.Session.GetAsync<ReinstatementDetailsModel>("ReinstatementState");
-                var renewalTerm = await PolicyHelpers.GetPolicyByTerm(LorsaRio.Models.Enums.PolicyTerm.UW);
+                var renewalTerm = await PolicyHelpers.GetPolicyByTerm(LorsaRio.Models.Enums.PolicyTerm.Renewal);
 
-                BillingDetailsModel renewalBillingDetails = await _stateManagerContainer.Session.GetAsync<BillingDetailsModel>(StateKey.BillingDetails(LorsaRio.Models.Enums.PolicyTerm.UW));
+                BillingDetailsModel renewalBillingDetails = await _stateManagerContainer.Session.GetAsync<BillingDetailsModel>(StateKey.BillingDetails(LorsaRio.Models.Enums.PolicyTerm.Renewal));
 
                 if (billingDetails is null)
                 {
@@ -125,7 +125,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Factories.NotificationCardFactory
                             // CAP billing is read again after the schedule call; when present it
                             // replaces the title and description set above, and a null AmountDue
                             // or AmountDueDate on it throws into the catch.
-                            var billingDetailsFetched = await _stateManagerContainer.Session.GetAsync<BillingDetailsModel>(StateKey.BillingDetails(LorsaRio.Models.Enums.PolicyTerm.CAP));
+                            var billingDetailsFetched = await _stateManagerContainer.Session.GetAsync<BillingDetailsModel>(StateKey.BillingDetails(LorsaRio.Models.Enums.PolicyTerm.Current));
                             await paymentScheduleService.GetPaymentScheduleAsync(policy, user.UserName);
 
                             if (billingDetailsFetched != null)

@@ -30,14 +30,18 @@ namespace Services.Models
                 origID = value;
 
                 // "MustLoadDetail" is raised before OrigID because a new id makes any loaded
-                // detail stale; there is no such property here, so listeners bind to the name
-                // string only.
+                // detail stale.
                 OnPropertyChanged(mustLoadDetailArgs);
                 OnPropertyChanged(origIDArgs);
             }
         }
 
         private string origID = string.Empty;
+
+        /// <summary>
+        /// A place known only by its id still needs its coordinates looked up.
+        /// </summary>
+        public bool MustLoadDetail => !string.IsNullOrEmpty(OrigID) && Latitude == 0 && Longitude == 0;
 
         public string MainText
         {

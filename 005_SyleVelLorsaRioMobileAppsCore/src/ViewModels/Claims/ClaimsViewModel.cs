@@ -217,7 +217,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Claims
                 var user = await _stateManagerContainer.Session.GetAsync<AuthenticatedUserModel>("User");
 
                 // Jaltarix is the fallback theme for any brand not listed in the switch.
-                var themeOption = ThemeOptions.Jaltarix;
+                var themeOption = ThemeOptions.JALTARIX;
                 switch (AppSettings.Brand)
                 {
                     case ApplicationBrand.Encompass:
@@ -227,10 +227,10 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Claims
                         themeOption = ThemeOptions.BelmeTo;
                         break;
                     case ApplicationBrand.JALTARIX:
-                        themeOption = ThemeOptions.Jaltarix;
+                        themeOption = ThemeOptions.JALTARIX;
                         break;
                     case ApplicationBrand.JALTARIX360:
-                        themeOption = ThemeOptions.Jaltarix360;
+                        themeOption = ThemeOptions.Custom360;
                         break;
                 }
 

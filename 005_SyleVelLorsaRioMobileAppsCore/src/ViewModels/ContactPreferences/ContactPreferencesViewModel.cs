@@ -320,7 +320,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.ContactPreferences
 		async Task LoadContact()
 		{
 			Service<StateManagerContainer>();
-			_polData = await PolicyHelpers.GetPolicyByTerm(PolicyTerm.CurrentTerm);
+			_polData = await PolicyHelpers.GetPolicyByTerm(PolicyTerm.Current);
 			// Falls back to the base Policy when the current term can't be fetched. The failure is
 			// logged as an exception but nothing is thrown.
 			if (_polData == null)
@@ -486,7 +486,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.ContactPreferences
 				SourceAppName = AppSettings.AppName.ToString(),
 				CallbackUrl = callbackURI,
 				DestinationUrl = _endpoints.ContactPreferenceUrl,
-				DestinationPage = HouseholdSelfServiceBridgePage.HouseholdSettings
+				DestinationPage = HouseholdSelfServiceBridgePage.ContactInfo
 			};
 			var auth = await _state.Session.GetAsync<AuthenticatedUserModel>("User");
 			// Rewrites the marker "sso-redirectToken=" into "sso-redirect?Token=", so the token is
@@ -507,7 +507,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.ContactPreferences
 				SourceAppName = AppSettings.AppName.ToString(),
 				CallbackUrl = callbackURI,
 				DestinationUrl = _endpoints.ContactPreferenceUrl,
-				DestinationPage = SelfServiceBridgePage.ProfilePage
+				DestinationPage = SelfServiceBridgePage.Profile
 			};
 			var auth = await _state.Session.GetAsync<AuthenticatedUserModel>("User");
 			// Same URL rewriting as the household variant. Keep the two in step if the marker

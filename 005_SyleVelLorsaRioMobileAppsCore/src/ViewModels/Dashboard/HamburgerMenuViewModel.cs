@@ -363,7 +363,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard
 
                 Service<SyleVel.LorsaRio.Shared.Client.Core.StateManagement.StateManagerContainer>();
 
-                Policy = await PolicyHelpers.GetPolicyByTerm(PolicyTerm.Experience);
+                Policy = await PolicyHelpers.GetPolicyByTerm(PolicyTerm.Current);
             }
 
             // Refresh fresh policy on navigation press
@@ -575,16 +575,16 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard
                 // is still sent with it.
                 switch (page)
                 {
-                    case SelfServiceBridgePage.AutoPayEnroll:
+                    case SelfServiceBridgePage.EnrollAutoPay:
                         destinationURL = _endpoints.EnrollAutoPayUrl;
                         break;
-                    case SelfServiceBridgePage.AutoPayRemove:
+                    case SelfServiceBridgePage.RemoveAutoPay:
                         destinationURL = _endpoints.RemoveAutoPayUrl;
                         break;
-                    case SelfServiceBridgePage.AutoPayUpdate:
+                    case SelfServiceBridgePage.UpdateAutoPay:
                         destinationURL = _endpoints.UpdateAutoPayUrl;
                         break;
-                    case SelfServiceBridgePage.ContactPreferences2:
+                    case SelfServiceBridgePage.ContactPreferences:
                         destinationURL = _endpoints.ContactPreferenceUrl;
                         break;
                 }
@@ -759,13 +759,13 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard
                         });
                         break;
                     case MenuPageTypes.AutoPay:
-                        await ShowAutoPayPopup(SelfServiceBridgePage.AutoPayEnroll);
+                        await ShowAutoPayPopup(SelfServiceBridgePage.EnrollAutoPay);
                         break;
                     case MenuPageTypes.UpdateAutoPay:
-                        await ShowAutoPayPopup(SelfServiceBridgePage.AutoPayUpdate);
+                        await ShowAutoPayPopup(SelfServiceBridgePage.UpdateAutoPay);
                         break;
                     case MenuPageTypes.RemoveAutoPay:
-                        await ShowAutoPayPopup(SelfServiceBridgePage.AutoPayRemove);
+                        await ShowAutoPayPopup(SelfServiceBridgePage.RemoveAutoPay);
                         break;
                     case MenuPageTypes.ContactPreferences:
                         //Log Event Contact preferences is called.

@@ -1,3 +1,4 @@
+using SyleVel.LorsaRio.MobileApps.Core.Enums;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
@@ -25,11 +26,11 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Faqs
             var tempList = new List<Tuple<string, string>>();
 
             // The first question is shared by every brand; only its body changes for BelmeTo.
-            tempList.Add(Tuple.Create(AppResources.FaqsQuestionFirstTitle, (AppSettings.Brand == Brand.BelmeTo ? AppResources.FaqsQuestionDirecAutoFirstBody : AppResources.FaqsQuestionFirstBody)));
+            tempList.Add(Tuple.Create(AppResources.FaqsQuestionFirstTitle, (AppSettings.Brand == ApplicationBrand.BelmeTo ? AppResources.FaqsQuestionDirecAutoFirstBody : AppResources.FaqsQuestionFirstBody)));
 
             // BelmeTo shows questions six to ten; every other brand shows two to five instead, so
             // the two sets never appear together.
-            if (AppSettings.Brand == Brand.BelmeTo)
+            if (AppSettings.Brand == ApplicationBrand.BelmeTo)
             {
                 tempList.Add(Tuple.Create(AppResources.FaqsQuestionSixTitle, AppResources.FaqsQuestionSixBody));
                 tempList.Add(Tuple.Create(AppResources.FaqsQuestionSevenTitle, AppResources.FaqsQuestionSevenBody));

@@ -8,6 +8,7 @@ using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments.Enums;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Methods;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
+using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using Microsoft.Maui;
 using System.Reactive;
 using System.Reactive.Linq;
@@ -275,7 +276,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments
             // CardNumber.Value. So checking whether the command can run already shows field errors
             // and normalises the card number. It is re-read only when a field property is
             // replaced, because its setter raises AreAllFieldsValid.
-            var checkFields = this.WhenAnyValue(x => x.AreAllFieldsValid, (fieldsValid) => fieldsValid);
+            var checkFields = this.WhenAnyValue(x => x.AreAllFieldsValid, (bool fieldsValid) => fieldsValid);
 
             CancelCommand = ReactiveCommand.Create(ExecuteCancelCommand);
             AddCommand = ReactiveCommand.CreateFromTask(AddPaymentMethod, checkFields);
@@ -473,11 +474,11 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments
                         // The payment state has to exist in the session under this key before this
                         // screen runs. Only Method is replaced, so other parts of the payment
                         // built earlier are kept.
-                        var state = await _stateManagerContainer.Session.GetAsync<PaymentModel>(nameof(PaymentState));
+                        var state = await _stateManagerContainer.Session.GetAsync<PaymentModel>(StateKey.PaymentState);
                         state.Method = _paymentMethod;
                         // The state is written back before navigating so that the submit screen
                         // reads the new method.
-                        await _stateManagerContainer.Session.SetAsync(nameof(PaymentState), state);
+                        await _stateManagerContainer.Session.SetAsync(StateKey.PaymentState, state);
                         await ProcessNavigationFlow();
                     }
                 }

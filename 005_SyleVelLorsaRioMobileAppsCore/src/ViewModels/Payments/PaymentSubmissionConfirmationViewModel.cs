@@ -99,7 +99,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments
             {
                 CardType.Amex => "\uF1F3",
                 CardType.Visa => "\uF1F0",
-                CardType.Mastercard => "\uF1F1",
+                CardType.MasterCard => "\uF1F1",
                 CardType.Discover => "\uF1F2",
                 _ => null,
             };

@@ -9,6 +9,7 @@ using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Options;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
+using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.Models.BusinessEntity;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
@@ -384,7 +385,7 @@ public class UserProfileViewModel : PolicyBaseViewModel
             SourceAppName = App.Settings.BrandNameShort,
             CallbackUrl = callbackURI,
             DestinationUrl = endpoints.ContactPreferencesCssLink,
-            DestinationPage = SelfServiceBridgePage.CustomerContactInfoAndPreferences
+            DestinationPage = SelfServiceBridgePage.ContactPreferences
         };
 
         // Reads the signed-in user from session state under the key "User" to authorise the bridge

@@ -408,7 +408,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
 
 				// A known distribution channel shows the agent's details. Otherwise the generic CV
 				// content is shown instead.
-				if (Policy.DistributionChannel != Channel.Unknown)
+				if (Policy.DistributionChannel != Channel.None)
 				{
 					AgentDetails = Policy?.AgentDetails;
 					AgentChannelVisibility = true;

@@ -167,7 +167,7 @@ public class VehiclesDetailListViewModel : PolicyBaseViewModel
 
         var drivers = currentTerm.Drivers.Select((v, index) => new VehicleDriverModel
         {
-            Name = $"Driver #{index + 1} {v.Name.Trim()}", Number = v?.LicenseNumber ?? "", State = v?.LicenseState
+            Name = $"Driver #{index + 1} {v.FullName.Trim()}", Number = v?.LicenseNumber ?? "", State = v?.LicenseState
         }).ToList();
 
         Drivers = drivers;

@@ -1,4 +1,5 @@
 using CommunityToolkit.Maui.Converters;
+using CommunityToolkit.Maui.Layouts;
 using Microsoft.Maui.Controls;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard;
 
@@ -52,7 +53,7 @@ public partial class DashboardView : BasePage<DashboardViewModel>
         policiesList.SetBinding(ItemsView.ItemsSourceProperty, nameof(DashboardViewModel.MyPolicies));
 
         var policiesSection = new VerticalStackLayout { Children = { cancelledLabel, policiesList } };
-        policiesSection.SetBinding(StateLayout.CurrentStateProperty, nameof(DashboardViewModel.PageState));
+        policiesSection.SetBinding(StateContainer.CurrentStateProperty, nameof(DashboardViewModel.PageState));
 
         var installmentsList = new CollectionView();
         installmentsList.SetBinding(ItemsView.ItemsSourceProperty, nameof(DashboardViewModel.ScheduledInstallmentItems));
@@ -62,7 +63,7 @@ public partial class DashboardView : BasePage<DashboardViewModel>
 
         var paymentSection = new VerticalStackLayout { Children = { installmentsList, payNowButton } };
         paymentSection.SetBinding(VisualElement.IsVisibleProperty, nameof(DashboardViewModel.IsPaymentScheduleAvailable));
-        paymentSection.SetBinding(StateLayout.CurrentStateProperty, nameof(DashboardViewModel.PageState));
+        paymentSection.SetBinding(StateContainer.CurrentStateProperty, nameof(DashboardViewModel.PageState));
 
         var speakWithAgentLabel = new Label();
         speakWithAgentLabel.SetBinding(Label.TextProperty, "AppSettings.SpeakWithAgentText");
@@ -89,7 +90,7 @@ public partial class DashboardView : BasePage<DashboardViewModel>
                 callButton
             }
         };
-        root.SetBinding(StateLayout.CurrentStateProperty, nameof(DashboardViewModel.PageState));
+        root.SetBinding(StateContainer.CurrentStateProperty, nameof(DashboardViewModel.PageState));
 
         Content = new ScrollView { Content = root };
     }

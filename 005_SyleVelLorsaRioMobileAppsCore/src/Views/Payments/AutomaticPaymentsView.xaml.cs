@@ -40,19 +40,19 @@ public partial class AutomaticPaymentsView : BasePage<AutomaticPaymentsViewModel
         this.WhenActivated(
             disposables =>
             {
-                this.BindCommand(ViewModel, x => x.GoToPaymentCommand, v => v.PayNowButton)
+                this.BindCommand(ViewModel, x => x.PayNowCommand, v => v.PayNowButton)
                     .DisposeWith(disposables);
             });
         this.WhenActivated(
             disposables =>
             {
-                this.BindCommand(ViewModel, x => x.GoToAutomaticPaymentCommand, v => v.EnrollAutomaticButton)
+                this.BindCommand(ViewModel, x => x.EnrollNowCommand, v => v.EnrollAutomaticButton)
                     .DisposeWith(disposables);
             });
         this.WhenActivated(
             disposables =>
             {
-                this.BindCommand(ViewModel, x => x.GoToManagePaymentCommand, v => v.ManageEnrollAutomaticButton)
+                this.BindCommand(ViewModel, x => x.ManageEnrollCommand, v => v.ManageEnrollAutomaticButton)
                     .DisposeWith(disposables);
             });
         SetSize();

@@ -1,3 +1,4 @@
+using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide;
 
 using Microsoft.Extensions.DependencyInjection;

@@ -3,6 +3,7 @@ using SyleVel.LorsaRio.Maui;
 using SyleVel.LorsaRio.MobileApps.Core.Controls;
 using SyleVel.LorsaRio.MobileApps.Core.Model.RoadSide.RoadSideQuestion;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide;
+using RadioButton = Microsoft.Maui.Controls.RadioButton;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Views.RoadSide;
 

@@ -9,5 +9,6 @@ public enum Channel
 {
     [EnumMember] Direct,
     [EnumMember] Agency,
-    [EnumMember] Internet
+    [EnumMember] Internet,
+    [EnumMember] None
 }

@@ -33,26 +33,25 @@ public class ValidatableObject : BindableObject, INotifyDataErrorInfo
     /// Checks one property's value against the attributes on that property.
     /// </summary>
     protected bool ValidateProperty(object value, [CallerMemberName] string propertyName = null)
+        => CheckProperty(value, propertyName).Count == 0;
+
+    private List<ValidationResult> CheckProperty(object value, string propertyName)
     {
         var results = new List<ValidationResult>();
         var context = new ValidationContext(this, null, ValidationContextItems) { MemberName = propertyName };
         Validator.TryValidateProperty(value, context, results);
         SetErrors(propertyName, results.Select(r => r.ErrorMessage).ToList());
-        return results.Count == 0;
+        return results;
     }
 
     /// <summary>
-    /// Checks every property that carries validation attributes; true when none has an error.
+    /// Checks every property that carries validation attributes; the errors found, none when valid.
     /// </summary>
-    public bool Validate()
+    public IEnumerable<ValidationResult> Validate()
     {
         var properties = GetType().GetProperties()
             .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && p.IsDefined(typeof(ValidationAttribute), true));
-        var valid = true;
-        foreach (var property in properties)
-            valid &= ValidateProperty(property.GetValue(this), property.Name);
-
-        return valid;
+        return properties.SelectMany(property => CheckProperty(property.GetValue(this), property.Name)).ToList();
     }
 
     private void SetErrors(string propertyName, List<string> errors)

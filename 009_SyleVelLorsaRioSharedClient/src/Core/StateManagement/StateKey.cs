@@ -27,9 +27,9 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.StateManagement
         /// <summary>
         /// Per-term keys are built as the term name plus a suffix. For example, a term named
         /// "Current" gives "CurrentBillingDetails". The string and enum overloads give the same key
-        /// only when the string equals the enum name.
+        /// only when the string equals the enum name. With no term, the current term's key.
         /// </summary>
-        public static string BillingDetails(PolicyTerm term)
+        public static string BillingDetails(PolicyTerm term = PolicyTerm.Current)
         {
             return term.ToString() + "BillingDetails";
         }

@@ -432,7 +432,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
                     PolicyNumber = PolicyNumber.Item1.Value.Trim(),
                     BusinessName = EntryFormatHelper.UndoSmartPunctuation(BusinessEntry.Item1.Value.Trim()),
                     ZipCode = ZipCode.Item1.Value.Trim(),
-                    PolicyType = PolicyTypeEnum.CVAuto
+                    PolicyType = PolicyTypeEnum.CV
                 });
             }
             else
@@ -442,7 +442,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
                     PolicyNumber = PolicyNumber.Item1.Value.Trim(),
                     BusinessName = EntryFormatHelper.UndoSmartPunctuation(BusinessEntry.Item1.Value.Trim()),
                     ZipCode = ZipCode.Item1.Value.Trim(),
-                    PolicyType = PolicyTypeEnum.CVAuto
+                    PolicyType = PolicyTypeEnum.CV
                 });
             }
         }
@@ -488,7 +488,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
             var isCvsPolicy = await _policyTypeService.GetPolicyTypeAsync(policyNum);
             // Counts as CV only when the call succeeds and the type is CVAuto. Every other outcome
             // selects the personal flow.
-            return isCvsPolicy.Successful && isCvsPolicy.Value.PolicyType == PolicyTypeEnum.CVAuto;
+            return isCvsPolicy.Successful && isCvsPolicy.Value.PolicyType == PolicyTypeEnum.CV;
         }
 
         private bool AreCVFieldsValid()
@@ -514,7 +514,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
                     LastName = EntryFormatHelper.UndoSmartPunctuation(LastName.Item1.Value?.Trim()),
                     DateOfBirth = _dob,
                     UserName = username,
-                    PolicyType = PolicyTypeEnum.PersonalAuto
+                    PolicyType = PolicyTypeEnum.PPA
                 };
                 await _navigationService.PushViewModel<NewPasswordViewModel>(requestModel);
             }
@@ -538,7 +538,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
                     PolicyNumber = PolicyNumber.Item1.Value,
                     BusinessName = EntryFormatHelper.UndoSmartPunctuation(BusinessEntry.Item1.Value),
                     ZipCode = ZipCode.Item1.Value,
-                    PolicyType = PolicyTypeEnum.CVAuto
+                    PolicyType = PolicyTypeEnum.CV
                 };
             }
             else

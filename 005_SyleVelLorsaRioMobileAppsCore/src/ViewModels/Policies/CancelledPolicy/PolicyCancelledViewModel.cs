@@ -27,7 +27,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.CancelledPolicy
         /// Starts from the app-wide default text and raises change notification by hand, only when
         /// the value actually differs.
         /// </summary>
-        private string _dialerText = Settings.DefaultContactAgentMessageText;
+        private string _dialerText = Maui.App.Settings.DefaultContactAgentMessageText;
         public string DialerText
         {
             get => _dialerText;

@@ -537,11 +537,11 @@ public class OtherCoveragesViewModel : PolicyBaseViewModel
             gcsm.Add(ocsm);
         }
 
-        // Drivers are numbered from 1 in list order; v.Name is used before the null checks on v,
+        // Drivers are numbered from 1 in list order; v.FullName is used before the null checks on v,
         // so a null driver or name throws.
         var vehicleDriver = this.CurrentTerm.Drivers.Select((v, index) => new VehicleDriverModel
         {
-            Name = $"Driver #{index + 1} {v.Name.Trim()}",
+            Name = $"Driver #{index + 1} {v.FullName.Trim()}",
             Number = v?.LicenseNumber ?? "",
             State = v?.LicenseState
         }).ToList();

@@ -92,7 +92,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Edit
             // Policy is dereferenced here without a null check, so it must be set by Init for
             // these brands. SeldeNor-channel policies show the agent view control; every other
             // channel sets ShouldDisplay instead, and the two flags are never both set.
-            if (Policy.DistributionChannel == Channel.SeldeNor)
+            if (Policy.DistributionChannel == Channel.Agency)
             {
                 ShouldDisplayAgentViewControl = true;
             }

@@ -114,7 +114,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views.Authentication.Registration
                 return base.OnBackButtonPressed();
             }
 
-            ViewModel.BackButtonCommand.Execute(null);
+            ViewModel.NavigateToLoginCommand.Execute().Subscribe();
 
             return true;
         }

@@ -15,6 +15,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
         /// </summary>
         EndorsementDownPayment = 4,
         EndorsementAmountDue = 5,
-        EndorsementRemainingBalance = 6
+        EndorsementRemainingBalance = 6,
+        CurrentandRenewal = 7
     }
 }

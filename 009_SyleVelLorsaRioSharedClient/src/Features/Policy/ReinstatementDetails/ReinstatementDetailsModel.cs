@@ -16,6 +16,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.ReinstatementDetails
         public DateTime? CancelationDate { get; set; }
         public DateTime? ReinstatementEffectiveDate { get; set; }
         public string NotificationMessage { get; set; }
+        public int ReinstatementEligibilityDays { get; set; }
 
         /// <summary>
         /// The amount due arrives as text; text that is no number leaves AmountDueToReinstate null.
@@ -29,7 +30,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.ReinstatementDetails
                 AmountDueToReinstate = decimal.TryParse(entity.AmountDueToReinstate, NumberStyles.Number | NumberStyles.AllowCurrencySymbol, CultureInfo.InvariantCulture, out var amount) ? amount : null,
                 CancelationDate = entity.CancelledDate,
                 ReinstatementEffectiveDate = entity.ReinstatementEffectiveDate,
-                NotificationMessage = entity.NotificationMessage
+                NotificationMessage = entity.NotificationMessage,
+                ReinstatementEligibilityDays = entity.ReinstatementEligibilityDays
             };
         }
     }

@@ -1,0 +1,62 @@
+using Microsoft.Extensions.DependencyInjection;
+using SyleVel.LorsaRio.Maui;
+using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments;
+using SyleVel.LorsaRio.MobileApps.Core.Converters;
+using SyleVel.LorsaRio.MobileApps.Core.Views.ContentViews;
+
+namespace SyleVel.LorsaRio.MobileApps.Core.Views.Payments;
+
+/// <summary>
+/// The payment amount step (the plainest page over ChoosePaymentAmountViewModel, built in code):
+/// amount due, current and renewal, or another amount, then on to the payment method.
+/// </summary>
+public class ChoosePaymentAmountView : BasePage<ChoosePaymentAmountViewModel>
+{
+    public ChoosePaymentAmountView()
+    {
+        BindingContext = App.Services.GetService<ChoosePaymentAmountViewModel>();
+
+        var header = new GenericHeaderView();
+        header.SetBinding(GenericHeaderView.HeaderTitleProperty, "Title");
+        header.SetBinding(GenericHeaderView.ShowBackButtonProperty, "IsBackButtonVisible");
+        header.SetBinding(GenericHeaderView.UseGenericHeaderProperty, "UseGenericHeader");
+
+        var amountDue = new RadioButton { Content = "Amount Due", GroupName = "Amount" };
+        amountDue.SetBinding(RadioButton.IsCheckedProperty, "AmountDueChecked", BindingMode.TwoWay);
+        var amountDueText = new Label();
+        amountDueText.SetBinding(Label.TextProperty, "CurrentAmountText");
+
+        var currentAndRenewal = new RadioButton { Content = "Current and Renewal", GroupName = "Amount" };
+        currentAndRenewal.SetBinding(RadioButton.IsCheckedProperty, "CurrentAndRenewalChecked", BindingMode.TwoWay);
+        currentAndRenewal.SetBinding(VisualElement.IsVisibleProperty, "ShowCurrentAndRenewalPaymentOption");
+
+        var otherAmount = new RadioButton { Content = "Other Amount", GroupName = "Amount" };
+        otherAmount.SetBinding(RadioButton.IsCheckedProperty, "OtherAmountChecked", BindingMode.TwoWay);
+        otherAmount.SetBinding(VisualElement.IsEnabledProperty, "IsRestrictOtherAmount", converter: new InverseBoolConverter());
+        var otherAmountEntry = new Entry { Keyboard = Keyboard.Numeric };
+        otherAmountEntry.SetBinding(Entry.TextProperty, "OtherAmount", BindingMode.TwoWay);
+        otherAmountEntry.SetBinding(VisualElement.IsVisibleProperty, "OtherAmountChecked");
+
+        var next = new Button { Text = "Next" };
+        next.SetBinding(Button.CommandProperty, "SubmitPaymentCommand");
+        var storeLocator = new Button { Text = "Pay at a Store" };
+        storeLocator.SetBinding(Button.CommandProperty, "StoreLocatorCommand");
+        storeLocator.SetBinding(VisualElement.IsVisibleProperty, "DisplayStoreLocator");
+
+        Content = new ScrollView
+        {
+            Content = new VerticalStackLayout
+            {
+                Padding = new Thickness(16),
+                Spacing = 12,
+                Children = { header, amountDue, amountDueText, currentAndRenewal, otherAmount, otherAmountEntry, next, storeLocator },
+            },
+        };
+    }
+
+    protected override bool OnBackButtonPressed()
+    {
+        ViewModel.OnBackButtonCommand.Execute().Subscribe();
+        return true;
+    }
+}
