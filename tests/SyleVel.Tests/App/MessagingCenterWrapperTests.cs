@@ -1,4 +1,3 @@
-#if APP_VIEWMODELS_BUILT
 using System;
 using System.Collections.Generic;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
@@ -6,8 +5,6 @@ using Xunit;
 
 namespace SyleVel.Tests
 {
-    // Off until Helpers/MessagingCenterWrapper builds in 005 (it is in the not-compiling list until
-    // the lead re-prunes): then drop the #if.
     // MAUI 10 made MessagingCenter internal; the view models' wrapper keeps its rules: a message
     // reaches subscribers of the same name, sender type and argument type, from the named source
     // only, until they unsubscribe.
@@ -36,4 +33,3 @@ namespace SyleVel.Tests
         }
     }
 }
-#endif

@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using ReactiveUI;
 using SyleVel.LorsaRio.MobileApps.Core.Model.RoadSide.RoadSideQuestion;
 using Xunit;
-#if APP_VIEWMODELS_BUILT
 using Microsoft.Extensions.DependencyInjection;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Reinstatement;
-#endif
 
 namespace SyleVel.Tests
 {
     // [Reactive] auto-properties of the app are woven (stubs/ReactiveUI.Fody.Weaver) to notify once per change.
+    [Collection("App")]
     public class ReactiveWeavingTests
     {
         [Fact]
@@ -29,13 +28,12 @@ namespace SyleVel.Tests
             Assert.Equal(new[] { false, true }, seen);
         }
 
-#if APP_VIEWMODELS_BUILT
-        // Off until ReinstatementNoLossViewModel and its bases (BaseViewModel, PolicyBaseViewModel,
-        // PaymentBaseViewModel) build in 005 and App.Services answers in a test: then drop the #if.
         // Agreed is [Reactive]; SubmitCommand's canExecute is WhenAnyValue(Agreed).
         [Fact]
         public void AgreeingNotifiesAndEnablesSubmit()
         {
+            AppUnderTest.Start();
+            for (var i = 0; i < 300 && global::SyleVel.LorsaRio.Maui.App.Services == null; i++) System.Threading.Thread.Sleep(100);
             var vm = global::SyleVel.LorsaRio.Maui.App.Services.GetRequiredService<ReinstatementNoLossViewModel>();
             var changed = new List<string>();
             vm.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
@@ -48,6 +46,5 @@ namespace SyleVel.Tests
             Assert.Equal(new[] { nameof(vm.Agreed) }, changed);
             Assert.True(canSubmit);
         }
-#endif
     }
 }

@@ -1,4 +1,3 @@
-#if APP_VIEWMODELS_BUILT
 using CommunityToolkit.Maui.Converters;
 using Microsoft.Maui.Controls;
 using SyleVel.LorsaRio.MobileApps.Core.Themes;
@@ -6,8 +5,6 @@ using Xunit;
 
 namespace SyleVel.Tests
 {
-    // Off until SharedTheme's controls build in 005 (JALTARIX_Branch reads App.Settings, so App must
-    // build): then drop the #if, as for ReactiveWeavingTests.
     // The app's shared theme declares the toolkit's StateToBooleanConverter; it tells whether a
     // page's PageState is the state its ConverterParameter names.
     public class ToolkitConverterTests
@@ -23,4 +20,3 @@ namespace SyleVel.Tests
         }
     }
 }
-#endif
