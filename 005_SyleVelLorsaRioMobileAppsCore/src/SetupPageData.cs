@@ -29,6 +29,7 @@ using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Edit;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.PrivacyLegal;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Profile;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide;
+using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Security;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Settings;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Properties;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.StoreLocator;
@@ -57,6 +58,7 @@ using SyleVel.LorsaRio.MobileApps.Core.Views.PrivacyLegal;
 using SyleVel.LorsaRio.MobileApps.Core.Views.Profile;
 using SyleVel.LorsaRio.MobileApps.Core.Views.Properties;
 using SyleVel.LorsaRio.MobileApps.Core.Views.RoadSide;
+using SyleVel.LorsaRio.MobileApps.Core.Views.Security;
 using SyleVel.LorsaRio.MobileApps.Core.Views.Settings;
 using SyleVel.LorsaRio.MobileApps.Core.Views.StoreLocator;
 using SyleVel.LorsaRio.MobileApps.Core.Views.Vehicles;
@@ -331,6 +333,9 @@ public static class SetupPageData
 
 		builder.Services.AddTransient<ServiceTypeView>();
 		builder.Services.AddTransient<ServiceTypeViewModel>();
+
+		builder.Services.AddTransient<SecurityView>();
+		builder.Services.AddTransient<SecurityViewModel>();
 
 		builder.Services.AddTransient<SettingsView>();
 		builder.Services.AddTransient<SettingsViewModel>();

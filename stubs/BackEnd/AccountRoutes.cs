@@ -55,7 +55,7 @@ public static class AccountRoutes
         if (string.IsNullOrWhiteSpace(request.UserName) || string.IsNullOrWhiteSpace(request.Password))
             return Fail<RegistrationResponse>("A User ID and a Password are required.");
         if (store.User(request.UserName) is not null)
-            return Fail<RegistrationResponse>("That User ID is already taken.");
+            return Fail<RegistrationResponse>("Username already exists.");
         var contact = policy.PolicyInfo.ContactInformation;
         var user = new User
         {

@@ -21,7 +21,15 @@ public class SessionManagement : ISessionManagement
             return;
 
         _timer?.Dispose();
-        _timer = new Timer(_ => App.Services.GetService<INavigationService>().NavigateToLoginVM(), null, _duration, Timeout.InfiniteTimeSpan);
+        _timer = new Timer(_ => End(), null, _duration, Timeout.InfiniteTimeSpan);
+    }
+
+    // As the app's other forced ways back (PolicyCancelledViewModel): the login page drops the
+    // password and the state of the last log-in, then shows.
+    private static void End()
+    {
+        App.Services.GetService<IMessagingCenterWrapper>().Send("justPassword", "RemoveCredentialsFromLoginView");
+        App.Services.GetService<INavigationService>().NavigateToLoginVM();
     }
 
     public void EndTrackSession()

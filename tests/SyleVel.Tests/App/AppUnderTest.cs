@@ -1,4 +1,12 @@
 using System;
+using System.Linq;
+using System.Reactive.Linq;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Controls;
+using Mopups.Services;
+using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Login;
+using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard;
+using SyleVel.LorsaRio.MobileApps.Core.Views.PopUps;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -19,13 +27,57 @@ namespace SyleVel.Tests
         {
             IosHost.Host.PageShown += (page, route) => FirstShown.TryAdd(route, page);
             Environment.SetEnvironmentVariable("IOSHOST_DATA_DIR", Path.Combine(Path.GetTempPath(), "apptest-" + Guid.NewGuid()));
-            BackEnd.BackEndServer.StartAsync(5080).GetAwaiter().GetResult();
+            // A test process started for another brand (IOSHOST_BUNDLE_ID) uses the back end of the run that started it.
+            if (Environment.GetEnvironmentVariable("IOSHOST_BUNDLE_ID") == null)
+                BackEnd.BackEndServer.StartAsync(5080).GetAwaiter().GetResult();
             var main = typeof(SyleVel.LorsaRio.Maui.Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             new Thread(() => main.Invoke(null, new object[] { Array.Empty<string>() })) { IsBackground = true }.Start();
             return true;
         });
 
         public static void Start() => _ = started.Value;
+
+        // The steps the app tests share: a user on the login page, logging in, logging out from the menu.
+        public static bool WaitFor(Func<bool> condition)
+        {
+            for (var i = 0; i < 150 && !condition(); i++)
+            {
+                Thread.Sleep(200);
+            }
+            return condition();
+        }
+
+        public static LoginViewModel AtLogin()
+        {
+            Start();
+            Assert.True(WaitFor(() => IosHost.Host.CurrentPage != null));
+            if (IosHost.Host.CurrentPage.BindingContext is not LoginViewModel)
+                IosHost.Host.MainLoop.Post(() => Shell.Current.GoToAsync("//LoginView"));
+            Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is LoginViewModel));
+            var login = (LoginViewModel)IosHost.Host.CurrentPage.BindingContext;
+            IosHost.Host.MainLoop.Post(() => login.AlertMessage = null);
+            Assert.True(WaitFor(() => login.AlertMessage == null));
+            return login;
+        }
+
+        public static void LogIn(LoginViewModel login, string user, string password) => IosHost.Host.MainLoop.Post(() =>
+        {
+            login.ViewModel.RequestModel.UserName = user;
+            login.ViewModel.RequestModel.Password = password;
+            login.LoginCommand.Execute().Subscribe();
+        });
+
+        public static T Service<T>() => global::SyleVel.LorsaRio.Maui.App.Services.GetRequiredService<T>();
+
+        public static void LogOutFromTheMenu()
+        {
+            IosHost.Host.MainLoop.Post(() => Service<HamburgerMenuViewModel>().MenuItemTapped.Execute(HamburgerMenuViewModel.MenuPageTypes.Logout));
+            Assert.True(WaitFor(() => MopupService.Instance.PopupStack.LastOrDefault() is GenericPopUpView));
+            var confirm = ((GenericPopUpView)MopupService.Instance.PopupStack.Last()).ViewModel;
+            IosHost.Host.MainLoop.Post(() => confirm.AcceptButtonCommand.Execute().Subscribe());
+            Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//LoginView"));
+            Assert.True(WaitFor(() => !MopupService.Instance.PopupStack.Any()));
+        }
     }
 
     [CollectionDefinition("App", DisableParallelization = true)]

@@ -27,6 +27,7 @@ using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Settings;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
 using SyleVel.LorsaRio.Models.BusinessEntity;
 using SyleVel.LorsaRio.Models.Enums;
+using SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.Bridge;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
@@ -730,7 +731,14 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard
                         await _essentials.OpenBrowser(new Uri(AppSettings.CaliforniaPolicyUrl));
                         break;
                     case MenuPageTypes.ChangePassword:
-                        await _navigationService.PushViewModel<ChangePasswordViewModel>();
+                        // The page resets the password of the signed-in user: it takes the user's
+                        // identity on the current policy as its request.
+                        var user = await _stateManagerContainer.Session.GetAsync<AuthenticatedUserModel>("User");
+                        await _navigationService.PushViewModel<ChangePasswordViewModel>(new ResetPasswordRequestModel
+                        {
+                            PolicyNumber = Policy.PolicyNumber, PolicyType = Policy.Type, UserName = user.UserName,
+                            LastName = Policy.ContactInformation.LastName, DateOfBirth = Policy.ContactInformation.DateOfBirth
+                        });
                         break;
                     case MenuPageTypes.Settings:
                         await _navigationService.PushViewModel<SettingsViewModel>();

@@ -35,6 +35,7 @@ using SyleVel.LorsaRio.MobileApps.Core.Views.Profile;
 using SyleVel.LorsaRio.MobileApps.Core.Views.Properties;
 using SyleVel.LorsaRio.MobileApps.Core.Views.Reinstatement;
 using SyleVel.LorsaRio.MobileApps.Core.Views.RoadSide;
+using SyleVel.LorsaRio.MobileApps.Core.Views.Security;
 using SyleVel.LorsaRio.MobileApps.Core.Views.Settings;
 using SyleVel.LorsaRio.MobileApps.Core.Views.StoreLocator;
 using SyleVel.LorsaRio.MobileApps.Core.Views.Vehicles;
@@ -166,6 +167,7 @@ namespace SyleVel.LorsaRio.Maui
             Routing.RegisterRoute(nameof(RoadSideSafeLocationView), typeof(RoadSideSafeLocationView));
             Routing.RegisterRoute(nameof(RoadSideView), typeof(RoadSideView));
             Routing.RegisterRoute(nameof(ServiceTypeView), typeof(ServiceTypeView));
+            Routing.RegisterRoute(nameof(SecurityView), typeof(SecurityView));
             Routing.RegisterRoute(nameof(SettingsView), typeof(SettingsView));
             Routing.RegisterRoute(nameof(StoreLocatorView), typeof(StoreLocatorView));
             Routing.RegisterRoute(nameof(SubmitPaymentView), typeof(SubmitPaymentView));

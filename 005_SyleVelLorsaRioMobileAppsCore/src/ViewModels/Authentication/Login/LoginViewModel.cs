@@ -6,7 +6,9 @@ using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassword;
+using SyleVel.LorsaRio.MobileApps.Core.ViewModels.ChangePassword;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Registration;
+using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Login;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
@@ -49,6 +51,24 @@ public class LoginViewModel : BaseViewModel
                 ViewModel.RequestModel.Password = message.Password ?? ViewModel.RequestModel.Password;
             }
         });
+
+        // ChangePasswordViewModel tells its result through the messaging center: shown as the reset's.
+        // Its user is still signed in, and that log-in left the shared view model busy.
+        m.Subscribe<ChangePasswordViewModel, Tuple<string, bool>>(this, "PasswordUpdateStatusToken", (_, status) =>
+        {
+            ViewModel.IsBusy = false;
+            WeakReferenceMessenger.Default.Send(new LoginMessage("PasswordUpdateStatusToken") { Success = status.Item2, Password = status.Item1 });
+        });
+
+        // Log-out ("justPassword": the cancelled policy page and the session timeout) clears the form and ends the shared
+        // view model's session, whose IsBusy stays true after a full log-in.
+        m.Subscribe<string>(this, "RemoveCredentialsFromLoginView", what =>
+        {
+            ViewModel.IsBusy = false;
+            ViewModel.RequestModel.Password = string.Empty;
+            if (what != "justPassword" && !ViewModel.RequestModel.RememberMe)
+                ViewModel.RequestModel.UserName = string.Empty;
+        });
     }
 
     /// <summary>The shared client's login view model; the page binds its RequestModel.</summary>
@@ -90,9 +110,21 @@ public class LoginViewModel : BaseViewModel
 
         if (loggedIn)
         {
+            // With biometrics enrolled (SecurityView), the user id and the server-encrypted password
+            // are kept for the biometric log-in.
+            if (await _stateManagerContainer.Local.GetAsync<bool>(Constants.BiometricEnrollment))
+            {
+                await _stateManagerContainer.Local.SetAsync(Constants.PersistedUser, ViewModel.RequestModel.UserName);
+                await _stateManagerContainer.Local.SetAsync(Constants.EncryptedPassword, await Service<IAccountService>().EncryptPasswordAsync(ViewModel.RequestModel.Password));
+            }
             ViewModel.RequestModel.Password = string.Empty;
             OnResetScrollView?.Invoke();
-            _navigationService.NavigateToDashboard();
+            // A policy with no e-mail address on file asks for one first.
+            var policy = await Service<IServiceOrchestrator>().GetDefaultPolicyAsync();
+            if (string.IsNullOrEmpty(policy?.ContactInformation?.EmailAddress))
+                await _navigationService.PushViewModel<RegisterEmailViewModel>(true);
+            else
+                _navigationService.NavigateToDashboard();
             return;
         }
 
@@ -104,9 +136,15 @@ public class LoginViewModel : BaseViewModel
 
     private async Task ExecuteBiometricLoginAsync()
     {
+        var encryptedPassword = await _stateManagerContainer.Local.GetAsync<string>(Constants.EncryptedPassword);
+        if (!await _stateManagerContainer.Local.GetAsync<bool>(Constants.BiometricEnrollment) || string.IsNullOrEmpty(encryptedPassword))
+            return;
+
         var result = await _biometricService.ConfirmBiometricsAsync();
         if (result.Status == FingerprintAuthenticationResultStatus.Succeeded)
         {
+            ViewModel.RequestModel.UserName = await _stateManagerContainer.Local.GetAsync<string>(Constants.PersistedUser);
+            ViewModel.RequestModel.Password = await Service<ILoginService>().DecryptPasswordAsync(encryptedPassword);
             await ExecuteLoginAsync();
         }
     }
