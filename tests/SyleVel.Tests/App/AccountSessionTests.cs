@@ -61,11 +61,7 @@ namespace SyleVel.Tests
                 Assert.True(WaitFor(() => login.AlertMessage == "Your password has been updated."), login.AlertMessage);
                 Assert.Equal("Green-Hill-2026", login.ViewModel.RequestModel.Password); // filled in for the next log-in
 
-                LogIn("jsmith", "Sunny-Day-2024");
-                Assert.True(WaitFor(() => login.AlertMessage == BackEnd.AccountRoutes.WrongCredentials), login.AlertMessage);
-                LogIn("jsmith", "Green-Hill-2026");
-                Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//DashboardView"));
-                LogOutFromTheMenu();
+                OnlyTheNewPasswordLogsIn(login, "jsmith", "Sunny-Day-2024", "Green-Hill-2026");
             }
             finally
             {

@@ -78,6 +78,16 @@ namespace SyleVel.Tests
             Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//LoginView"));
             Assert.True(WaitFor(() => !MopupService.Instance.PopupStack.Any()));
         }
+
+        // After a new password: the old one is refused, the new one reaches the dashboard; then log-out.
+        public static void OnlyTheNewPasswordLogsIn(LoginViewModel login, string user, string oldPassword, string newPassword)
+        {
+            LogIn(login, user, oldPassword);
+            Assert.True(WaitFor(() => login.AlertMessage == BackEnd.AccountRoutes.WrongCredentials), login.AlertMessage);
+            LogIn(login, user, newPassword);
+            Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//DashboardView"));
+            LogOutFromTheMenu();
+        }
     }
 
     [CollectionDefinition("App", DisableParallelization = true)]

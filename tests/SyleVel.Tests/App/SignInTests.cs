@@ -181,11 +181,7 @@ namespace SyleVel.Tests
                 var login = (LoginViewModel)IosHost.Host.CurrentPage.BindingContext;
                 Assert.True(WaitFor(() => login.AlertMessage == "Your password has been updated."));
 
-                LogIn(login, "jsmith", "Sunny-Day-2024");
-                Assert.True(WaitFor(() => login.AlertMessage == BackEnd.AccountRoutes.WrongCredentials));
-                LogIn(login, "jsmith", "Green-Hill-2026");
-                Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//DashboardView"));
-                LogOutFromTheMenu();
+                OnlyTheNewPasswordLogsIn(login, "jsmith", "Sunny-Day-2024", "Green-Hill-2026");
             }
             finally
             {
