@@ -1,14 +1,8 @@
 using System;
 using System.Linq;
 using System.Reactive.Linq;
-using System.Threading;
-using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Maui.Controls;
-using Mopups.Services;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Login;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Registration;
-using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard;
-using SyleVel.LorsaRio.MobileApps.Core.Views.PopUps;
 using Xunit;
 
 using static SyleVel.Tests.AppUnderTest;

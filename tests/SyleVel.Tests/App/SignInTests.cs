@@ -3,9 +3,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading;
-using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Maui.Controls;
-using Mopups.Services;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassword;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Login;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.NewPassword;
@@ -13,7 +10,6 @@ using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Security;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Settings;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
-using SyleVel.LorsaRio.MobileApps.Core.Views.PopUps;
 using Xunit;
 
 using static SyleVel.Tests.AppUnderTest;

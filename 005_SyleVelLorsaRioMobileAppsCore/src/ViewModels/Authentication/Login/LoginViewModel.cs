@@ -60,8 +60,8 @@ public class LoginViewModel : BaseViewModel
             WeakReferenceMessenger.Default.Send(new LoginMessage("PasswordUpdateStatusToken") { Success = status.Item2, Password = status.Item1 });
         });
 
-        // Log-out ("justPassword": the cancelled policy page and the session timeout) clears the form and ends the shared
-        // view model's session, whose IsBusy stays true after a full log-in.
+        // Log-out ("justPassword": the cancelled policy page, the session timeout) clears the form and
+        // ends the shared view model's session, whose IsBusy stays true after a full log-in.
         m.Subscribe<string>(this, "RemoveCredentialsFromLoginView", what =>
         {
             ViewModel.IsBusy = false;
