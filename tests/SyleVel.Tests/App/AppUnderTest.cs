@@ -27,13 +27,21 @@ namespace SyleVel.Tests
         {
             IosHost.Host.PageShown += (page, route) => FirstShown.TryAdd(route, page);
             Environment.SetEnvironmentVariable("IOSHOST_DATA_DIR", Path.Combine(Path.GetTempPath(), "apptest-" + Guid.NewGuid()));
-            // A test process started for another brand (IOSHOST_BUNDLE_ID) uses the back end of the run that started it.
-            if (Environment.GetEnvironmentVariable("IOSHOST_BUNDLE_ID") == null)
-                BackEnd.BackEndServer.StartAsync(5080).GetAwaiter().GetResult();
+            StartBackEnd();
             var main = typeof(SyleVel.LorsaRio.Maui.Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             new Thread(() => main.Invoke(null, new object[] { Array.Empty<string>() })) { IsBackground = true }.Start();
             return true;
         });
+
+        // A test process started for another brand (IOSHOST_BUNDLE_ID) uses the back end of the run that started it.
+        private static readonly Lazy<bool> backEnd = new(() =>
+        {
+            if (Environment.GetEnvironmentVariable("IOSHOST_BUNDLE_ID") == null)
+                BackEnd.BackEndServer.StartAsync(5080).GetAwaiter().GetResult();
+            return true;
+        });
+
+        public static void StartBackEnd() => _ = backEnd.Value;
 
         public static void Start() => _ = started.Value;
 
