@@ -44,9 +44,6 @@ public static class ServiceRoutes
             : Fail<GetCompanyContactInfoResponse>("No contact data for that rate manual."));
         app.MapPost("/Bridge/GetSelfServiceUrl", (GetBridgeURLRequest request) => Bridge(store, request));
         app.MapPost("/EndorsementBridge/GetBridgeUrl", (GetBridgeURLRequest request) => Bridge(store, request));
-        app.MapPost("/Claims/GetClaimsUrl", (GetFNOLRequest request) => store.Policy(request.PolicyNumber) is null
-            ? Fail<GetFNOLResponse>(PolicyRoutes.PolicyNotFound)
-            : Ok(new GetFNOLResponse { FNOLUrl = $"{store.Sites["Claims"]}?policyNumber={request.PolicyNumber}", JWToken = Guid.NewGuid().ToString("N") }));
         app.MapPost("/Documents/GetPolicySummaryDocs", (GetPolicySummaryDocsRequest request) => store.Policy(request.PolicyID) is { } policy
             ? Ok(new GetPolicySummaryDocsResponse { PolicyDocsInfo = policy.Documents.Where(d => d.FileType != "Contract").ToList() })
             : Fail<GetPolicySummaryDocsResponse>(PolicyRoutes.PolicyNotFound));

@@ -37,6 +37,8 @@ public class Store
     public Dictionary<string, string> Sites { get; set; } = new();
     /// <summary>Push channels opted in, by channel id.</summary>
     [JsonIgnore] public Dictionary<string, OptInOptOutPushRequest> PushChannels { get; } = new();
+    /// <summary>The claims portal's tokens: the policy number each was given for.</summary>
+    [JsonIgnore] public Dictionary<string, string> ClaimsPortalTokens { get; } = new();
     /// <summary>Id-card jobs started by the IDCard routes, by job id.</summary>
     [JsonIgnore] public Dictionary<System.Guid, IDCardRequest> IdCardJobs { get; } = new();
 
