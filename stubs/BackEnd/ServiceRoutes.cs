@@ -95,15 +95,19 @@ public static class ServiceRoutes
         return response;
     }
 
-    /// <summary>A one-time link into the self-service site for the policy and page asked for.</summary>
+    /// <summary>
+    /// A one-time link into the self-service site for the page asked for, and the policy asked for or
+    /// else the user's (the self-service bridge names only the user).
+    /// </summary>
     private static GetBridgeURLResponse Bridge(Store store, GetBridgeURLRequest request)
     {
-        if (store.Policy(request.PolicyId) is null)
+        var policy = request.PolicyId != 0 ? store.Policy(request.PolicyId) : store.User(request.UserName)?.PolicyNumbers.Select(store.Policy).FirstOrDefault();
+        if (policy is null)
             return Fail<GetBridgeURLResponse>(PolicyRoutes.PolicyNotFound);
         var token = Guid.NewGuid().ToString("N");
         return Ok(new GetBridgeURLResponse
         {
-            BridgeURL = $"{request.DestinationAppUrl ?? store.Sites["SelfService"]}?policyId={request.PolicyId}&page={request.DestinationAppPageName}&token={token}",
+            BridgeURL = $"{request.DestinationAppUrl ?? store.Sites["SelfService"]}?policyId={policy.PolicyId}&page={request.DestinationAppPageName}&token={token}",
             TokenID = token, PageName = request.DestinationAppPageName
         });
     }

@@ -3,7 +3,8 @@
 // SetCurrent/SetDefault ([UnsafeAccessor]). Device and display are an iPhone; the app's bundle id
 // comes from HostSettings; preferences are kept in a file in the app's sandbox; launcher, browser,
 // dialer, maps and mail record what they were asked to open (Host.Opened); location is the
-// position the host is set to; the clipboard keeps its text.
+// position the host is set to; the clipboard keeps its text; the web authenticator shows its page in
+// the host's web sheet (Host.ReturnFromWebSheet).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,6 +16,7 @@ using System.Threading.Tasks;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.Communication;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
+using Microsoft.Maui.Authentication;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Devices.Sensors;
 using Microsoft.Maui.Networking;
@@ -51,6 +53,8 @@ namespace IosHost
         static extern void SetGeolocation([UnsafeAccessorType("Microsoft.Maui.Devices.Sensors.Geolocation, Microsoft.Maui.Essentials")] object type, IGeolocation value);
         [UnsafeAccessor(UnsafeAccessorKind.StaticMethod, Name = "SetDefault")]
         static extern void SetClipboard([UnsafeAccessorType("Microsoft.Maui.ApplicationModel.DataTransfer.Clipboard, Microsoft.Maui.Essentials")] object type, IClipboard value);
+        [UnsafeAccessor(UnsafeAccessorKind.StaticMethod, Name = "SetDefault")]
+        static extern void SetWebAuthenticator([UnsafeAccessorType("Microsoft.Maui.Authentication.WebAuthenticator, Microsoft.Maui.Essentials")] object type, IWebAuthenticator value);
 
         internal static void Install()
         {
@@ -69,6 +73,14 @@ namespace IosHost
             SetEmail(null, opener);
             SetGeolocation(null, new Gps());
             SetClipboard(null, new Pasteboard());
+            SetWebAuthenticator(null, new WebSheet());
+        }
+
+        sealed class WebSheet : IWebAuthenticator
+        {
+            public Task<WebAuthenticatorResult> AuthenticateAsync(WebAuthenticatorOptions options) => AuthenticateAsync(options, default);
+            public Task<WebAuthenticatorResult> AuthenticateAsync(WebAuthenticatorOptions options, CancellationToken token) =>
+                Host.ShowWebSheet(options.Url, options.CallbackUrl, token);
         }
 
         sealed class Phone : IDeviceInfo
