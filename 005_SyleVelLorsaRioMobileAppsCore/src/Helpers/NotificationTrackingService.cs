@@ -31,13 +31,15 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
         private readonly INavigationService _navigationService;
         private readonly IEssentialsWrapper _essentials;
         private readonly StateManagerContainer _state;
+        private readonly IFeatureChecker _featureChecker;
         private readonly Dictionary<NotificationType, NotificationModel> _shown = new();
 
-        public NotificationTrackingService(INavigationService navigationService, IEssentialsWrapper essentials, StateManagerContainer state)
+        public NotificationTrackingService(INavigationService navigationService, IEssentialsWrapper essentials, StateManagerContainer state, IFeatureChecker featureChecker)
         {
             _navigationService = navigationService;
             _essentials = essentials;
             _state = state;
+            _featureChecker = featureChecker;
         }
 
         public bool ESignSuccess { get; set; }
@@ -78,11 +80,11 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
 
             if (billingDetails?.AmountDue > 0)
                 Show(NotificationType.PaymentDue, NotificationTypeEnum.Payment,
-                    new PaymentDueFactory().GetNotification(() => _ = _navigationService.PushViewModel<PaymentsViewModel>(policy), billingDetails));
+                    new PaymentDueFactory().GetNotification(() => _ = OpenPaymentsAsync(policy), billingDetails));
 
             if (prevTerm != null && prevBillDetail?.AmountDue > 0)
                 Show(NotificationType.PreviousTermBalanceDue, NotificationTypeEnum.Payment,
-                    new PreviousTermPaymentDueFactory(prevBillDetail.AmountDue.Value.ToString("C2")).GetNotification(() => _ = _navigationService.PushViewModel<PaymentsViewModel>(prevTerm), prevBillDetail));
+                    new PreviousTermPaymentDueFactory(prevBillDetail.AmountDue.Value.ToString("C2")).GetNotification(() => _ = OpenPaymentsAsync(prevTerm), prevBillDetail));
 
             var eSign = new EsignatureFactory();
             if (ESignSuccess)
@@ -127,7 +129,16 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
 
             await _state.Local.DeleteAsync(DeepLinkKey);
             if (deepLink.Contains(nameof(DeepLinkAction.OpenPay), StringComparison.OrdinalIgnoreCase))
-                await _navigationService.PushViewModel<PaymentsViewModel>(null);
+                await OpenPaymentsAsync(null);
+        }
+
+        /// <summary>The Payments tab: AutomaticPaymentsView while automatic payments are on (as AppShell builds it), else PaymentsView.</summary>
+        private async Task OpenPaymentsAsync(object policy)
+        {
+            if (await _featureChecker.IsEnabledAsync("EnableAutomaticPayments"))
+                await _navigationService.PushViewModel<AutomaticPaymentsViewModel>(policy);
+            else
+                await _navigationService.PushViewModel<PaymentsViewModel>(policy);
         }
 
         private async Task OpenDeepLinkAsync(string deepLink)

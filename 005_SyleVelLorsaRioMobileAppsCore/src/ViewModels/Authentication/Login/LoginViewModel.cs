@@ -65,6 +65,7 @@ public class LoginViewModel : BaseViewModel
         m.Subscribe<string>(this, "RemoveCredentialsFromLoginView", what =>
         {
             ViewModel.IsBusy = false;
+            Service<INotificationTrackingService>().FullyLoggedIn = false;
             ViewModel.RequestModel.Password = string.Empty;
             if (what != "justPassword" && !ViewModel.RequestModel.RememberMe)
                 ViewModel.RequestModel.UserName = string.Empty;
@@ -119,12 +120,18 @@ public class LoginViewModel : BaseViewModel
             }
             ViewModel.RequestModel.Password = string.Empty;
             OnResetScrollView?.Invoke();
+            // The bell's notifications are built, and a kept push deep link opened, from here on.
+            Service<INotificationTrackingService>().FullyLoggedIn = true;
             // A policy with no e-mail address on file asks for one first.
             var policy = await Service<IServiceOrchestrator>().GetDefaultPolicyAsync();
             if (string.IsNullOrEmpty(policy?.ContactInformation?.EmailAddress))
                 await _navigationService.PushViewModel<RegisterEmailViewModel>(true);
             else
                 _navigationService.NavigateToDashboard();
+            // With push on and allowed, this device's channel is registered for the policy's pushes.
+            if (policy != null && await Service<IFeatureChecker>().IsEnabledAsync("EnablePushNotifications")
+                && await Service<IPermissionService>().RequestPushNotificationPermissionAsync() == true)
+                await Service<IMobileAirshipService>().HandlePushNotificationOptInAsync(policy);
             return;
         }
 
