@@ -5,7 +5,6 @@ using System.Threading;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Mopups.Services;
-using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.ContactUs;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard;
