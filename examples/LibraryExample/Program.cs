@@ -13,6 +13,15 @@ using Microsoft.FeatureManagement;
 using SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Login;
+using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
+using SyleVel.LorsaRio.Models.BusinessEntity.Quote;
+using SyleVel.LorsaRio.Shared.Client.Features.Click2Chat;
+using SyleVel.LorsaRio.Shared.Client.Features.Lookup;
+using SyleVel.LorsaRio.Shared.Client.Features.Policy.Details;
+using SyleVel.LorsaRio.Shared.Client.Features.Quote;
+using SyleVel.LorsaRio.Shared.Client.Features.Quote.Payment;
+using SyleVel.LorsaRio.Shared.Client.Features.QuoteRouting.AgentLookup;
+using SyleVel.LorsaRio.Shared.Client.Features.Validation;
 
 namespace LibraryExample;
 
@@ -38,6 +47,31 @@ public static class Program
 
         var login = await provider.GetRequiredService<ILoginService>().LoginUserAsync(new LoginRequestModel { UserName = "jsmith", Password = "Sunny-Day-2024" });
         Print("Log in as jsmith", login.Successful, login.Messages);
+
+        // Quote, quote routing, lookup, validation and click-to-chat (issue 23).
+        var quote = await provider.GetRequiredService<IQuoteService>().SavePrimaryDriverAsync(new QuoteRequest<QuoteDriver>
+        {
+            Context = new QuoteContext { ZipCode = "78701", PlanCode = "B1", MediaCode = "WEB0001", BrandCode = "BT", QuoteType = "single_policy", Theme = "BelmeTo" },
+            Data = new QuoteDriver
+            {
+                FirstName = "Dana", LastName = "Reyes", DriverBirthYear = 1990, DriverBirthMonth = 6, DriverBirthDay = 15, Gender = "F", MaritalStatus = "S",
+                RelationshipToInsured = "I", DriverStatus = "R", Email = "dana.reyes@example.com", Address = new InsuredAddress { MailingAddress = "12 Elm St", City = "Austin", State = "TX", ZipCode = "78701" }
+            }
+        });
+        Print("Quote: save the named insured", quote.Successful, quote.Messages, $"quote {quote.Context?.QuoteNumber}, {quote.Context?.State}");
+        var payment = new PaymentViewModel();
+        Print("Quote payment: auto-pay terms not accepted", !payment.Validate().Any(), payment.Validate().Select(r => r.ErrorMessage));
+        var firm = await provider.GetRequiredService<IAgentProfileLookupService>().GetCompanyName(320);
+        Print("Agent profile: company name of firm 320", firm.Successful, firm.Messages, firm.Value?.FirmName);
+        var makes = await provider.GetRequiredService<ILookupService>().GetVehicleMakesAsync("4100000001", 2021, "Auto");
+        Print("Lookup: vehicle makes of 2021", makes.Successful, makes.Messages, string.Join(", ", makes.Value?.VehicleMakes.Select(m => m.DisplayName) ?? Enumerable.Empty<string>()));
+        var contact = await provider.GetRequiredService<ICompanyContactInfoService>().Get(101);
+        Print("Company contact of rate manual 101", contact.Successful, contact.Messages, contact.Value);
+        var zip = await provider.GetRequiredService<IValidationService>().ValidateZipCodeAsync("78701");
+        Print("Validation: ZIP code 78701", zip.Successful, zip.Messages, zip.Value?.CityStateInfo?.FirstOrDefault()?.City);
+        var policy = await provider.GetRequiredService<IPolicyDetailsService>().GetShallowPolicyDetailsAsync("4100000001");
+        var chat = await provider.GetRequiredService<IClick2ChatService>().GetAvailabilityAsync(policy.Value, "belmeto");
+        Print("Click to chat: availability for 4100000001", chat.Successful, chat.Messages, chat.Value?.IsAgentAvailable == true ? $"open, wait {chat.Value.EstimatedWaitTime} min" : string.Join(" ", chat.Value?.UnavailableReasons ?? new()));
     }
 
     private static void Print(string call, bool successful, IEnumerable<string> messages, object value = null) =>

@@ -39,6 +39,15 @@ public class Store
     [JsonIgnore] public Dictionary<string, OptInOptOutPushRequest> PushChannels { get; } = new();
     /// <summary>Id-card jobs started by the IDCard routes, by job id.</summary>
     [JsonIgnore] public Dictionary<System.Guid, IDCardRequest> IdCardJobs { get; } = new();
+    /// <summary>Quotes started by the quote routes, by quote number (QuoteRoutes).</summary>
+    [JsonIgnore] public Dictionary<int, QuoteRecord> Quotes { get; } = new();
+    /// <summary>Open chat sessions: the policy or quote number by chat token (Click2ChatRoutes).</summary>
+    [JsonIgnore] public Dictionary<string, string> ChatSessions { get; } = new();
+    /// <summary>The time the routes go by (chat hours, quote dates).</summary>
+    [JsonIgnore] public System.Func<System.DateTimeOffset> Clock { get; set; } = () => System.DateTimeOffset.Now;
+    /// <summary>Reference data of the quote, lookup and chat routes: lookups.json beside the binary.</summary>
+    [JsonIgnore] public LookupData Lookups => _lookups ??= LookupData.Load(Path.Combine(System.AppContext.BaseDirectory, "lookups.json"));
+    private LookupData _lookups;
 
     public static Store Load(string path) => JsonSerializer.Deserialize<Store>(File.ReadAllText(path), BackEndServer.Json);
 

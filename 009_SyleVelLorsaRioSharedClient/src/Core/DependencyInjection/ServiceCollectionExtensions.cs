@@ -21,11 +21,14 @@ public static class ServiceCollectionExtensions
     public static IServiceCollection AddLorsaRioApiClient(this IServiceCollection services, IConfiguration configuration)
     {
         var settings = new RefitSettings(new SystemTextJsonContentSerializer(JsonSettings.JsonSerializerOptions));
+        // The lookup models are written for Json.NET (opt-in members, a protected data table, their own
+        // Json.NET converter for the lookup parameters): ILookupApi's calls go with Json.NET.
+        var lookupSettings = new RefitSettings(new NewtonsoftJsonContentSerializer());
         var types = typeof(ServiceCollectionExtensions).Assembly.GetTypes();
 
         foreach (var api in types.Where(t => t.IsInterface && t.Namespace == typeof(IApiCallWrapper).Namespace
                      && t.GetMethods().Any(m => m.IsDefined(typeof(HttpMethodAttribute), true))))
-            services.AddApiClient(api, settings).SetOptions(configuration, "ApiClient.ILorsaRioClient");
+            services.AddApiClient(api, api == typeof(ILookupApi) ? lookupSettings : settings).SetOptions(configuration, "ApiClient.ILorsaRioClient");
 
         services.AddSingleton<IApiCallWrapper>(p => new ApiCallWrapper(configuration, p.GetRequiredService<ILogger<IApiCallWrapper>>()));
         // The library's settings classes (SharedSettings) are read from the section of their name.
