@@ -109,9 +109,10 @@ public static class LookupRoutes
             : Value(Tuple.Create(false, (StandardAddress)null)));
 
         app.MapGet("/Validation/IsZipCodeValid", (string zipCode) => ZipCode(data, zipCode));
-        app.MapGet("/Validation/IsDriverLicenseValid", ([FromBody] DriverLicenseRequest request) => data.State(request.LicenseState) is { } state
-            ? Ok(new DriverLicenseValidationResponse { HasValidDriverLicense = LicenceMatches(state, request.LicenseNumber), Messages = LicenceMatches(state, request.LicenseNumber) ? new() : new() { LicenceMessage(state) } })
-            : Fail<DriverLicenseValidationResponse>($"No licence rules for the state {request.LicenseState}."));
+        app.MapGet("/Validation/IsDriverLicenseValid", ([FromBody] DriverLicenseRequest request) => data.State(request.LicenseState) is not { } state
+            ? Fail<DriverLicenseValidationResponse>($"No licence rules for the state {request.LicenseState}.")
+            : LicenceMatches(state, request.LicenseNumber) ? Ok(new DriverLicenseValidationResponse { HasValidDriverLicense = true })
+            : Ok(new DriverLicenseValidationResponse { Messages = new() { LicenceMessage(state) } }));
 
         app.MapGet("/AgentProfile/GetCompanyName", (int firmID) => data.Firms.FirstOrDefault(f => f.FirmId == firmID) is { } firm
             ? Ok(new GetCompanyInfoResponse { FirmName = firm.FirmName, FirmNameShort = firm.FirmNameShort, NaicNumber = firm.NaicNumber })
@@ -167,7 +168,8 @@ public static class LookupRoutes
         {
             ZipCode = zipCode.Trim(), Success = true, IsValidZip = zip is not null,
             ErrorMessage = zip is null ? $"The ZIP code {zipCode.Trim()} is not in our service area." : null,
-            CityStateInfo = zip is null ? Array.Empty<CityStateInfo>() : new[] { new CityStateInfo { City = zip.City, State = zip.State, County = zip.County, Deliverable = true, Preferred = true } }
+            CityStateInfo = zip is null ? Array.Empty<CityStateInfo>()
+                : new[] { new CityStateInfo { City = zip.City, State = zip.State, County = zip.County, Deliverable = true, Preferred = true } }
         };
     }
 

@@ -142,7 +142,8 @@ public static class QuoteRoutes
         app.MapPost("/Sales/QuoteCoverages/SaveLiabilityCoverages", (QuoteRequest<SaveCoveragesRequest> request) =>
             OnQuote(store, request.Context, q => SaveCoverages(data, q, (request.Data?.CoverageList ?? new()).SelectMany(v => v.Coverages.Select(c => (0, c.CoreCoverageData))), true)));
         app.MapPost("/Sales/QuoteCoverages/SaveVehicleCoverages", (QuoteRequest<List<SaveVehicleCoverageData>> request) =>
-            OnQuote(store, request.Context, q => SaveCoverages(data, q, (request.Data ?? new()).SelectMany(v => v.Coverages.Select(c => (v.VehicleDescriptionData.Id, c.CoreCoverageData))), false)));
+            OnQuote(store, request.Context, q =>
+                SaveCoverages(data, q, (request.Data ?? new()).SelectMany(v => v.Coverages.Select(c => (v.VehicleDescriptionData.Id, c.CoreCoverageData))), false)));
         app.MapPost("/Sales/QuoteCoverages/GetValidCoverageLimits", (QuoteRequest<GetValidCoverageLimitsRequest> request) =>
             OnQuote(store, request.Context, q => ValidLimits(data, request.Data)));
         app.MapPost("/Sales/QuoteCoverages/GetEnhancedFeaturesAndProducts", (QuoteContext context) => OnQuote(store, context, q =>
@@ -306,7 +307,10 @@ public static class QuoteRoutes
     private static QuoteRefer VehicleRefer(Store store, QuoteVehicle vehicle)
     {
         if (vehicle is null || store.Lookups.Vehicle(vehicle.Year, vehicle.Make, vehicle.Model) is null)
-            return new QuoteRefer { IsEligibleForRefer = true, RuleName = "VehicleNotFound", ReferType = ReferType.Refer, RedirectMessage = "We could not find that vehicle; an agent will finish the quote." };
+            return new QuoteRefer
+            {
+                IsEligibleForRefer = true, RuleName = "VehicleNotFound", ReferType = ReferType.Refer, RedirectMessage = "We could not find that vehicle; an agent will finish the quote."
+            };
         if (store.Clock().Year - vehicle.Year > 25)
             return new QuoteRefer { IsEligibleForRefer = true, RuleName = "VehicleAge", ReferType = ReferType.Refer, RedirectMessage = $"A {vehicle.Year} vehicle is quoted by an agent." };
         return new QuoteRefer { RuleName = "VehicleEligible" };
@@ -358,7 +362,8 @@ public static class QuoteRoutes
             else
                 unknown.Add(new QuoteRuleError { ErrorCode = "Driver", Description = $"Driver {added.ID} is not on the quote." });
         if (info?.NamedInsuredInfo is { } contact && quote.Primary is { } insured)
-            (insured.Email, insured.PrimaryPhone, insured.PrimaryPhoneType) = (contact.Email ?? insured.Email, contact.PrimaryPhone ?? insured.PrimaryPhone, contact.PrimaryPhoneType ?? insured.PrimaryPhoneType);
+            (insured.Email, insured.PrimaryPhone, insured.PrimaryPhoneType) =
+                (contact.Email ?? insured.Email, contact.PrimaryPhone ?? insured.PrimaryPhone, contact.PrimaryPhoneType ?? insured.PrimaryPhoneType);
         quote.AdditionalInfo = info;
         var rules = BusinessRules(store, quote, PageName.AllPages);
         rules.QuoteRuleErrors.InsertRange(0, unknown);
@@ -516,7 +521,11 @@ public static class QuoteRoutes
     private static QuoteRefer ApplicationRules(QuoteRecord quote)
     {
         if (Accidents(quote) >= 3)
-            return new QuoteRefer { IsEligibleForRefer = true, RuleName = "Incidents", ReferType = ReferType.MVRRefer, RedirectMessage = $"{Accidents(quote)} accidents and tickets: an agent will review the driving records." };
+            return new QuoteRefer
+            {
+                IsEligibleForRefer = true, RuleName = "Incidents", ReferType = ReferType.MVRRefer,
+                RedirectMessage = $"{Accidents(quote)} accidents and tickets: an agent will review the driving records."
+            };
         if (quote.Answers.FirstOrDefault(a => a.Value == "Y") is { Key: { } question })
             return new QuoteRefer { IsEligibleForRefer = true, RuleName = question, ReferType = ReferType.Refer, RedirectMessage = $"The answer to {question} needs an agent's review." };
         return new QuoteRefer { RuleName = "None" };
@@ -587,11 +596,18 @@ public static class QuoteRoutes
         }
         return new Dictionary<string, List<VehicleCoverageData>>
         {
-            ["Liability"] = new() { new VehicleCoverageData(new VehicleDescriptionData { Type = "Policy" }) { Coverages = visible.Where(v => v.Coverage.IsLiability).Select(v => View(v.Coverage, v.IsRVOnly, 0)).ToList() } },
-            ["Vehicle"] = quote.Vehicles.Select(vehicle => new VehicleCoverageData(new VehicleDescriptionData { Id = vehicle.Id, Year = vehicle.Year, Make = vehicle.Make, Model = vehicle.Model, Type = vehicle.Type })
+            ["Liability"] = new()
             {
-                Coverages = visible.Where(v => !v.Coverage.IsLiability && (!v.IsRVOnly || vehicle.Type == "RV")).Select(v => View(v.Coverage, v.IsRVOnly, vehicle.Id)).ToList()
-            }).ToList()
+                new VehicleCoverageData(new VehicleDescriptionData { Type = "Policy" })
+                {
+                    Coverages = visible.Where(v => v.Coverage.IsLiability).Select(v => View(v.Coverage, v.IsRVOnly, 0)).ToList()
+                }
+            },
+            ["Vehicle"] = quote.Vehicles.Select(vehicle =>
+                new VehicleCoverageData(new VehicleDescriptionData { Id = vehicle.Id, Year = vehicle.Year, Make = vehicle.Make, Model = vehicle.Model, Type = vehicle.Type })
+                {
+                    Coverages = visible.Where(v => !v.Coverage.IsLiability && (!v.IsRVOnly || vehicle.Type == "RV")).Select(v => View(v.Coverage, v.IsRVOnly, vehicle.Id)).ToList()
+                }).ToList()
         };
     }
 
@@ -611,7 +627,10 @@ public static class QuoteRoutes
         return Value(true);
     }
 
-    /// <summary>The discounts of the quote's state that apply: multi-car (2+ vehicles), paid in full, homeowner (marketing answer Homeowner = Y), good student and defensive driver (a driver with either).</summary>
+    /// <summary>
+    /// The discounts of the quote's state that apply: multi-car (2+ vehicles), paid in full, homeowner
+    /// (marketing answer Homeowner = Y), good student and defensive driver (a driver with either).
+    /// </summary>
     private static List<DiscountData> Discounts(Store store, QuoteRecord quote, bool paidInFull) =>
         LookupRoutes.Discounts(store.Lookups, store.Lookups.State(quote.Context.State)).Where(d => d.DiscountID switch
         {
@@ -667,7 +686,8 @@ public static class QuoteRoutes
             FuturePayment = Money(rate.Total - rate.DownPayment), HasInstallments = rate.HasInstallments, IsAutoPayInstallmentAvailable = rate.HasInstallments,
             TermLength = rate.TermLength, DateEff = effective, IsPIF = rate.IsPif, TermsList = new List<string> { "6", "12" },
             HidePIF = Discounts(store, quote, true).All(d => d.DiscountID != "PIF"), QuoteRulesResponse = BusinessRules(store, quote, PageName.Rate),
-            EnhancedFeatures = features.Where(f => f.Group == "Features").Select(f => new EnhancedFeature { ID = f.Id, Description = f.Description, IsChecked = quote.Features.Contains(f.Id) }).ToList(),
+            EnhancedFeatures = features.Where(f => f.Group == "Features")
+                .Select(f => new EnhancedFeature { ID = f.Id, Description = f.Description, IsChecked = quote.Features.Contains(f.Id) }).ToList(),
             AdditionalProducts = features.Where(f => f.Group == "Products").Select(f => new AdditionalProducts
             {
                 ID = f.Id, Description = f.Description, TotalPremium = Money(f.Premium * rate.TermLength / 6m), SelectedOption = quote.Features.Contains(f.Id) ? "Y" : "N"
@@ -729,7 +749,10 @@ public static class QuoteRoutes
             bound == 9 ? "No policy numbers left." : null
         }.Where(e => e is not null).ToList();
         if (errors.Count > 0)
-            return new QuoteResponse<ProcessBindResponse> { Successful = false, Messages = errors, Context = quote.Context, Data = new ProcessBindResponse { errors = errors, errorType = "Bind" } };
+            return new QuoteResponse<ProcessBindResponse>
+            {
+                Successful = false, Messages = errors, Context = quote.Context, Data = new ProcessBindResponse { errors = errors, errorType = "Bind" }
+            };
         if (ApplicationRules(quote) is { IsEligibleForRefer: true } refer)
             return Answer(quote, new ProcessBindResponse { isDeclined = true, errors = new List<string> { refer.RedirectMessage }, errorType = refer.RuleName });
         var policy = Policy(store, quote, request, 23001 + bound, $"4100023{bound + 1:000}");
@@ -762,8 +785,13 @@ public static class QuoteRoutes
                 ContactInformation = new
                 {
                     insured.FirstName, insured.LastName, EmailAddress = insured.Email, Dob = insured.DateOfBirth,
-                    HomeAddress = new { Address = insured.Address?.MailingAddress, City = insured.Address?.City, State = insured.Address?.State ?? context.State, ZipCode = insured.Address?.ZipCode ?? context.ZipCode },
-                    PhoneNumbers = string.IsNullOrEmpty(insured.PrimaryPhone) ? new object[0] : new object[] { new { Number = insured.PrimaryPhone, Type = insured.PrimaryPhoneType ?? "Mobile", Priority = 1 } }
+                    HomeAddress = new
+                    {
+                        Address = insured.Address?.MailingAddress, City = insured.Address?.City, State = insured.Address?.State ?? context.State,
+                        ZipCode = insured.Address?.ZipCode ?? context.ZipCode
+                    },
+                    PhoneNumbers = string.IsNullOrEmpty(insured.PrimaryPhone) ? new object[0]
+                        : new object[] { new { Number = insured.PrimaryPhone, Type = insured.PrimaryPhoneType ?? "Mobile", Priority = 1 } }
                 },
                 CoreDetails = new
                 {
@@ -774,7 +802,8 @@ public static class QuoteRoutes
                 },
                 BillingDetails = new
                 {
-                    AmountDueDate = dates.FirstOrDefault(), CurrentAmountDue = 0, RemainingBalanceAmount = rate.Total - paid, LastPaymentAmount = paid, LastPaymentReceivedDate = store.Clock().Date,
+                    AmountDueDate = dates.FirstOrDefault(), CurrentAmountDue = 0, RemainingBalanceAmount = rate.Total - paid, LastPaymentAmount = paid,
+                    LastPaymentReceivedDate = store.Clock().Date,
                     TotalPremiumAmount = rate.Total, Status = "Active", PolicyNumber = policyNumber, PolicyTerm = "Current", InsuredEmail = insured.Email,
                     InsuredFullName = $"{insured.FirstName} {insured.LastName}", PaymentPlan = rate.IsPif ? "Paid In Full" : "Monthly", PaymentMethod = context.PaymentMethod ?? "CreditCard",
                     PaymentPlanDescription = rate.IsPif ? "Paid in full" : $"{rate.InstallmentCount} monthly installments"
@@ -799,7 +828,10 @@ public static class QuoteRoutes
                 InvSeqNo = i + 1, PolicyID = policyId, Product = "PPA", PremInvDesc = $"Installment {i + 1}", PremInvDate = date, BillDate = date.AddDays(-20),
                 PremInvAmt = rate.Installment, PremAmt = rate.Installment - InstallmentFee, FeeAmt = InstallmentFee, TaxAmt = 0
             }),
-            Documents = new[] { new { LibraryIndex = $"{policyId}01", FileName = "Declarations Page", FileType = "Declarations", PolicyID = $"{policyId}", EffectiveDate = effective, Activity = "New Business" } }
+            Documents = new[]
+            {
+                new { LibraryIndex = $"{policyId}01", FileName = "Declarations Page", FileType = "Declarations", PolicyID = $"{policyId}", EffectiveDate = effective, Activity = "New Business" }
+            }
         };
         return JsonSerializer.SerializeToNode(record, Json).Deserialize<PolicyRecord>(Json);
     }

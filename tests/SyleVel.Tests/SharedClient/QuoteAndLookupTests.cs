@@ -49,7 +49,10 @@ namespace SyleVel.Tests.SharedClient
         private static async Task<(QuoteContext Context, QuoteBillingDataResponse Rate)> RatedQuote(IQuoteService quotes, QuoteDriver insured)
         {
             var context = (await StartQuote(quotes, insured)).Context;
-            var vehicle = new QuoteVehicle { Type = "Auto", Year = 2021, Make = "TOYT", Model = "Camry", Style = "4D SEDAN", PrimaryUse = "C", OwnershipStatus = "F", PrincipalAssignedDriverId = 1 };
+            var vehicle = new QuoteVehicle
+            {
+                Type = "Auto", Year = 2021, Make = "TOYT", Model = "Camry", Style = "4D SEDAN", PrimaryUse = "C", OwnershipStatus = "F", PrincipalAssignedDriverId = 1
+            };
             Assert.True((await quotes.SaveVehicleAsync(On(context, vehicle))).Successful);
             var rate = await quotes.GetRateAsync(On(context, new QuoteBillingDataRequest { TermLength = 6, PageName = "Rate" }));
             Assert.True(rate.Successful, string.Join(" ", rate.Messages));
@@ -85,7 +88,10 @@ namespace SyleVel.Tests.SharedClient
             Assert.NotEmpty(payment.Validate());
             payment.AcceptAPTerms = true;
             Assert.Empty(payment.Validate());
-            var gateway = await quotes.GetPaymentGatewayURL(new GetPaymentGatewayURLRequest { QuoteNumber = context.QuoteNumber, DownPaymentAmount = 74.42m, ReturnUrl = "https://caller.example/done" });
+            var gateway = await quotes.GetPaymentGatewayURL(new GetPaymentGatewayURLRequest
+            {
+                QuoteNumber = context.QuoteNumber, DownPaymentAmount = 74.42m, ReturnUrl = "https://caller.example/done"
+            });
             var bind = await quotes.ProcessBindAsync(On(context, new ProcessBindRequest
             {
                 pgToken = gateway.Value.Token, bindPaymentInfo = new BindPaymentInfo { downPaymentAmount = 74.42m, isAutoPay = payment.AcceptAPTerms, draftDay = 5 }
@@ -99,7 +105,8 @@ namespace SyleVel.Tests.SharedClient
             var esign = await quotes.GetEsigStatusNotificationWithUrlAsync(new ProduceEsignatureUrlRequest { PolicyId = bind.Data.policyId, Source = "Quote" });
             Assert.Equal(EsigNotification.Outstanding, esign.EsigNotification);
             Assert.Contains($"policyId={bind.Data.policyId}", esign.EsignatureInfo.Url);
-            Assert.False((await quotes.ProcessBindAsync(On(context, new ProcessBindRequest { pgToken = gateway.Value.Token, bindPaymentInfo = new() { downPaymentAmount = 74.42m } }))).Successful);
+            var again = new ProcessBindRequest { pgToken = gateway.Value.Token, bindPaymentInfo = new() { downPaymentAmount = 74.42m } };
+            Assert.Contains(bind.Data.policyNumber, (await quotes.ProcessBindAsync(On(context, again))).Messages.Single());
         }
 
         [Fact]
@@ -114,7 +121,8 @@ namespace SyleVel.Tests.SharedClient
 
             var (context, rate) = await RatedQuote(quotes, Insured());
             Assert.False((await quotes.DeleteDriver(On(context, Insured()), 1)).Successful);
-            var bind = await quotes.ProcessBindAsync(On(context, new ProcessBindRequest { pgToken = "unpaid", bindPaymentInfo = new() { downPaymentAmount = decimal.Parse(rate.DownPaymentAmount) } }));
+            var unpaid = new ProcessBindRequest { pgToken = "unpaid", bindPaymentInfo = new() { downPaymentAmount = decimal.Parse(rate.DownPaymentAmount) } };
+            var bind = await quotes.ProcessBindAsync(On(context, unpaid));
             Assert.Equal("No payment was made for this quote.", bind.Messages.Single());
         }
 
@@ -125,7 +133,8 @@ namespace SyleVel.Tests.SharedClient
             var (context, rate) = await RatedQuote(quotes, Insured(accidents: 3));
             Assert.Equal(ReferType.MVRRefer, (await quotes.ExecuteApplicationRulesAsync(context, PageName.Bind)).Value.ReferType);
             var gateway = await quotes.GetPaymentGatewayURL(new GetPaymentGatewayURLRequest { QuoteNumber = context.QuoteNumber, DownPaymentAmount = decimal.Parse(rate.DownPaymentAmount) });
-            var bind = await quotes.ProcessBindAsync(On(context, new ProcessBindRequest { pgToken = gateway.Value.Token, bindPaymentInfo = new() { downPaymentAmount = decimal.Parse(rate.DownPaymentAmount) } }));
+            var paid = new ProcessBindRequest { pgToken = gateway.Value.Token, bindPaymentInfo = new() { downPaymentAmount = decimal.Parse(rate.DownPaymentAmount) } };
+            var bind = await quotes.ProcessBindAsync(On(context, paid));
             Assert.True(bind.Data.isDeclined);
 
             (context, _) = await RatedQuote(quotes, Insured());
@@ -199,7 +208,8 @@ namespace SyleVel.Tests.SharedClient
             var outside = await validation.ValidateZipCodeAsync("99999");
             Assert.False(outside.Value.IsValidZip);
             Assert.Contains("not in our service area", outside.Messages.Single());
-            Assert.Equal((false, "A ZIP code has five digits."), ((await validation.ValidateZipCodeAsync("3313A")).Successful, (await validation.ValidateZipCodeAsync("3313A")).Messages.Single()));
+            var malformed = await validation.ValidateZipCodeAsync("3313A");
+            Assert.Equal((false, "A ZIP code has five digits."), (malformed.Successful, malformed.Messages.Single()));
 
             Assert.True((await validation.ValidateDriverLicenseAsync("12345678", "TX", 1)).Value);
             var invalid = await validation.ValidateDriverLicenseAsync("A1234567", "TX", 1);
