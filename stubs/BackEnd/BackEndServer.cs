@@ -65,7 +65,9 @@ public static class BackEndServer
         ProfileRoutes.Map(app, store);
         ServiceRoutes.Map(app, store);
         ClaimsRoutes.Map(app, store);
-        LookupRoutes.Map(app, store); QuoteRoutes.Map(app, store); Click2ChatRoutes.Map(app, store);
+        LookupRoutes.Map(app, store);
+        QuoteRoutes.Map(app, store);
+        Click2ChatRoutes.Map(app, store);
         app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Back-end stand-in listening on {string.Join(", ", app.Urls)}"));
         return app;
     }
