@@ -67,17 +67,25 @@ public static class PolicyRoutes
         if (policy is null)
             return Fail<GetAllCoveragesResponse>(PolicyNotFound);
         var info = policy.PolicyInfo;
+        // The app reads a coverage's code as its name, its name as the display name and the
+        // deductible (else the printed limit) as its value.
         List<Coverage> Map(IEnumerable<CoreCoverage> coverages, string level) => coverages.Where(c => c.IsRemoved != true).Select(c => new Coverage
         {
-            CoverageName = c.CoverageName, CoverageDescription = c.CoverageName, PrintDisplay = c.PrintDisplay, Limit = c.Limit,
-            PrintValue = c.DeductibleDisplay ?? c.Limit, EffectiveDate = c.EffectiveDate, CoverageType = c.CoverageCode,
+            CoverageName = c.CoverageCode, CoverageDescription = c.CoverageName, PrintDisplay = c.CoverageName, Limit = c.Limit ?? c.DeductibleAmount,
+            PrintValue = c.DeductibleAmount ?? c.PrintDisplay, EffectiveDate = c.EffectiveDate, CoverageType = c.CoverageCode,
             CoverageLevel = level, Status = "Active", UnitNumber = c.UnitNumber
         }).ToList();
         return Ok(new GetAllCoveragesResponse
         {
             PolicyLevelCoverages = Map(info.PolicyLevelCoverages ?? new(), "Policy"),
             VehicleLevelCoverages = Map((info.Vehicles ?? new()).Where(v => v.IsRemoved != true).SelectMany(v => v.Coverages ?? new()), "Vehicle"),
-            AncillaryCoverages = new()
+            // An ancillary product's coverages go by the product's code, each named by its type.
+            AncillaryCoverages = (info.AncillaryProducts ?? new()).SelectMany(a => (a.Coverages ?? new()).Select(c => new Coverage
+            {
+                CoverageName = a.CoreDetails?.Product, CoverageDescription = c.Type, PrintDisplay = c.Type, Limit = c.Level,
+                AnnualPremium = c.PremiumAmount ?? 0, EffectiveDate = a.CoreDetails?.EffectiveDate, CoverageLevel = "Ancillary",
+                Status = a.CoreDetails?.PolicyStatus ?? "Active"
+            })).ToList()
         });
     }
 

@@ -5,6 +5,7 @@ using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Services;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Claims;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments.PaymentService;
+using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.CancelledPolicy;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Schedule;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
@@ -95,6 +96,12 @@ public class DashboardViewModel : PolicyBaseViewModel
 
             await ShowNotificationCard();
             PageState = LayoutState.None;
+
+            // A cancelled policy that can be neither reinstated nor paid (Reinstate, set by
+            // PolicyBaseViewModel) has nothing to show here: the cancelled-policy page opens, while
+            // the dashboard is the page shown (not when a log-out passes by it).
+            if (Policy?.Flags?.IsCancelled == true && !Reinstate && Shell.Current?.CurrentPage?.BindingContext == this)
+                await _navigationService.PushViewModel<PolicyCancelledViewModel>(new NavModel { Policy = Policy });
         }
         catch (Exception ex)
         {

@@ -173,13 +173,14 @@ public class PolicyDetailsViewModel : PolicyBaseViewModel, IQueryAttributable
     /// <summary>
     /// Resolves the visible term by matching SelectedPolicyId against the previous term first, then
     /// the renewal term, and otherwise falls back to CurrentTerm while a policy is set. If previous
-    /// and renewal share an id, the previous term wins.
+    /// and renewal share an id, the previous term wins. A missing term matches nothing, so before
+    /// SelectedPolicyId is set the current term shows.
     /// </summary>
     [ObservableAsProperty]
     public PolicyModel SelectedPolicyTerm =>
-        PreviousTerm?.PolicyId == SelectedPolicyId
+        PreviousTerm is not null && PreviousTerm.PolicyId == SelectedPolicyId
             ? PreviousTerm
-            : RenewalTerm?.PolicyId == SelectedPolicyId
+            : RenewalTerm is not null && RenewalTerm.PolicyId == SelectedPolicyId
                 ? RenewalTerm
                 : Policy is not null
                     ? CurrentTerm

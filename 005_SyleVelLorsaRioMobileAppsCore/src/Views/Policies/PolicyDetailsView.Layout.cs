@@ -6,7 +6,8 @@ public partial class PolicyDetailsView
 {
     /// <summary>
     /// Builds the page in code, bound to PolicyDetailsViewModel: the selected term, its premium and
-    /// the coverage, ID card, discounts, documents and edit actions.
+    /// the coverage, ID card, discounts, documents and edit actions; the term switch, vehicles,
+    /// drivers, package tiles, properties and the additional and umbrella coverages.
     /// </summary>
     private void InitializeComponent()
     {
@@ -26,6 +27,30 @@ public partial class PolicyDetailsView
                 button.SetBinding(VisualElement.IsVisibleProperty, isVisiblePath);
             }
             return button;
+        }
+
+        // A list of the items at itemsPath, each showing textPath; a tap runs the page's command on the item.
+        View BoundList(string itemsPath, string textPath, string command = null, string isVisiblePath = null)
+        {
+            var list = new VerticalStackLayout();
+            BindableLayout.SetItemTemplate(list, new DataTemplate(() =>
+            {
+                var label = BoundLabel(textPath);
+                if (command is not null)
+                {
+                    var tap = new TapGestureRecognizer();
+                    tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding($"BindingContext.{command}", source: this));
+                    tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
+                    label.GestureRecognizers.Add(tap);
+                }
+                return label;
+            }));
+            list.SetBinding(BindableLayout.ItemsSourceProperty, itemsPath);
+            if (isVisiblePath is not null)
+            {
+                list.SetBinding(VisualElement.IsVisibleProperty, isVisiblePath);
+            }
+            return list;
         }
 
         var loading = BoundLabel("LoadingText");
@@ -51,6 +76,20 @@ public partial class PolicyDetailsView
                 CommandButton("Edit Policy", "EditPolicyCommand"),
             },
         };
+        // The terms to switch between, the vehicles, drivers, package tiles, properties, documents
+        // and the additional and umbrella coverages.
+        foreach (var view in new[]
+                 {
+                     BoundList("SelectablePolicies", "FriendlyDateRange", "RadioButtonSelectedCommand", "ShowPolicyDropDownMenu"),
+                     BoundLabel("VehicleAmountString"), BoundList("IndexedVehicles", "Name"), BoundList("IndexedDrivers", "Model.FullName"),
+                     BoundList("PolicyPackageDetailList", "Title", "PropertyPackageDetailCommand", "IsPackagePolicy"),
+                     BoundList("Properties", "Property.Address.FullAddress", "PropertyCoveragesCommand", "IsPropertiesAvailable"),
+                     BoundLabel("DocumentsCountText"), CommandButton("Additional Products", "AdditionalProductsCommand"),
+                     CommandButton("Umbrella", "OnUmbrellaCoverageCommand", "IsUmbrellaCoverageAvailable"),
+                 })
+        {
+            details.Children.Add(view);
+        }
 
         var root = new VerticalStackLayout { Children = { loading, retry, details } };
         ShowOnlyIn(loading, LayoutState.Loading);
