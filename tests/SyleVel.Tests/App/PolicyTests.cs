@@ -101,13 +101,13 @@ namespace SyleVel.Tests
                 Assert.Equal(980.00m, details.TotalPremiumAmount);
 
                 Post(() => details.RadioButtonSelectedCommand.Execute(details.SelectablePolicies[1]).Subscribe());
-                Assert.True(WaitFor(() => details.FriendlyDateRange == "04/01/2027 - 10/01/2027"), details.FriendlyDateRange);
-                Assert.Equal(1015.00m, details.TotalPremiumAmount);
+                Assert.True(WaitFor(() => details.FriendlyDateRange == "04/01/2027 - 10/01/2027" && details.TotalPremiumAmount == 1015.00m),
+                    $"{details.FriendlyDateRange} {details.TotalPremiumAmount}");
                 Assert.Same(details.RenewalTerm, details.SelectedPolicyTerm);
 
                 Post(() => details.RadioButtonSelectedCommand.Execute(details.SelectablePolicies[0]).Subscribe());
-                Assert.True(WaitFor(() => details.FriendlyDateRange == "10/01/2026 - 04/01/2027"), details.FriendlyDateRange);
-                Assert.Equal(980.00m, details.TotalPremiumAmount);
+                Assert.True(WaitFor(() => details.FriendlyDateRange == "10/01/2026 - 04/01/2027" && details.TotalPremiumAmount == 980.00m),
+                    $"{details.FriendlyDateRange} {details.TotalPremiumAmount}");
             }
             finally
             {
@@ -210,7 +210,7 @@ namespace SyleVel.Tests
 
                 Post(() => details.PropertyPackageDetailCommand.Execute(details.PolicyPackageDetailList[1]).Subscribe());
                 var vehicles = Shown<VehiclesDetailListViewModel>();
-                Assert.True(WaitFor(() => vehicles.Vehicles?.Count == 2));
+                Assert.True(WaitFor(() => vehicles.Vehicles?.Count == 2 && vehicles.Drivers is not null));
                 Assert.Equal(new[] { "Vehicle #1 2021 Subaru Forester", "Vehicle #2 2018 Toyota Tacoma" }, vehicles.Vehicles.Select(v => v.Name));
                 Assert.Equal("VIN# - JF2SKAJC5MH001303", vehicles.Vehicles[0].Vin);
                 Assert.Equal("$500", vehicles.Vehicles[0].Coverages.Single(c => c.Name == "COLL").FriendlyValue);
