@@ -68,6 +68,7 @@ public static class BackEndServer
         LookupRoutes.Map(app, store);
         QuoteRoutes.Map(app, store);
         Click2ChatRoutes.Map(app, store);
+        ReinstatementRoutes.Map(app, store);
         app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Back-end stand-in listening on {string.Join(", ", app.Urls)}"));
         return app;
     }
