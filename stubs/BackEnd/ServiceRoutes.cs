@@ -2,9 +2,9 @@
 // and rate-manual routing (IAppUtilityApi), endorsement eligibility, notifications, id cards,
 // e-signature status, documents, claims, paperless, push opt-in, web-site links and the store locator.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Text;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using SyleVel.LorsaRio.Models.BusinessEntity.Account;
@@ -111,7 +111,7 @@ public static class ServiceRoutes
         });
     }
 
-    /// <summary>The document of that library index, as base64 text (empty when the policy has no such document).</summary>
+    /// <summary>The PDF of the document of that library index, as base64 text (empty when the policy has no such document).</summary>
     private static IResult Document(Store store, GetPolicySummaryDocsRequest request, string libraryIndex)
     {
         var policy = store.Policy(request.PolicyID);
@@ -119,8 +119,8 @@ public static class ServiceRoutes
         if (document is null)
             return Results.Text("");
         var contact = policy.PolicyInfo.ContactInformation;
-        var text = $"{document.FileName}\nPolicy {policy.PolicyNumber}\nInsured: {contact.FirstName} {contact.LastName}\nEffective {document.EffectiveDate:MM/dd/yyyy}\n";
-        return Results.Text(Convert.ToBase64String(Encoding.UTF8.GetBytes(text)));
+        var lines = new[] { document.FileName, $"Policy {policy.PolicyNumber}", $"Insured: {contact.FirstName} {contact.LastName}", $"Effective {document.EffectiveDate:MM/dd/yyyy}" };
+        return Results.Text(Convert.ToBase64String(DocumentRoutes.Pdf(lines)));
     }
 
     /// <summary>Documents by e-mail from now on: the paperless offer is taken off the policy.</summary>
@@ -171,18 +171,20 @@ public static class ServiceRoutes
         return Ok(new ProcessIDCardResponse { JobId = jobId, PrintSubmissionStatus = "Submitted" });
     }
 
-    /// <summary>The id card: the policy, its term and each vehicle (or the one unit asked for), as text.</summary>
+    /// <summary>The id card as a PDF: the policy, its term and each vehicle (or the one unit asked for).</summary>
     private static DownloadIDCardResponse Download(Store store, string jobId)
     {
         if (!Guid.TryParse(jobId, out var id) || !store.IdCardJobs.TryGetValue(id, out var request))
             return Fail<DownloadIDCardResponse>("ID card job not found.");
         var info = store.Policy(request.PolicyId).PolicyInfo;
-        var card = new StringBuilder()
-            .AppendLine($"Insurance Identification Card - Policy {info.CoreDetails.PolicyNumber}")
-            .AppendLine($"Insured: {info.ContactInformation.FirstName} {info.ContactInformation.LastName}")
-            .AppendLine($"Effective: {info.CoreDetails.EffectiveDate:MM/dd/yyyy}  Expires: {info.CoreDetails.ExpirationDate:MM/dd/yyyy}");
+        var card = new List<string>
+        {
+            $"Insurance Identification Card - Policy {info.CoreDetails.PolicyNumber}",
+            $"Insured: {info.ContactInformation.FirstName} {info.ContactInformation.LastName}",
+            $"Effective: {info.CoreDetails.EffectiveDate:MM/dd/yyyy}  Expires: {info.CoreDetails.ExpirationDate:MM/dd/yyyy}"
+        };
         foreach (var v in (info.Vehicles ?? new()).Where(v => v.IsRemoved != true && (request.UnitNumber == 0 || v.UnitNumber == request.UnitNumber)))
-            card.AppendLine($"{v.Year} {v.Make} {v.Model}  VIN {v.VehicleIdentificationNumber}");
-        return Ok(new DownloadIDCardResponse { DocumentByteStream = Encoding.UTF8.GetBytes(card.ToString()) });
+            card.Add($"{v.Year} {v.Make} {v.Model}  VIN {v.VehicleIdentificationNumber}");
+        return Ok(new DownloadIDCardResponse { DocumentByteStream = DocumentRoutes.Pdf(card) });
     }
 }

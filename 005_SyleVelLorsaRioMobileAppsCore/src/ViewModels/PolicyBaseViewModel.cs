@@ -1141,8 +1141,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels
                 if (vehicle?.UnitNumber is not null)
                     unitNumber = vehicle.UnitNumber.GetValueOrDefault();
 
-                // The file name does not depend on unitNumber, so every unit of one policy
-                // endorsement shares the same cached PDF.
+                // The file name holds the unit asked for, so each unit's card is cached apart.
                 string idFileName = GetIDCardFileName(policyTerm, unitNumber);
 
                 downloadedAndCachedFilePath = await GetCacheIfAvailable(idFileName, fileService);
@@ -1243,9 +1242,10 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels
         {
             //Define the file name of IDCard
             int endorsementNumber = policyTerm.EndorsementNumber.GetValueOrDefault();
-            // For example PolicyId 123 with no endorsement number gives "id-card-123-0-all.pdf"; a
-            // new endorsement number gives a new file, so an older cached card is not reused.
-            string filename = $"id-card-{policyTerm.PolicyId}-{endorsementNumber}-all.pdf";
+            // For example PolicyId 123, no endorsement number and unit 2 give "id-card-123-0-2.pdf"
+            // (unit 0, all units: "-all"); a new endorsement number gives a new file, so an older
+            // cached card is not reused.
+            string filename = $"id-card-{policyTerm.PolicyId}-{endorsementNumber}-{(unitNumber == 0 ? "all" : unitNumber)}.pdf";
             return filename;
         }
 

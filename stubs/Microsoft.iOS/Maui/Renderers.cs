@@ -25,9 +25,20 @@ namespace Microsoft.Maui.Controls.Platform.Compatibility
 
 namespace Microsoft.Maui.Controls.Handlers.Compatibility
 {
-    public class ShellRenderer : UIViewController, IShellContext
+    // On iOS the Shell's handler: the app registers it with AddHandler. The host shows Shell pages
+    // itself, so it keeps its Shell and context and draws nothing.
+    public class ShellRenderer : UIViewController, IShellContext, IElementHandler
     {
         public Shell Shell { get; set; }
+        public IMauiContext MauiContext { get; private set; }
+        public IElement VirtualView => Shell;
+        public object PlatformView => this;
+
+        public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
+        public void SetVirtualView(IElement view) => Shell = (Shell)view;
+        public void UpdateValue(string property) { }
+        public void Invoke(string command, object args = null) { }
+        public void DisconnectHandler() => Shell = null;
 
         protected virtual IShellSectionRenderer CreateShellSectionRenderer(ShellSection shellSection) =>
             new ShellSectionRenderer(this);

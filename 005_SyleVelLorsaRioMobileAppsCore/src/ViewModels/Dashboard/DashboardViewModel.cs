@@ -80,6 +80,8 @@ public class DashboardViewModel : PolicyBaseViewModel
         PageState = LayoutState.Loading;
         try
         {
+            // The user is in: the policy's notifications are built from here on.
+            _notificationService.FullyLoggedIn = true;
             await base.Init(initData);
 
             WelcomeMessage = $"Welcome, {AuthUser?.UserName}";

@@ -813,6 +813,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard
 
                                 // Clear all push notifications
                                 _notificationService.ClearNotifications();
+                                _notificationService.FullyLoggedIn = false;
 
                                 // Clear credentials before navigation.
                                 _messagingCenter.Send(string.Empty, "RemoveCredentialsFromLoginView");
