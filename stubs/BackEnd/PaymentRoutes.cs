@@ -1,5 +1,5 @@
 // Back-end stand-in for the app's REST API: the payment routes (IPaymentApi): history, saved
-// methods, card and e-check payments (each lowers the balance and joins the history), schedule.
+// methods, card and e-check payments (each lowers the balance and joins the history).
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -31,12 +31,7 @@ public static class PaymentRoutes
             Forget(store.Policy(request.PolicyNumber)?.SavedCreditCards.RemoveAll(c => c.CustomerCCID == request.CustomerPayID)));
         app.MapPost("/Payments/CancelECheckPaymentInfo", (CancelECheckPaymentInfoRequest request) =>
             Forget(store.Policy(request.PolicyNumber)?.SavedEChecks.RemoveAll(c => c.CustomerACHID == request.CustomerPayID)));
-        app.MapPost("/Payments/EnrollOrChangeAutoPay", (EnrollOrChangeAutoPayRequest request) => AutoPay(store.Policy(request.PrimaryPolicyId), true, request.DraftDay));
-        app.MapPost("/Payments/RemoveAutoPay", (RemoveAutoPayRequest request) => AutoPay(store.Policy(request.PrimaryPolicyId), false, 0));
         app.MapPost("/Payments/LookupBankName", (string routingNumber) => Results.Text(store.Banks.GetValueOrDefault(routingNumber?.Trim() ?? "") ?? ""));
-        app.MapPost("/Payments/AutoPayScheduledInfo", (AutoPayScheduledInfoRequest request) => store.Policy(request.PolicyID) is { } policy
-            ? Ok(new AutoPayScheduledInfoResponse { ScheduledInfo = policy.Schedule })
-            : Fail<AutoPayScheduledInfoResponse>(PolicyRoutes.PolicyNotFound));
     }
 
     private static ApplyPaymentResponse PayByCard(Store store, ApplyCreditCardPaymentRequest request, bool save)
@@ -86,16 +81,6 @@ public static class PaymentRoutes
             PolicyType = policy.PolicyInfo.CoreDetails.Product, PaymentAmount = amount, PaymentMethod = method, PaymentDate = DateTime.Now
         });
         return Ok(new ApplyPaymentResponse { ConfirmationNumber = $"{policy.PolicyNumber}-{policy.PaymentHistory.Count:D4}" });
-    }
-
-    private static AutoPayResponse AutoPay(PolicyRecord policy, bool enrolled, int draftDay)
-    {
-        if (policy is null)
-            return Fail<AutoPayResponse>(PolicyRoutes.PolicyNotFound);
-        var subData = policy.PolicyInfo.SubData ??= new();
-        subData.IsEnrolledInAutoPay = enrolled;
-        subData.DesiredDraftDay = draftDay;
-        return Ok(new AutoPayResponse());
     }
 
     private static CancelPaymentsResponse Forget(int? removed) => removed > 0

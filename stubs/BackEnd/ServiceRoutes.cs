@@ -98,15 +98,19 @@ public static class ServiceRoutes
         return response;
     }
 
-    /// <summary>A one-time link into the self-service site for the policy and page asked for.</summary>
+    /// <summary>
+    /// A one-time link into the self-service site for the policy and page asked for; the
+    /// self-service bridge names no policy, only the user: that user's first policy then.
+    /// </summary>
     private static GetBridgeURLResponse Bridge(Store store, GetBridgeURLRequest request)
     {
-        if (store.Policy(request.PolicyId) is null)
+        var policy = store.Policy(request.PolicyId) ?? store.Policy(store.User(request.UserName)?.PolicyNumbers.FirstOrDefault());
+        if (policy is null)
             return Fail<GetBridgeURLResponse>(PolicyRoutes.PolicyNotFound);
         var token = Guid.NewGuid().ToString("N");
         return Ok(new GetBridgeURLResponse
         {
-            BridgeURL = $"{request.DestinationAppUrl ?? store.Sites["SelfService"]}?policyId={request.PolicyId}&page={request.DestinationAppPageName}&token={token}",
+            BridgeURL = $"{request.DestinationAppUrl ?? store.Sites["SelfService"]}?policyId={policy.PolicyId}&page={request.DestinationAppPageName}&token={token}",
             TokenID = token, PageName = request.DestinationAppPageName
         });
     }

@@ -107,6 +107,8 @@ public class PolicyRecord
     public List<PolicyDocsInfo> Documents { get; set; } = new();
     /// <summary>The state of the policy's document signing: None when nothing waits for a signature.</summary>
     public EsigNotification ESignature { get; set; } = EsigNotification.None;
+    /// <summary>The account of its automatic payments while the policy is enrolled (SubData.IsEnrolledInAutoPay).</summary>
+    public AutoPayAccount AutoPay { get; set; }
 
     [JsonIgnore] public int PolicyId => PolicyInfo.CoreDetails.PolicyId ?? 0;
     [JsonIgnore] public string PolicyNumber => PolicyInfo.CoreDetails.PolicyNumber;

@@ -2,8 +2,8 @@
 // leaves unimplemented. Each implementation is set through the Essentials class's internal
 // SetCurrent/SetDefault ([UnsafeAccessor]). Device and display are an iPhone; the app's bundle id
 // comes from HostSettings; preferences are kept in a file in the app's sandbox; launcher, browser,
-// dialer, maps and mail record what they were asked to open (Host.Opened); location is the
-// position the host is set to; the clipboard keeps its text.
+// dialer, maps, mail and the web sign-in session record what they were asked to open
+// (Host.Opened); location is the position the host is set to; the clipboard keeps its text.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.Communication;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
+using Microsoft.Maui.Authentication;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Devices.Sensors;
 using Microsoft.Maui.Networking;
@@ -46,6 +47,8 @@ namespace IosHost
         static extern void SetPhoneDialer([UnsafeAccessorType("Microsoft.Maui.ApplicationModel.Communication.PhoneDialer, Microsoft.Maui.Essentials")] object type, IPhoneDialer value);
         [UnsafeAccessor(UnsafeAccessorKind.StaticMethod, Name = "SetDefault")]
         static extern void SetEmail([UnsafeAccessorType("Microsoft.Maui.ApplicationModel.Communication.Email, Microsoft.Maui.Essentials")] object type, IEmail value);
+        [UnsafeAccessor(UnsafeAccessorKind.StaticMethod, Name = "SetDefault")]
+        static extern void SetWebAuthenticator([UnsafeAccessorType("Microsoft.Maui.Authentication.WebAuthenticator, Microsoft.Maui.Essentials")] object type, IWebAuthenticator value);
 
         [UnsafeAccessor(UnsafeAccessorKind.StaticMethod, Name = "SetDefault")]
         static extern void SetGeolocation([UnsafeAccessorType("Microsoft.Maui.Devices.Sensors.Geolocation, Microsoft.Maui.Essentials")] object type, IGeolocation value);
@@ -67,6 +70,7 @@ namespace IosHost
             SetMap(null, opener);
             SetPhoneDialer(null, opener);
             SetEmail(null, opener);
+            SetWebAuthenticator(null, opener);
             SetGeolocation(null, new Gps());
             SetClipboard(null, new Pasteboard());
         }
@@ -199,7 +203,7 @@ namespace IosHost
         }
 
         /// <summary>The system's URL handling: every request is recorded as the URL it would open.</summary>
-        sealed class Opener : ILauncher, IBrowser, IMap, IPhoneDialer, IEmail
+        sealed class Opener : ILauncher, IBrowser, IMap, IPhoneDialer, IEmail, IWebAuthenticator
         {
             static Task<bool> Record(string uri)
             {
@@ -229,6 +233,11 @@ namespace IosHost
             public bool IsComposeSupported => true;
             public Task ComposeAsync(EmailMessage message) =>
                 Record($"mailto:{string.Join(",", message?.To ?? new List<string>())}?subject={Uri.EscapeDataString(message?.Subject ?? "")}");
+
+            // The web sign-in session: its page is recorded and the session ends at the callback address.
+            public Task<WebAuthenticatorResult> AuthenticateAsync(WebAuthenticatorOptions options) => AuthenticateAsync(options, CancellationToken.None);
+            public Task<WebAuthenticatorResult> AuthenticateAsync(WebAuthenticatorOptions options, CancellationToken cancellationToken) =>
+                Record(options.Url.ToString()).ContinueWith(_ => new WebAuthenticatorResult(options.CallbackUrl));
         }
 
         /// <summary>The phone's position (HostSettings.Location), when the user allows location.</summary>

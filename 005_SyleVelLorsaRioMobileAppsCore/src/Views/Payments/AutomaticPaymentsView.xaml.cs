@@ -55,6 +55,14 @@ public partial class AutomaticPaymentsView : BasePage<AutomaticPaymentsViewModel
                 this.BindCommand(ViewModel, x => x.ManageEnrollCommand, v => v.ManageEnrollAutomaticButton)
                     .DisposeWith(disposables);
             });
+        // The buttons start hidden; the view model's flags show them.
+        this.WhenActivated(
+            disposables =>
+            {
+                this.OneWayBind(ViewModel, x => x.PaynowIsVisible, v => v.PayNowButton.IsVisible).DisposeWith(disposables);
+                this.OneWayBind(ViewModel, x => x.EnrollNowIsVisible, v => v.EnrollAutomaticButton.IsVisible).DisposeWith(disposables);
+                this.OneWayBind(ViewModel, x => x.ManageEnrollIsVisible, v => v.ManageEnrollAutomaticButton.IsVisible).DisposeWith(disposables);
+            });
         SetSize();
     }
 

@@ -18,8 +18,8 @@ public partial class ManageAutomaticPaymentsView
     private Frame cvvPopupFrame;
 
     /// <summary>
-    /// Builds the page in code: the saved payment method, the draft day, the terms switch and the
-    /// update and remove buttons, bound to ManageAutomaticPaymentsViewModel.
+    /// Builds the page in code: the saved payment method or the fields of a new one, the draft day,
+    /// the terms switch and the update and remove buttons, bound to ManageAutomaticPaymentsViewModel.
     /// </summary>
     private void InitializeComponent()
     {
@@ -31,6 +31,23 @@ public partial class ManageAutomaticPaymentsView
         var methodPicker = new Picker { Title = "Payment Method", ItemDisplayBinding = new Binding("LastFourDigits", stringFormat: "Ending in {0}") };
         methodPicker.SetBinding(Picker.ItemsSourceProperty, "SavedPaymentMethods");
         methodPicker.SetBinding(Picker.SelectedItemProperty, "SelectedPaymentMethod", BindingMode.TwoWay);
+
+        var useNew = new Switch();
+        useNew.SetBinding(Switch.IsToggledProperty, "UseNewPaymentMethod", BindingMode.TwoWay);
+        var useNewRow = new HorizontalStackLayout { Children = { useNew, new Label { Text = "Use a new payment method" } } };
+        var typePicker = new Picker { Title = "Card or bank account" };
+        typePicker.SetBinding(Picker.ItemsSourceProperty, "PaymentTypes");
+        typePicker.SetBinding(Picker.SelectedItemProperty, "AutoPay.RequestModel.Type", BindingMode.TwoWay);
+        var newMethod = new VerticalStackLayout { Spacing = 8, Children = { typePicker } };
+        foreach (var (placeholder, path) in new[] { ("Name on the account", "AccountHolderName"), ("Card number", "CardNumber"), ("Expiration month", "ExpirationMonth"),
+                     ("Expiration year", "ExpirationYear"), ("Security code", "SecurityCode"), ("ZIP code", "ZipCode"), ("Routing number", "RoutingNumber"),
+                     ("Account number", "AccountNumber"), ("Confirm account number", "ConfirmAccountNumber") })
+        {
+            var entry = new Entry { Placeholder = placeholder };
+            entry.SetBinding(Entry.TextProperty, "AutoPay.RequestModel." + path, BindingMode.TwoWay);
+            newMethod.Children.Add(entry);
+        }
+        newMethod.SetBinding(IsVisibleProperty, "UseNewPaymentMethod");
 
         var whatsThis = new Label { Text = "What's this?", TextDecorations = TextDecorations.Underline };
         var whatsThisTap = new TapGestureRecognizer();
@@ -44,14 +61,14 @@ public partial class ManageAutomaticPaymentsView
         cvvPopupFrame = new Frame { IsVisible = false, Content = cvvText };
 
         var draftDayLabel = new Label();
-        draftDayLabel.SetBinding(Label.TextProperty, new Binding("SelectedDraftDay", stringFormat: "Draft day: {0}"));
+        draftDayLabel.SetBinding(Label.TextProperty, new Binding("SelectedDraftDate.Title", stringFormat: "Draft day: {0}"));
         var draftDayTap = new TapGestureRecognizer();
         draftDayTap.Tapped += TapGestureRecognizer_Tapped;
         draftDayLabel.GestureRecognizers.Add(draftDayTap);
 
-        draftDatePicker = new DraftDayPicker { Title = "Draft Day" };
+        draftDatePicker = new DraftDayPicker { Title = "Draft Day", ItemDisplayBinding = new Binding("Title") };
         draftDatePicker.SetBinding(Picker.ItemsSourceProperty, "DraftDays");
-        draftDatePicker.SetBinding(Picker.SelectedItemProperty, "SelectedDraftDay", BindingMode.TwoWay);
+        draftDatePicker.SetBinding(Picker.SelectedItemProperty, "SelectedDraftDate", BindingMode.TwoWay);
         draftDatePicker.Unfocused += draftDatePicker_Unfocused;
         draftDateContent = new VerticalStackLayout { IsVisible = false, Children = { draftDatePicker } };
 
@@ -71,7 +88,7 @@ public partial class ManageAutomaticPaymentsView
         {
             Padding = new Thickness(16),
             Spacing = 12,
-            Children = { methodPicker, whatsThis, cvvPopupFrame, draftDayLabel, openDraftDay, draftDateContent, acceptRow, updateButton, removeButton },
+            Children = { methodPicker, useNewRow, newMethod, whatsThis, cvvPopupFrame, draftDayLabel, openDraftDay, draftDateContent, acceptRow, updateButton, removeButton },
         };
 
         Content = new ScrollView { Content = new VerticalStackLayout { Children = { header, form } } };
