@@ -72,8 +72,7 @@ namespace SyleVel.Tests
             try
             {
                 var tab = PaymentsTab("kwong", "Quiet-River-2026", "4100016001");
-                Assert.True(WaitFor(() => tab.EnrollNowIsVisible && ButtonShown("Enroll in Automatic Payments")));
-                Assert.False(tab.ManageEnrollIsVisible);
+                Assert.True(WaitFor(() => tab.EnrollNowIsVisible && !tab.ManageEnrollIsVisible && ButtonShown("Enroll in Automatic Payments")));
                 var manage = OpenManagePage(() => tab.EnrollNowCommand.Execute().Subscribe());
                 Assert.True(manage.IsEnrollment);
                 Assert.Equal("1111", manage.SelectedPaymentMethod.LastFourDigits);
@@ -93,7 +92,7 @@ namespace SyleVel.Tests
                 Post(() => confirmation.OnDoneCommand.Execute().Subscribe());
                 Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//AutomaticPaymentsView"));
                 Assert.True(WaitFor(() => tab.ManageEnrollIsVisible && !tab.EnrollNowIsVisible && ButtonShown("Manage Automatic Payments")));
-                Assert.True(WaitFor(() => tab.ScheduledInstallmentItems.First().InvoiceDate == new DateTime(2027, 1, 5)));
+                Assert.True(WaitFor(() => tab.ScheduledInstallmentItems?.FirstOrDefault()?.InvoiceDate == new DateTime(2027, 1, 5)));
             }
             finally
             {
@@ -109,8 +108,7 @@ namespace SyleVel.Tests
             try
             {
                 var tab = PaymentsTab("awilson", "Warm-Coast-2026", "4100016005");
-                Assert.True(WaitFor(() => tab.ManageEnrollIsVisible));
-                Assert.False(tab.EnrollNowIsVisible);
+                Assert.True(WaitFor(() => tab.ManageEnrollIsVisible && !tab.EnrollNowIsVisible));
                 var manage = OpenManagePage(() => tab.ManageEnrollCommand.Execute().Subscribe());
                 Assert.False(manage.IsEnrollment);
                 Assert.Equal(10, manage.SelectedDraftDate.Day);
@@ -145,7 +143,7 @@ namespace SyleVel.Tests
                 Assert.Equal(("AS", "6789", "EFTCheckingSavings"), (policy.AutoPay.Method, policy.AutoPay.LastFour, policy.Billing.PaymentMethod));
                 Post(() => confirmation.OnDoneCommand.Execute().Subscribe());
                 Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//AutomaticPaymentsView"));
-                Assert.True(WaitFor(() => tab.ScheduledInstallmentItems.First().InvoiceDate == new DateTime(2027, 1, 20)));
+                Assert.True(WaitFor(() => tab.ScheduledInstallmentItems?.FirstOrDefault()?.InvoiceDate == new DateTime(2027, 1, 20)));
             }
             finally
             {
@@ -193,8 +191,7 @@ namespace SyleVel.Tests
             try
             {
                 var tab = PaymentsTab("dpatel", "Stone-Bridge-2026", "4100016002");
-                Assert.True(WaitFor(() => tab.PaynowIsVisible));
-                Assert.False(tab.EnrollNowIsVisible || tab.ManageEnrollIsVisible);
+                Assert.True(WaitFor(() => tab.PaynowIsVisible && !tab.EnrollNowIsVisible && !tab.ManageEnrollIsVisible));
                 LogOutFromTheMenu();
 
                 tab = PaymentsTab("ngarza", "Bright-Mesa-2026", "4100016007");
