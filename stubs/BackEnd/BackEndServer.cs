@@ -62,6 +62,7 @@ public static class BackEndServer
         AccountRoutes.Map(app, store);
         PolicyRoutes.Map(app, store);
         PaymentRoutes.Map(app, store);
+        AutoPayRoutes.Map(app, store);
         ProfileRoutes.Map(app, store);
         ServiceRoutes.Map(app, store);
         ClaimsRoutes.Map(app, store);

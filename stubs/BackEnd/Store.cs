@@ -121,6 +121,8 @@ public class PolicyRecord
     public EsigNotification ESignature { get; set; } = EsigNotification.None;
     /// <summary>What it takes to reinstate the policy once cancelled; none for a policy in force.</summary>
     public GetReinstatementDetailsResponse Reinstatement { get; set; }
+    /// <summary>The account of its automatic payments while the policy is enrolled (SubData.IsEnrolledInAutoPay).</summary>
+    public AutoPayAccount AutoPay { get; set; }
 
     [JsonIgnore] public int PolicyId => PolicyInfo.CoreDetails.PolicyId ?? 0;
     [JsonIgnore] public string PolicyNumber => PolicyInfo.CoreDetails.PolicyNumber;
