@@ -6,9 +6,10 @@ using System.Globalization;
 
 /// <summary>
 /// Key the endorsement service assigns to a bundle (the bundle document's Id). Travels as its
-/// string value.
+/// string value (Json.NET through the type converter, System.Text.Json through the JSON converter).
 /// </summary>
 [TypeConverter(typeof(BundleKeyTypeConverter))]
+[System.Text.Json.Serialization.JsonConverter(typeof(BundleKeyJsonConverter))]
 public sealed class BundleKey
 {
     /// <summary>
@@ -47,5 +48,14 @@ public sealed class BundleKey
 
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
             => value is BundleKey key && destinationType == typeof(string) ? key._Value : base.ConvertTo(context, culture, value, destinationType);
+    }
+
+    internal class BundleKeyJsonConverter : System.Text.Json.Serialization.JsonConverter<BundleKey>
+    {
+        public override BundleKey Read(ref System.Text.Json.Utf8JsonReader reader, Type typeToConvert, System.Text.Json.JsonSerializerOptions options)
+            => reader.GetString();
+
+        public override void Write(System.Text.Json.Utf8JsonWriter writer, BundleKey value, System.Text.Json.JsonSerializerOptions options)
+            => writer.WriteStringValue(value._Value);
     }
 }

@@ -12,7 +12,15 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.FeatureManagement;
 using SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
+using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Login;
+using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
+using SyleVel.LorsaRio.Shared.Client.Features.EndorsementBridge;
+using SyleVel.LorsaRio.Shared.Client.Features.Endorsements;
+using SyleVel.LorsaRio.Shared.Client.Features.Household;
+using SyleVel.LorsaRio.Shared.Client.Features.Notifications;
+using SyleVel.LorsaRio.Shared.Client.Features.Profile;
+using SyleVel.LorsaRio.Shared.Client.Features.Tracking;
 
 namespace LibraryExample;
 
@@ -38,6 +46,23 @@ public static class Program
 
         var login = await provider.GetRequiredService<ILoginService>().LoginUserAsync(new LoginRequestModel { UserName = "jsmith", Password = "Sunny-Day-2024" });
         Print("Log in as jsmith", login.Successful, login.Messages);
+
+        // Endorsements, endorsement bridge, household, profile, notifications and tracking.
+        var user = await provider.GetRequiredService<StateManagerContainer>().Session.GetAsync<AuthenticatedUserModel>("User");
+        var eligible = await provider.GetRequiredService<IEndorsementService>().IsPolicyEligibleForEndorsementsAsync("4100000001");
+        Print("Endorsements: policy 4100000001 can be changed online", eligible.Successful, eligible.Messages, eligible.Value);
+        var bridge = await provider.GetRequiredService<IEndorsementBridgeService>().GetBridgeUrlAsync(user, 5001,
+            new EndorsementBridgeUrlRequestModel { Type = EndorsementType.AddVehicle, EffectiveDate = DateTime.Today.AddDays(7), IsQuoteOnly = false, SourceAppName = "LibraryExample" });
+        Print("Endorsement bridge: link to add a vehicle", bridge.Successful, bridge.Messages, bridge.Value);
+        var mail = await provider.GetRequiredService<IHouseholdService>().UndeliverableMailNotification("4100000001", "01");
+        Print("Household: undeliverable mail", mail.Successful, mail.Messages, mail.Value?.HasUndeliverableMailNotification);
+        var phones = await provider.GetRequiredService<IProfileService>().GetPhoneNumbersAsync(5001);
+        Print("Profile: phone numbers", phones.Successful, phones.Messages, string.Join(", ", phones.Items?.Select(p => $"{p.Type} {p.Number}") ?? Enumerable.Empty<string>()));
+        var notifications = await provider.GetRequiredService<INotificationsService>().GetNotificationsAsync("4100000001", 5001, "");
+        Print("Notifications", notifications.Successful, notifications.Messages, string.Join(" / ", notifications.Items?.Select(n => n.Message) ?? Enumerable.Empty<string>()));
+        var tracked = await provider.GetRequiredService<ITrackingService>().SaveGeoLocationAsync(5001, 1,
+            new GeoLocationModel { IPAddress = "127.0.0.1", Country = "US", State = "TX", City = "Austin" }, "LibraryExample");
+        Print("Tracking: location saved", tracked.Successful, tracked.Messages);
     }
 
     private static void Print(string call, bool successful, IEnumerable<string> messages, object value = null) =>

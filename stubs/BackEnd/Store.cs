@@ -7,13 +7,16 @@ using System.Linq;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments;
+using SyleVel.LorsaRio.ExternalServices.UserPreferences;
 using SyleVel.LorsaRio.Models.BusinessEntity.AppUtility;
 using SyleVel.LorsaRio.Models.BusinessEntity.Claims;
 using SyleVel.LorsaRio.Models.BusinessEntity.IDCards;
 using SyleVel.LorsaRio.Models.BusinessEntity.Notifications;
 using SyleVel.LorsaRio.Models.BusinessEntity.OptInOptOut.Request;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
+using SyleVel.LorsaRio.Models.BusinessEntity.Household.Response;
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
+using SyleVel.LorsaRio.Models.BusinessEntity.Policy.Request;
 using SyleVel.LorsaRio.Models.BusinessEntity.PolicyDocuments;
 using SyleVel.LorsaRio.Models.BusinessEntity.StoreLocator;
 using SyleVel.LorsaRio.Models.Enums;
@@ -39,6 +42,16 @@ public class Store
     [JsonIgnore] public Dictionary<string, OptInOptOutPushRequest> PushChannels { get; } = new();
     /// <summary>Id-card jobs started by the IDCard routes, by job id.</summary>
     [JsonIgnore] public Dictionary<System.Guid, IDCardRequest> IdCardJobs { get; } = new();
+    /// <summary>Policy changes (endorsement bundles) opened by the endorsement routes, by key.</summary>
+    [JsonIgnore] public Dictionary<string, BundleRecord> Bundles { get; } = new();
+    /// <summary>The coverages a policy change may add, with their limits.</summary>
+    public List<CoverageOffer> CoverageOffers { get; set; } = new();
+    /// <summary>The underwriting questions a policy change asks for each vehicle or driver it adds.</summary>
+    public List<QuestionTemplate> UnderwritingQuestions { get; set; } = new();
+    /// <summary>Where no physical-damage coverage is written for now: a state and its ZIP code prefixes.</summary>
+    public List<Moratorium> Moratoriums { get; set; } = new();
+    /// <summary>The agents whose customers take automated calls.</summary>
+    public List<int> CalloutAgents { get; set; } = new();
 
     public static Store Load(string path) => JsonSerializer.Deserialize<Store>(File.ReadAllText(path), BackEndServer.Json);
 
@@ -107,6 +120,18 @@ public class PolicyRecord
     public List<PolicyDocsInfo> Documents { get; set; } = new();
     /// <summary>The state of the policy's document signing: None when nothing waits for a signature.</summary>
     public EsigNotification ESignature { get; set; } = EsigNotification.None;
+    /// <summary>The changes made to the policy, oldest first (a finished endorsement adds one).</summary>
+    public List<EndorsementHistoryRecord> EndorsementHistory { get; set; } = new();
+    /// <summary>The text campaigns each phone of the policy takes.</summary>
+    public List<TextingPhoneInfo> TextCampaigns { get; set; } = new();
+    /// <summary>Notes written on the policy.</summary>
+    public List<AddPolicyNoteRequest> Notes { get; set; } = new();
+    /// <summary>Marketing data saved for the policy (where its visitors come from and what they did).</summary>
+    public List<SaveMarketingInfoDataRequest> MarketingInfo { get; set; } = new();
+    /// <summary>A household policy's structures billed to the mortgage company.</summary>
+    public List<StructureWithMortgageeBill> MortgageeBills { get; set; } = new();
+    /// <summary>Mail to the insured that came back undeliverable, until the mailing address is changed.</summary>
+    public UndeliverableMail UndeliverableMail { get; set; }
 
     [JsonIgnore] public int PolicyId => PolicyInfo.CoreDetails.PolicyId ?? 0;
     [JsonIgnore] public string PolicyNumber => PolicyInfo.CoreDetails.PolicyNumber;

@@ -15,7 +15,16 @@ public class ValidatableObject : BindableObject, INotifyDataErrorInfo
 {
     public Dictionary<string, IList<string>> ValidationResults { get; } = new();
 
-    public Dictionary<object, object> ValidationContextItems { get; } = new();
+    public ContextItems ValidationContextItems { get; } = new();
+
+    /// <summary>
+    /// A model kept in session comes back to the next screen as the same instance, and that screen's
+    /// view model puts its items in again: a later Add replaces the earlier value.
+    /// </summary>
+    public class ContextItems : Dictionary<object, object>
+    {
+        public new void Add(object key, object value) => this[key] = value;
+    }
 
     public bool HasErrors => ValidationResults.Values.Any(errors => errors?.Count > 0);
 

@@ -7,6 +7,7 @@ using Refit;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
+using SyleVel.LorsaRio.Shared.Client.Core.ViewModels;
 using SyleVel.RefitClient;
 
 namespace SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection;
@@ -14,7 +15,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection;
 /// <summary>
 /// Registers the client library: one Refit client per API contract in Core.ApiContracts, built by
 /// the RefitClient builders with the options of "ApiClient.ILorsaRioClient" (its BaseAddress), and every service and view model of the
-/// library under its interface (the class X behind the interface IX).
+/// library under its interface (the class X behind the interface IX), or under its class where it has none.
 /// </summary>
 public static class ServiceCollectionExtensions
 {
@@ -35,6 +36,9 @@ public static class ServiceCollectionExtensions
         foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && !t.IsNested))
             foreach (var contract in type.GetInterfaces().Where(i => i.Name == "I" + type.Name && i.Assembly == type.Assembly))
                 services.TryAddTransient(contract, type);
+        // View models with no interface of their own (the endorsement screens) are asked for by their class.
+        foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && typeof(BaseViewModel).IsAssignableFrom(t) && !t.GetInterfaces().Any(i => i.Name == "I" + t.Name)))
+            services.TryAddTransient(type);
 
         return services;
     }

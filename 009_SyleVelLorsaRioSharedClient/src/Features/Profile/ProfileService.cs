@@ -355,8 +355,8 @@ public class ProfileService : BaseService, IProfileService
 
                 // The Yes/No pair depends only on whether the campaign was in OriginalCampaigns.
                 // For example, if campaign 2 was there, the note reads "Value was: Esignature Text
-                // = No - Value changed to: Esignature Text = Yes".
-                string policyNote = $"NonEndorsement Change by Insured - Phone {preference.Number} {campaignName} Text Option - Value was: {campaignName} Text = {(originalValue ? "No" : "Yes")} - Value changed to: {campaignName} Text = {(originalValue ? "Yes" : "No")}";
+                // = Yes - Value changed to: Esignature Text = No".
+                string policyNote = $"NonEndorsement Change by Insured - Phone {preference.Number} {campaignName} Text Option - Value was: {campaignName} Text = {(originalValue ? "Yes" : "No")} - Value changed to: {campaignName} Text = {(originalValue ? "No" : "Yes")}";
                 
                 // Create and send policy note.
                 var policyNotesRequest = new AddPolicyNoteRequest

@@ -22,7 +22,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Request
         /// Each entry names one additional interest and the patch operations to apply to it.
         /// </summary>
         [JsonProperty]
-        public List<AdditionalInterestChange> AdditionalInterestChanges { get; set; }
+        public List<AdditionalInterestChange> AdditionalInterestChanges { get; set; } = new List<AdditionalInterestChange>();
     }
 
     [JsonObject(MemberSerialization.OptIn)]
@@ -31,7 +31,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Request
         [JsonProperty]
         public int AdditionalInterestNumber { get; set; }
         [JsonProperty]
-        public List<PatchDocument> PatchDocument { get; set; }
+        public List<PatchDocument> PatchDocument { get; set; } = new List<PatchDocument>();
     }
 
     /// <summary>
