@@ -400,7 +400,7 @@ public static class EndorsementRoutes
                 info.Vehicles.Add(current = new SyleVel.LorsaRio.Models.BusinessEntity.Policy.Vehicle
                 {
                     UnitNumber = vehicle.UnitNumber, Year = vehicle.Year, Make = vehicle.Make, Model = vehicle.Model, Style = vehicle.Style,
-                    VehicleIdentificationNumber = vehicle.Vin, IsSelfPropelled = false, Type = vehicle.Category
+                    VehicleIdentificationNumber = vehicle.Vin, IsSelfPropelled = false, Type = vehicle.Category ?? bundle.Policy.ProductCode
                 });
             current.Coverages = vehicle.Coverages.Select(c => new CoreCoverage
             {

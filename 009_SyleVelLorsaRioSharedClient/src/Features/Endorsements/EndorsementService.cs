@@ -58,7 +58,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
             {
                 Successful = response.Content.Successful,
                 Messages = response.Content.Messages,
-                Value = response.Content.Info.Key
+                // A refused change opens no bundle: no key.
+                Value = response.Content.Info?.Key
             };
         }
 
