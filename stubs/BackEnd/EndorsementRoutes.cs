@@ -27,6 +27,7 @@ public static class EndorsementRoutes
     public static void Map(WebApplication app, Store store)
     {
         app.MapGet("/Endorsement/IsPolicyEligibleForEndorsements", (string policyNumber) => Eligible(store.Policy(policyNumber)));
+        // The client writes the postal code's parts as query fields (primary, extension).
         app.MapGet("/Endorsement/GetIsMoratorium", (string state, string primary) =>
             store.Moratoriums.Any(m => m.State == state && m.ZipCodes.Any(z => primary?.StartsWith(z) == true)));
         app.MapPost("/Endorsement/CreateEndorsement", (StartEndorsementBundleRequest request) => Create(store, request));
@@ -66,7 +67,7 @@ public static class EndorsementRoutes
         }));
         app.MapPost("/Endorsement/ApplyCoverage", (CoverageChange request) => Change(store, request.BundleKey, bundle => ApplyCoverages(bundle, request.Coverages)));
         app.MapPost("/Endorsement/GetEndorsementRateChange", (BundleBody request) => Read(store, request.BundleKey, bundle => new { Info = RateLines(store, bundle) }));
-        app.MapPost("/Endorsement/Validate", (ValidateBody request) => Read(store, request.BundleKey, bundle => new { Value = Validate(store, bundle) }));
+        app.MapPost("/Endorsement/Validate", (BundleBody request) => Read(store, request.BundleKey, bundle => new { Value = Validate(store, bundle) }));
         app.MapPost("/Endorsement/PreviewBundle", (BundleBody request) => Read(store, request.BundleKey, bundle => new { Info = bundle, Messages = Preview(store, bundle) }));
         app.MapPost("/Endorsement/GetBillingSummary", (BundleBody request) => Read(store, request.BundleKey, bundle => new { Info = BillingSummary(store, bundle) }));
         app.MapPost("/Endorsement/FinishBundle", (FinishBody request) => Finish(store, request));
@@ -354,7 +355,7 @@ public static class EndorsementRoutes
             Policy = new { p.PolicyNumber, p.PolicyId, p.FirmId, p.PlanCode, p.ProductCode, p.ProductVersion, p.GoverningState, p.RatingDate, AvailableCoverages = Offers("Policy") },
             Vehicles = Active(p.Vehicles).Select(v => new
             {
-                v.Key, v.UnitNumber, v.Make, v.Model, v.Style, v.Year, v.Category, v.Code, v.Attributes, AvailableCoverages = Offers("Vehicle"),
+                v.Key, v.UnitNumber, v.Make, v.Model, v.Style, v.Year, v.Category, v.Attributes, AvailableCoverages = Offers("Vehicle"),
                 ActiveCoverages = v.Coverages.Select(c => new
                 {
                     Name = c.Code, Category = store.CoverageOffers.FirstOrDefault(o => o.Key == c.Code)?.Category, c.Limit, Level = "Vehicle",
@@ -479,7 +480,6 @@ public class BundleVehicle
     public int Year { get; set; }
     public int UnitNumber { get; set; }
     public string Category { get; set; }
-    public string Code { get; set; }
     public string Description { get; set; }
     public List<BundleCoverage> Coverages { get; set; } = new();
     public VehicleAttributesFlag Attributes { get; set; }
@@ -506,7 +506,6 @@ public class BundleDriver
     public string FirstName { get; set; }
     public string MiddleName { get; set; }
     public string LastName { get; set; }
-    public string Description { get; set; }
     public int UnitNumber { get; set; }
     public List<object> Incidents { get; set; } = new();
     public DriverAttributesFlag Attributes { get; set; }
@@ -588,19 +587,18 @@ public class EndorsementHistoryRecord
 
 // The request bodies as the client writes them, where the library's request types cannot be read back
 // (private setters, several constructors).
-public record LicenseBody(string Number, string Status, string State);
-public record DriverChange(string BundleKey, int QuoteNumber, string FirstName, string MiddleName, string LastName, DateTime BirthDate, string Gender,
+public record LicenseBody(string Number, string State);
+public record DriverChange(string BundleKey, string FirstName, string MiddleName, string LastName, DateTime BirthDate, string Gender,
     string MaritalStatus, string DriverStatus, string Relationship, LicenseBody DriverLicense);
 public record VinBody(string Manufacturer, string Descriptor, string Identifier)
 {
     public override string ToString() => Manufacturer + Descriptor + Identifier;
 }
-public record VehicleChange(string BundleKey, int QuoteNumber, int Year, string Make, string Model, string Style, string Category, string Description,
+public record VehicleChange(string BundleKey, int Year, string Make, string Model, string Style, string Category, string Description,
     string OwnershipStatus, string PrimaryUse, VinBody VehicleIdentificationNumber);
 public record AnswerBody(string Key, string Answer);
-public record QuestionSync(string BundleKey, int QuoteNumber, List<AnswerBody> Answers);
+public record QuestionSync(string BundleKey, List<AnswerBody> Answers);
 public record CoverageBody(string Name, string Limit, int VehicleKey, EndorsementCoverageAction Action);
-public record CoverageChange(string BundleKey, int QuoteNumber, List<CoverageBody> Coverages);
+public record CoverageChange(string BundleKey, List<CoverageBody> Coverages);
 public record BundleBody(string BundleKey);
-public record ValidateBody(string BundleKey, EvaluationContextOption ContextOption);
-public record FinishBody(string BundleKey, bool ApproveNewIncidents, bool IsCommit, decimal AmountPaid);
+public record FinishBody(string BundleKey, bool IsCommit, decimal AmountPaid);

@@ -99,7 +99,7 @@ namespace SyleVel.Tests.SharedClient
         }
 
         [Fact]
-        public async Task ALocationIsSavedWithItsEventOnThePolicyOnlyOneThatExists()
+        public async Task ALocationIsSavedWithItsEventOnlyOnAPolicyThatExists()
         {
             var services = await LibraryUnderTest.LoggedIn("tnguyen", "Bright-Road-2022");
             var tracking = services.GetRequiredService<ITrackingService>();
