@@ -18,7 +18,7 @@ using static SyleVel.Tests.AppUnderTest;
 
 namespace SyleVel.Tests.SharedClient
 {
-    // Policy changes through the library: tnguyen's policy 4100022001 (quote 2200101) and rpatel's
+    // Policy changes through the library: tvu's policy 4100022001 (quote 2200101) and rpatel's
     // 4100022002 (quote 2200201). Finished changes stay on those policies: assertions read first.
     [Collection("App")]
     public class EndorsementTests
@@ -26,7 +26,7 @@ namespace SyleVel.Tests.SharedClient
         [Fact]
         public async Task AChangeBuiltThroughTheServiceIsRatedByTheRuleAndFinishedIntoThePolicy()
         {
-            var services = await LibraryUnderTest.LoggedIn("tnguyen", "Bright-Road-2022");
+            var services = await LibraryUnderTest.LoggedIn("tvu", "Bright-Road-2022");
             var endorsements = services.GetRequiredService<IEndorsementService>();
             var premium = Store.Policy(22001).Billing.TotalPremiumAmount.Value;
             BundleKey key = (await endorsements.CreateEndorsementAsync(2200101, new DateTime(2026, 12, 20))).Value;
@@ -60,7 +60,7 @@ namespace SyleVel.Tests.SharedClient
             var login = AtLogin();
             try
             {
-                LogIn(login, "tnguyen", "Bright-Road-2022");
+                LogIn(login, "tvu", "Bright-Road-2022");
                 Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//DashboardView"));
                 IosHost.Host.MainLoop.Post(() => Shell.Current.GoToAsync("PolicyDetailsView"));
                 Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is PolicyDetailsViewModel page && page.Vehicles?.Any(v => v.Name == "2022 Mazda CX-5") == true));
@@ -112,7 +112,7 @@ namespace SyleVel.Tests.SharedClient
         [Fact]
         public async Task TheStopRulesAndRefusalsOfAChangeReachTheCaller()
         {
-            var services = await LibraryUnderTest.LoggedIn("tnguyen", "Bright-Road-2022");
+            var services = await LibraryUnderTest.LoggedIn("tvu", "Bright-Road-2022");
             await services.GetRequiredService<IServiceOrchestrator>().PopulatePolicyData();
             var endorsements = services.GetRequiredService<IEndorsementService>();
             Assert.Equal(new[] { "No policy has that quote number." }, (await endorsements.CreateEndorsementAsync(2299999, new DateTime(2026, 12, 20))).Messages);
@@ -161,7 +161,7 @@ namespace SyleVel.Tests.SharedClient
         [Fact]
         public async Task TheEndorsementBridgeLinksTheSignedInUserToTheChangeOnTheSelfServiceSite()
         {
-            var services = await LibraryUnderTest.LoggedIn("tnguyen", "Bright-Road-2022");
+            var services = await LibraryUnderTest.LoggedIn("tvu", "Bright-Road-2022");
             Assert.True((await services.GetRequiredService<IEndorsementBridgeService>().IsPolicyEligibleForEndorsements("4100022001")).Value);
             var bridge = services.GetRequiredService<IEndorsementBridgeViewModel>();
             bridge.Initialize(EndorsementType.AddDriver);

@@ -23,7 +23,7 @@ using static BackEnd.BackEndServer;
 
 namespace SyleVel.Tests.SharedClient
 {
-    // Household (hbrooks, policy 22003), profile, notifications and tracking (tnguyen, policy 22001)
+    // Household (hreed, policy 22003), profile, notifications and tracking (tvu, policy 22001)
     // through the library, and what a caller gets when the back end refuses.
     [Collection("App")]
     public class HouseholdAndProfileTests
@@ -31,7 +31,7 @@ namespace SyleVel.Tests.SharedClient
         [Fact]
         public async Task AHouseholdPolicysDocumentsBillsMailNoticeContactDataAndPaperlessChoiceGoThroughTheLibrary()
         {
-            var services = await LibraryUnderTest.LoggedIn("hbrooks", "Quiet-Lake-2020");
+            var services = await LibraryUnderTest.LoggedIn("hreed", "Quiet-Lake-2020");
             await services.GetRequiredService<IServiceOrchestrator>().PopulatePolicyData();
             var household = services.GetRequiredService<IHouseholdService>();
             var policy = await services.GetRequiredService<IServiceOrchestrator>().GetDefaultPolicyAsync();
@@ -52,7 +52,7 @@ namespace SyleVel.Tests.SharedClient
             Assert.Equal("45 Lakeview Dr", Store.Policy(22003).PolicyInfo.ContactInformation.MailingAddress.Address);
             Assert.False((await household.UndeliverableMailNotification("4100022003", "01")).Value.HasUndeliverableMailNotification);
 
-            Assert.True((await household.EnrollPaperlessAsync(false, 0, false, true, DateTime.Today, "Web", 22003, "hbrooks")).Successful);
+            Assert.True((await household.EnrollPaperlessAsync(false, 0, false, true, DateTime.Today, "Web", 22003, "hreed")).Successful);
             Assert.True((await household.ConfirmPaperlessEnrollmentAsync(0, "Paperless", 22003, "Confirmed")).Successful);
             Assert.Equal("Email", Store.Policy(22003).PolicyInfo.SubData.DocumentDeliveryMethod);
             Assert.False((await household.ConfirmPaperlessEnrollmentAsync(0, "Paperless", 22003, "Confirmed")).Successful);
@@ -61,7 +61,7 @@ namespace SyleVel.Tests.SharedClient
         [Fact]
         public async Task ProfileChoicesAreKeptAndReadBackAndEachChangedTextCampaignLeavesANote()
         {
-            var services = await LibraryUnderTest.LoggedIn("tnguyen", "Bright-Road-2022");
+            var services = await LibraryUnderTest.LoggedIn("tvu", "Bright-Road-2022");
             var profile = services.GetRequiredService<IProfileService>();
             var user = await services.GetRequiredService<StateManagerContainer>().Session.GetAsync<AuthenticatedUserModel>("User");
             Assert.Equal((true, false), ((await profile.GetAllowAutomatedCalloutsAsync(22001)).Value, (await profile.GetAllowAutomatedCalloutsAsync(900)).Value));
@@ -71,8 +71,8 @@ namespace SyleVel.Tests.SharedClient
             Assert.Contains((await profile.GetPhoneNumbersAsync(22001)).Items, p => p.Number == "5125552299" && p.UnitId == 1);
             var driver = new DriverModel { UnitNumber = 1, FirstName = "Tam", EmailAddress = new() { Email = "tam@work.example", EmailType = "Work" } };
             Assert.True((await profile.UpdateDriverEmailAddressesAsync(22001, user, new List<DriverModel> { driver })).Successful);
-            Assert.True((await profile.UpdateMarketingOptOutAsync(22001, 0, "tnguyen", true)).Successful);
-            Assert.True((await profile.UpdateOutBoundOptOutAsync(22001, 0, "tnguyen", false)).Successful);
+            Assert.True((await profile.UpdateMarketingOptOutAsync(22001, 0, "tvu", true)).Successful);
+            Assert.True((await profile.UpdateOutBoundOptOutAsync(22001, 0, "tvu", false)).Successful);
             var info = Store.Policy(22001).PolicyInfo;
             Assert.Equal(("tam@work.example", true, "False"), (info.Drivers.Single(d => d.DriverNumber == 1).EmailAddress.Email, info.SubData.MarketingOptOut, info.SubData.OutBoundCallsOptIn));
 
@@ -92,7 +92,7 @@ namespace SyleVel.Tests.SharedClient
         [Fact]
         public async Task ThePoliciesNotificationsComeBackThroughTheLibrary()
         {
-            var services = await LibraryUnderTest.LoggedIn("tnguyen", "Bright-Road-2022");
+            var services = await LibraryUnderTest.LoggedIn("tvu", "Bright-Road-2022");
             var notifications = await services.GetRequiredService<INotificationsService>().GetNotificationsAsync("4100022001", 22001, "");
             Assert.Equal(new[] { NotificationTypeEnum.Payment, NotificationTypeEnum.Paperless }, notifications.Items.Select(n => n.Type));
             Assert.Contains("$150.00", notifications.Items[0].Message);
@@ -101,7 +101,7 @@ namespace SyleVel.Tests.SharedClient
         [Fact]
         public async Task ALocationIsSavedWithItsEventOnlyOnAPolicyThatExists()
         {
-            var services = await LibraryUnderTest.LoggedIn("tnguyen", "Bright-Road-2022");
+            var services = await LibraryUnderTest.LoggedIn("tvu", "Bright-Road-2022");
             var tracking = services.GetRequiredService<ITrackingService>();
             var location = new GeoLocationModel { IPAddress = "127.0.0.1", Country = "US", State = "TX", City = "Austin" };
             Assert.True((await tracking.SaveGeoLocationAsync(22001, 1, location, "Login")).Successful);
@@ -113,7 +113,7 @@ namespace SyleVel.Tests.SharedClient
         [Fact]
         public async Task WhenTheBackEndRefusesOrCannotBeReachedTheCallerGetsAFailedResponse()
         {
-            var services = await LibraryUnderTest.LoggedIn("tnguyen", "Bright-Road-2022");
+            var services = await LibraryUnderTest.LoggedIn("tvu", "Bright-Road-2022");
             var refused = await services.GetRequiredService<IEndorsementService>().GetBundleAsync("no-such-bundle");
             Assert.Equal((false, SharedStrings.Get("Error:Generic")), (refused.Successful, refused.Messages.Single()));
 
