@@ -70,6 +70,9 @@ public static class BackEndServer
         QuoteRoutes.Map(app, store);
         Click2ChatRoutes.Map(app, store);
         ReinstatementRoutes.Map(app, store);
+        EndorsementRoutes.Map(app, store);
+        HouseholdRoutes.Map(app, store);
+        PreferenceRoutes.Map(app, store);
         app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Back-end stand-in listening on {string.Join(", ", app.Urls)}"));
         return app;
     }
