@@ -62,6 +62,7 @@ public static class BackEndServer
         AccountRoutes.Map(app, store);
         PolicyRoutes.Map(app, store);
         PaymentRoutes.Map(app, store);
+        ReinstatementRoutes.Map(app, store);
         ProfileRoutes.Map(app, store);
         ServiceRoutes.Map(app, store);
         app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Back-end stand-in listening on {string.Join(", ", app.Urls)}"));

@@ -1,11 +1,14 @@
 // Back-end stand-in for the app's REST API: the payment routes (IPaymentApi): history, saved
 // methods, card and e-check payments (each lowers the balance and joins the history), schedule.
+// The processor's rules: a new card number must pass the Luhn check, a new e-check's routing
+// number must be one of a known bank (seed.json's banks), a saved method must be the policy's.
 using System;
 using System.Linq;
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments;
+using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments.Enums;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments.Request;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments.Response;
@@ -23,10 +26,10 @@ public static class PaymentRoutes
         app.MapPost("/Payments/LoadSavedPaymentsInfo", (string policyNumber) => store.Policy(policyNumber) is { } policy
             ? Ok(new LoadSavedPaymentsInfoResponse { SavedCreditCards = policy.SavedCreditCards, SavedEChecks = policy.SavedEChecks })
             : Fail<LoadSavedPaymentsInfoResponse>(PolicyRoutes.PolicyNotFound));
-        app.MapPost("/Payments/ApplyCreditCardPayment", (ApplyCreditCardPaymentRequest request) => PayByCard(store, request, false));
-        app.MapPost("/Payments/ApplyCreditCardSavePayment", (ApplyCreditCardSavePaymentRequest request) => PayByCard(store, request, true));
-        app.MapPost("/Payments/ApplyECheckPayment", (ApplyECheckPaymentRequest request) => PayByECheck(store, request, false));
-        app.MapPost("/Payments/ApplyECheckSavePayment", (ApplyECheckSavePaymentRequest request) => PayByECheck(store, request, true));
+        app.MapPost("/Payments/ApplyCreditCardPayment", (ApplyCreditCardPaymentRequest request) => PayByCard(store, request));
+        app.MapPost("/Payments/ApplyCreditCardSavePayment", (ApplyCreditCardSavePaymentRequest request) => PayByCard(store, request));
+        app.MapPost("/Payments/ApplyECheckPayment", (ApplyECheckPaymentRequest request) => PayByECheck(store, request));
+        app.MapPost("/Payments/ApplyECheckSavePayment", (ApplyECheckSavePaymentRequest request) => PayByECheck(store, request));
         app.MapPost("/Payments/CancelCreditCardPaymentInfo", (CanelCreditCardPaymentInfoRequest request) =>
             Forget(store.Policy(request.PolicyNumber)?.SavedCreditCards.RemoveAll(c => c.CustomerCCID == request.CustomerPayID)));
         app.MapPost("/Payments/CancelECheckPaymentInfo", (CancelECheckPaymentInfoRequest request) =>
@@ -39,35 +42,86 @@ public static class PaymentRoutes
             : Fail<AutoPayScheduledInfoResponse>(PolicyRoutes.PolicyNotFound));
     }
 
-    private static ApplyPaymentResponse PayByCard(Store store, ApplyCreditCardPaymentRequest request, bool save)
+    public const string CardDeclined = "The card was declined.";
+    public const string UnknownRoutingNumber = "The routing number is not one of a known bank.";
+    public const string SavedMethodNotFound = "Saved payment method not found.";
+
+    /// <summary>
+    /// A card payment, with a saved card (CustomerPayID) or a new card number. The processor's rule:
+    /// a new number whose check digit is wrong (Luhn) is declined. A new card is kept when
+    /// CustomerPaySave is set, once the payment went through.
+    /// </summary>
+    public static ApplyPaymentResponse PayByCard(Store store, ApplyCreditCardPaymentRequest request)
     {
         var card = request.CreditCardPaymentInfo;
         var policy = store.Policy(request.PolicyId);
-        if (policy is not null && save && card?.CreditCardNumber is { Length: >= 4 } number)
+        var customer = request as ApplyCreditCardSavePaymentRequest;
+        if (policy is not null && customer?.CustomerPayID is { } id && id != Guid.Empty)
+        {
+            if (!policy.SavedCreditCards.Any(c => c.CustomerCCID == id))
+                return Fail<ApplyPaymentResponse>(SavedMethodNotFound);
+        }
+        else if (policy is not null && !HasValidCheckDigit(card?.CreditCardNumber))
+            return Fail<ApplyPaymentResponse>(CardDeclined);
+        var response = Pay(policy, card?.Amount ?? 0, "Credit Card");
+        if (response.Successful && customer is { CustomerPaySave: true } && card.CreditCardNumber is { Length: >= 4 } number)
+        {
+            if (customer.CustomerPayDefault)
+                policy.SavedCreditCards.ForEach(c => c.DefaultCard = false);
             policy.SavedCreditCards.Add(new SavedCreditCardInfo
             {
                 CustomerCCID = Guid.NewGuid(), Policy = policy.PolicyNumber, CardHolderName = card.CreditCardHolderName,
-                CardLastFour = number[^4..], CardType = card.CreditCardType, ZipCode = card.CreditCardZip,
+                CardLastFour = number[^4..], CardType = card.CreditCardType, ZipCode = card.CreditCardZip, DefaultCard = customer.CustomerPayDefault,
                 ExpirationMonth = card.CreditCardExpDate.Month, ExpirationYear = card.CreditCardExpDate.Year, EnteredDateTime = DateTime.Now
             });
-        return Pay(policy, card?.Amount ?? 0, "Credit Card");
+        }
+        return response;
     }
 
-    private static ApplyPaymentResponse PayByECheck(Store store, ApplyECheckPaymentRequest request, bool save)
+    /// <summary>
+    /// An e-check payment, from a saved account (CustomerPayID) or a new one, whose routing number
+    /// must be one of a known bank. A new account is kept when CustomerPaySave is set, once the
+    /// payment went through.
+    /// </summary>
+    public static ApplyPaymentResponse PayByECheck(Store store, ApplyECheckPaymentRequest request)
     {
         var check = request.ECheckPaymentInfo;
         var policy = store.Policy(request.PolicyId);
-        if (policy is not null && save && check?.ECheckAccountNum is { Length: >= 4 } account && check.ECheckRoutingNum is { Length: >= 4 } routing)
+        var customer = request as ApplyECheckSavePaymentRequest;
+        if (policy is not null && customer?.CustomerPayID is { } id && id != Guid.Empty)
+        {
+            if (!policy.SavedEChecks.Any(c => c.CustomerACHID == id))
+                return Fail<ApplyPaymentResponse>(SavedMethodNotFound);
+        }
+        else if (policy is not null && !store.Banks.ContainsKey(check?.ECheckRoutingNum?.Trim() ?? ""))
+            return Fail<ApplyPaymentResponse>(UnknownRoutingNumber);
+        var response = Pay(policy, check?.Amount ?? 0, "eCheck");
+        if (response.Successful && customer is { CustomerPaySave: true } && check.ECheckAccountNum is { Length: >= 4 } account)
+        {
+            if (customer.CustomerPayDefault)
+                policy.SavedEChecks.ForEach(c => c.DefaultAccount = false);
             policy.SavedEChecks.Add(new SavedECheckInfo
             {
                 CustomerACHID = Guid.NewGuid(), Policy = policy.PolicyNumber, AccountName = check.ECheckAccountHolderName,
-                FinancialInstitution = check.ECheckBankName, AccountLastFour = account[^4..], RoutingLastFour = routing[^4..], EnteredDateTime = DateTime.Now
+                FinancialInstitution = check.ECheckBankName, AccountLastFour = account[^4..], RoutingLastFour = check.ECheckRoutingNum.Trim()[^4..],
+                AccountType = Enum.TryParse<BankAccountType>(check.AccountType, true, out var type) ? type : BankAccountType.Checking,
+                DefaultAccount = customer.CustomerPayDefault, EnteredDateTime = DateTime.Now
             });
-        return Pay(policy, check?.Amount ?? 0, "eCheck");
+        }
+        return response;
+    }
+
+    /// <summary>The Luhn check of a card number: digits only, every second one from the right doubled.</summary>
+    private static bool HasValidCheckDigit(string number)
+    {
+        if (string.IsNullOrEmpty(number) || !number.All(char.IsDigit))
+            return false;
+        var sum = number.Reverse().Select((c, i) => (c - '0') * (i % 2 == 1 ? 2 : 1)).Sum(d => d > 9 ? d - 9 : d);
+        return sum % 10 == 0;
     }
 
     /// <summary>Lowers the amount due and the balance, records the payment, answers a confirmation number.</summary>
-    private static ApplyPaymentResponse Pay(PolicyRecord policy, decimal amount, string method)
+    public static ApplyPaymentResponse Pay(PolicyRecord policy, decimal amount, string method)
     {
         if (policy is null)
             return Fail<ApplyPaymentResponse>(PolicyRoutes.PolicyNotFound);
@@ -100,5 +154,5 @@ public static class PaymentRoutes
 
     private static CancelPaymentsResponse Forget(int? removed) => removed > 0
         ? Ok(new CancelPaymentsResponse())
-        : Fail<CancelPaymentsResponse>("Saved payment method not found.");
+        : Fail<CancelPaymentsResponse>(SavedMethodNotFound);
 }

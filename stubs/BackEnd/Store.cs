@@ -15,6 +15,7 @@ using SyleVel.LorsaRio.Models.BusinessEntity.OptInOptOut.Request;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
 using SyleVel.LorsaRio.Models.BusinessEntity.PolicyDocuments;
+using SyleVel.LorsaRio.Models.BusinessEntity.Reinstatement;
 using SyleVel.LorsaRio.Models.BusinessEntity.StoreLocator;
 using SyleVel.LorsaRio.Models.Enums;
 
@@ -107,6 +108,8 @@ public class PolicyRecord
     public List<PolicyDocsInfo> Documents { get; set; } = new();
     /// <summary>The state of the policy's document signing: None when nothing waits for a signature.</summary>
     public EsigNotification ESignature { get; set; } = EsigNotification.None;
+    /// <summary>What it takes to reinstate the policy once cancelled: null while it was never cancelled.</summary>
+    public GetReinstatementDetailsResponse Reinstatement { get; set; }
 
     [JsonIgnore] public int PolicyId => PolicyInfo.CoreDetails.PolicyId ?? 0;
     [JsonIgnore] public string PolicyNumber => PolicyInfo.CoreDetails.PolicyNumber;

@@ -1280,11 +1280,12 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels
 
         /// <summary>
         /// Cards are checked in order of priority: roadside, reinstatement, e-sign, payment,
-        /// expired. Each shown card is marked, so lower-priority checks after it fail
-        /// IsTopPriority.
+        /// expired. Each pass starts with no card marked; each shown card is marked, so
+        /// lower-priority checks after it fail IsTopPriority.
         /// </summary>
         public async Task ShowNotificationCard()
         {
+            NotificationCardPreference.ClearData();
             if (await _featureManager.IsEnabledAsync("UseRoadsideServices") && NotificationCardPreference.IsTopPriority(NotificationType.RoadsideInProgress))
             {
                 ValueResponse<ServiceStatusResponseModel> roadsideStatusCallResult = await _roadSideService.GetCallIDX();

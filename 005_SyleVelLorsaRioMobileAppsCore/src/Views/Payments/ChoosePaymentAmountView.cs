@@ -8,7 +8,8 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views.Payments;
 
 /// <summary>
 /// The payment amount step (the plainest page over ChoosePaymentAmountViewModel, built in code):
-/// amount due, current and renewal, or another amount, then on to the payment method.
+/// amount due, current and renewal, or another amount, then on to the payment method; or pay at a
+/// store or by phone.
 /// </summary>
 public class ChoosePaymentAmountView : BasePage<ChoosePaymentAmountViewModel>
 {
@@ -42,6 +43,10 @@ public class ChoosePaymentAmountView : BasePage<ChoosePaymentAmountViewModel>
         var storeLocator = new Button { Text = "Pay at a Store" };
         storeLocator.SetBinding(Button.CommandProperty, "StoreLocatorCommand");
         storeLocator.SetBinding(VisualElement.IsVisibleProperty, "DisplayStoreLocator");
+        var payByPhone = new Button();
+        payByPhone.SetBinding(Button.TextProperty, "PayOverPhoneTitle");
+        payByPhone.SetBinding(Button.CommandProperty, "OnCallCommand");
+        payByPhone.SetBinding(VisualElement.IsVisibleProperty, "ShouldDisplayCallCustSvc");
 
         Content = new ScrollView
         {
@@ -49,7 +54,7 @@ public class ChoosePaymentAmountView : BasePage<ChoosePaymentAmountViewModel>
             {
                 Padding = new Thickness(16),
                 Spacing = 12,
-                Children = { header, amountDue, amountDueText, currentAndRenewal, otherAmount, otherAmountEntry, next, storeLocator },
+                Children = { header, amountDue, amountDueText, currentAndRenewal, otherAmount, otherAmountEntry, next, storeLocator, payByPhone },
             },
         };
     }
