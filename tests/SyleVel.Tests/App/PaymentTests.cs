@@ -166,20 +166,30 @@ namespace SyleVel.Tests
             {
                 var amount = AmountPage(dashboard);
                 var balance = amount.PaymentBillingDetails.RemainingBalance.Value;
-                Post(() => { amount.OtherAmountChecked = true; amount.OtherAmount = 0; });
-                Assert.True(WaitFor(() => !amount.AmountDueChecked)); // the page's radio group
-                Post(() => amount.SubmitPaymentCommand.Execute().Subscribe());
-                Assert.True(WaitFor(() => MopupService.Instance.PopupStack.LastOrDefault() is GenericPopUpView));
-                var popup = ((GenericPopUpView)MopupService.Instance.PopupStack.Last()).ViewModel;
-                Assert.Equal(Strings.Validation_PaymentAmountModel_AmountZero, popup.ConfigModel.Description);
-                Post(() => popup.CloseButtonCommand.Execute().Subscribe());
-                Assert.True(WaitFor(() => !MopupService.Instance.PopupStack.Any()));
+                var field = IosHost.Host.CurrentPage.GetVisualTreeDescendants().OfType<Entry>().Single();
+                Post(() => amount.OtherAmountChecked = true);
+                Assert.True(WaitFor(() => !amount.AmountDueChecked && field.IsVisible)); // the page's radio group
+                // 0, and a field emptied after typing 20, are refused by the page's check.
+                foreach (var typed in new[] { new[] { "0" }, new[] { "20", "" } })
+                {
+                    Post(() =>
+                    {
+                        foreach (var text in typed)
+                            field.Text = text;
+                        amount.SubmitPaymentCommand.Execute().Subscribe();
+                    });
+                    Assert.True(WaitFor(() => MopupService.Instance.PopupStack.LastOrDefault() is GenericPopUpView), typed[0]);
+                    var popup = ((GenericPopUpView)MopupService.Instance.PopupStack.Last()).ViewModel;
+                    Assert.Equal(Strings.Validation_PaymentAmountModel_AmountZero, popup.ConfigModel.Description);
+                    Post(() => popup.CloseButtonCommand.Execute().Subscribe());
+                    Assert.True(WaitFor(() => !MopupService.Instance.PopupStack.Any()));
+                }
 
-                Post(() => { amount.OtherAmount = balance + 1; amount.SubmitPaymentCommand.Execute().Subscribe(); });
+                Post(() => { field.Text = (balance + 1).ToString(); amount.SubmitPaymentCommand.Execute().Subscribe(); });
                 Assert.True(WaitFor(() => amount.IsRestrictOtherAmount));
                 Assert.IsType<ChoosePaymentAmountViewModel>(IosHost.Host.CurrentPage.BindingContext);
 
-                Post(() => amount.OtherAmount = 25.00m);
+                Post(() => field.Text = "25");
                 Assert.True(WaitFor(() => amount.DisplayLessThanFullAmountWarning && !amount.IsRestrictOtherAmount));
                 var method = MethodPage(amount);
                 Post(() => method.PaymentSelectedCommand.Execute(method.PaymentMethods[0]).Subscribe());

@@ -35,7 +35,7 @@ public class ChoosePaymentAmountView : BasePage<ChoosePaymentAmountViewModel>
         otherAmount.SetBinding(RadioButton.IsCheckedProperty, "OtherAmountChecked", BindingMode.TwoWay);
         otherAmount.SetBinding(VisualElement.IsEnabledProperty, "IsRestrictOtherAmount", converter: new InverseBoolConverter());
         var otherAmountEntry = new Entry { Keyboard = Keyboard.Numeric };
-        otherAmountEntry.SetBinding(Entry.TextProperty, "OtherAmount", BindingMode.TwoWay);
+        otherAmountEntry.SetBinding(Entry.TextProperty, "OtherAmount", BindingMode.TwoWay, new AmountConverter());
         otherAmountEntry.SetBinding(VisualElement.IsVisibleProperty, "OtherAmountChecked");
 
         var next = new Button { Text = "Next" };
@@ -57,6 +57,15 @@ public class ChoosePaymentAmountView : BasePage<ChoosePaymentAmountViewModel>
                 Children = { header, amountDue, amountDueText, currentAndRenewal, otherAmount, otherAmountEntry, next, storeLocator, payByPhone },
             },
         };
+    }
+
+    /// <summary>The typed amount: a field left empty (or not a number) is no amount, 0, which Next refuses.</summary>
+    private sealed class AmountConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) => value?.ToString();
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) =>
+            decimal.TryParse(value as string, System.Globalization.NumberStyles.Number, culture, out var amount) ? amount : 0m;
     }
 
     protected override bool OnBackButtonPressed()
