@@ -70,11 +70,11 @@ namespace SyleVel.Tests
             return method;
         }
 
-        private static void PayWithTheFirstSavedMethod(ChoosePaymentMethodViewModel method)
+        private static SubmitPaymentViewModel PayWithTheFirstSavedMethod(ChoosePaymentMethodViewModel method)
         {
             Post(() => method.PaymentSelectedCommand.Execute(method.PaymentMethods[0]).Subscribe());
             Post(() => method.NextCommand.Execute().Subscribe());
-            Submit();
+            return Submit();
         }
 
         private static SubmitPaymentViewModel Submit()
@@ -99,11 +99,10 @@ namespace SyleVel.Tests
             Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//DashboardView"));
         }
 
-        private static AddPaymentMethodViewModel AddPaymentMethodPage(ChoosePaymentMethodViewModel method)
+        private static AddPaymentMethodViewModel AddPaymentMethodPage()
         {
-            Post(() => method.AddPaymentMethodCommand.Execute().Subscribe());
             var add = Shown<AddPaymentMethodViewModel>();
-            Assert.True(WaitFor(() => add.AccountTypes != null)); // the page has appeared
+            Assert.True(WaitFor(() => add.CardNumber.Validations.Count > 0 && add.AccountTypes != null)); // Init has run, the page has appeared
             return add;
         }
 
@@ -142,6 +141,7 @@ namespace SyleVel.Tests
 
                 Assert.True(WaitFor(() => dashboard.BillingDetails.AmountDue == 0), $"{dashboard.BillingDetails.AmountDue}");
                 Assert.Equal(0, Record("4100015001").Billing.CurrentAmountDue);
+                Assert.Single(Record("4100015001").SavedCreditCards); // paid with, not saved again
                 Post(() => Shell.Current.GoToAsync("//AutomaticPaymentsView")); // the Payments tab
                 var payments = Shown<AutomaticPaymentsViewModel>();
                 Assert.True(WaitFor(() => payments.RecentPayments?.MyRecentPayments?.Count == 2));
@@ -191,10 +191,7 @@ namespace SyleVel.Tests
 
                 Post(() => field.Text = "25");
                 Assert.True(WaitFor(() => amount.DisplayLessThanFullAmountWarning && !amount.IsRestrictOtherAmount));
-                var method = MethodPage(amount);
-                Post(() => method.PaymentSelectedCommand.Execute(method.PaymentMethods[0]).Subscribe());
-                Post(() => method.NextCommand.Execute().Subscribe());
-                var submit = Submit();
+                var submit = PayWithTheFirstSavedMethod(MethodPage(amount));
                 Assert.True(submit.DisplayLessThanFullAmountWarning);
                 Assert.Equal(25.00m, submit.BillingState.Amount);
                 Done(Confirmed("4100015001"));
@@ -217,7 +214,9 @@ namespace SyleVel.Tests
             var dashboard = Dashboard("ppatel", "Coral-Reef-2026");
             try
             {
-                var add = AddPaymentMethodPage(MethodPage(AmountPage(dashboard)));
+                var method = MethodPage(AmountPage(dashboard));
+                Post(() => method.AddPaymentMethodCommand.Execute().Subscribe());
+                var add = AddPaymentMethodPage();
                 EnterCard(add, "Priya Patel", "4242 4242 4242", true);
                 Assert.True(WaitFor(() => !add.CardNumber.IsValid));
                 Assert.IsType<AddPaymentMethodViewModel>(IosHost.Host.CurrentPage.BindingContext);
@@ -230,7 +229,7 @@ namespace SyleVel.Tests
 
                 var saved = Record("4100015001").SavedCreditCards.Last();
                 Assert.Equal(("4444", "MasterCard", 4, 2031), (saved.CardLastFour, saved.CardType, saved.ExpirationMonth, saved.ExpirationYear));
-                var method = MethodPage(AmountPage(dashboard));
+                method = MethodPage(AmountPage(dashboard));
                 Assert.True(WaitFor(() => method.PaymentMethods.Count == 2));
                 Assert.Contains(method.PaymentMethods, m => m.LastFourDigits == "4444" && m.Id == saved.CustomerCCID);
             }
@@ -250,7 +249,9 @@ namespace SyleVel.Tests
             var dashboard = Dashboard("ppatel", "Coral-Reef-2026");
             try
             {
-                var add = AddPaymentMethodPage(MethodPage(AmountPage(dashboard)));
+                var method = MethodPage(AmountPage(dashboard));
+                Post(() => method.AddPaymentMethodCommand.Execute().Subscribe());
+                var add = AddPaymentMethodPage();
                 Assert.True(WaitFor(() => add.ShowBankAccount));
                 void EnterAccount(string routingNumber) => Post(() =>
                 {
@@ -351,12 +352,12 @@ namespace SyleVel.Tests
                 Assert.True(WaitFor(() => reinstate.ReinstatementDetails?.AmountDueToReinstate == 213.34m));
                 Post(() => reinstate.NavigateToReinstatementNoLossCommand.Execute().Subscribe());
                 var noLoss = Shown<ReinstatementNoLossViewModel>();
+                Assert.True(WaitFor(() => noLoss.ReinstatementDetails != null && noLoss.Policy != null)); // the page has loaded
                 Assert.False(((System.Windows.Input.ICommand)noLoss.SubmitCommand).CanExecute(null)); // not agreed yet
                 Post(() => noLoss.Agreed = true);
                 Assert.True(WaitFor(() => ((System.Windows.Input.ICommand)noLoss.SubmitCommand).CanExecute(null)));
                 Post(() => noLoss.SubmitCommand.Execute().Subscribe());
-                var add = Shown<AddPaymentMethodViewModel>();
-                Assert.True(WaitFor(() => add.AccountTypes != null));
+                var add = AddPaymentMethodPage();
                 EnterCard(add, "Rita Novak", "4111111111111111", false);
                 Submit();
                 Done(Confirmed("4100015003"));
