@@ -21,7 +21,7 @@ using static SyleVel.Tests.AppUnderTest;
 namespace SyleVel.Tests
 {
     // One-time payments as the user makes them, from the dashboard's Pay now, against the back-end
-    // stand-in: ppatel (policy 4100015001, saved card 1111), dpatel (4100015002, a saved card and
+    // stand-in: ppatel (policy 4100015001, saved card 1111), dpark (4100015002, a saved card and
     // e-check) and rnovak (4100015003, cancelled). A test that pays puts the policy's record back.
     [Collection("App")]
     public class PaymentTests
@@ -283,7 +283,7 @@ namespace SyleVel.Tests
         public void DeleteASavedPaymentMethod()
         {
             var putBack = KeepRecord("4100015002");
-            var dashboard = Dashboard("dpatel", "Amber-Leaf-2026");
+            var dashboard = Dashboard("dpark", "Amber-Leaf-2026");
             try
             {
                 var method = MethodPage(AmountPage(dashboard));
