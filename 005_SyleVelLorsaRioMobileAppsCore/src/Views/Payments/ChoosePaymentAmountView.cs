@@ -8,7 +8,8 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views.Payments;
 
 /// <summary>
 /// The payment amount step (the plainest page over ChoosePaymentAmountViewModel, built in code):
-/// amount due, current and renewal, or another amount, then on to the payment method.
+/// amount due, current and renewal, or another amount, then on to the payment method; or pay at a
+/// store or by phone.
 /// </summary>
 public class ChoosePaymentAmountView : BasePage<ChoosePaymentAmountViewModel>
 {
@@ -34,7 +35,7 @@ public class ChoosePaymentAmountView : BasePage<ChoosePaymentAmountViewModel>
         otherAmount.SetBinding(RadioButton.IsCheckedProperty, "OtherAmountChecked", BindingMode.TwoWay);
         otherAmount.SetBinding(VisualElement.IsEnabledProperty, "IsRestrictOtherAmount", converter: new InverseBoolConverter());
         var otherAmountEntry = new Entry { Keyboard = Keyboard.Numeric };
-        otherAmountEntry.SetBinding(Entry.TextProperty, "OtherAmount", BindingMode.TwoWay);
+        otherAmountEntry.SetBinding(Entry.TextProperty, "OtherAmount", BindingMode.TwoWay, new AmountConverter());
         otherAmountEntry.SetBinding(VisualElement.IsVisibleProperty, "OtherAmountChecked");
 
         var next = new Button { Text = "Next" };
@@ -42,6 +43,10 @@ public class ChoosePaymentAmountView : BasePage<ChoosePaymentAmountViewModel>
         var storeLocator = new Button { Text = "Pay at a Store" };
         storeLocator.SetBinding(Button.CommandProperty, "StoreLocatorCommand");
         storeLocator.SetBinding(VisualElement.IsVisibleProperty, "DisplayStoreLocator");
+        var payByPhone = new Button();
+        payByPhone.SetBinding(Button.TextProperty, "PayOverPhoneTitle");
+        payByPhone.SetBinding(Button.CommandProperty, "OnCallCommand");
+        payByPhone.SetBinding(VisualElement.IsVisibleProperty, "ShouldDisplayCallCustSvc");
 
         Content = new ScrollView
         {
@@ -49,9 +54,18 @@ public class ChoosePaymentAmountView : BasePage<ChoosePaymentAmountViewModel>
             {
                 Padding = new Thickness(16),
                 Spacing = 12,
-                Children = { header, amountDue, amountDueText, currentAndRenewal, otherAmount, otherAmountEntry, next, storeLocator },
+                Children = { header, amountDue, amountDueText, currentAndRenewal, otherAmount, otherAmountEntry, next, storeLocator, payByPhone },
             },
         };
+    }
+
+    /// <summary>The typed amount: a field left empty (or not a number) is no amount, 0, which Next refuses.</summary>
+    private sealed class AmountConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) => value?.ToString();
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) =>
+            decimal.TryParse(value as string, System.Globalization.NumberStyles.Number, culture, out var amount) ? amount : 0m;
     }
 
     protected override bool OnBackButtonPressed()
