@@ -12,15 +12,16 @@ namespace BackEnd;
 
 public static class ReinstatementRoutes
 {
+    public const string NoReinstatement = "The policy has no reinstatement details.";
     public const string NotEligible = "The policy cannot be reinstated.";
     public const string NoLossStatementMissing = "The statement of no loss is required to reinstate the policy.";
     public const string LessThanReinstatementAmount = "The payment is less than the amount due to reinstate the policy.";
 
     public static void Map(WebApplication app, Store store)
     {
-        app.MapGet("/Reinstatement/GetReinstatementDetails", (string policyNumber) => store.Policy(policyNumber) is { } policy
-            ? Ok(policy.Reinstatement ?? new GetReinstatementDetailsResponse())
-            : Fail<GetReinstatementDetailsResponse>(PolicyRoutes.PolicyNotFound));
+        app.MapGet("/Reinstatement/GetReinstatementDetails", (string policyNumber) => store.Policy(policyNumber) is not { } policy
+            ? Fail<GetReinstatementDetailsResponse>(PolicyRoutes.PolicyNotFound)
+            : policy.Reinstatement is { } details ? Ok(details) : Fail<GetReinstatementDetailsResponse>(NoReinstatement));
         app.MapPost("/Reinstatement/ApplyCreditCardPayment", (ApplyReinstatementCreditCardPaymentRequest request) =>
             Reinstate(store.Policy(request.PolicyId), request.ReinstatementPaymentInfo, request.CreditCardPaymentInfo?.Amount ?? 0,
                 () => PaymentRoutes.PayByCard(store, request)));

@@ -67,12 +67,25 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
 
         public void ClearNotifications()
         {
-            _shown.Clear();
-            Notifications.Clear();
-            BellNotifications.Clear();
+            lock (_shown)
+            {
+                _shown.Clear();
+                Notifications.Clear();
+                BellNotifications.Clear();
+            }
         }
 
+        /// <summary>
+        /// Each page's listener calls this from the thread pool: one build at a time, so two pages never
+        /// change the lists together.
+        /// </summary>
         public Task BuildNotificationViews(IPolicy policy, PolicyModel renewTerm, PolicyModel prevTerm, ReinstatementDetailsModel reinstateDetail, ESignatureStatusModel eSigStatus, BillingDetailsModel prevBillDetail, Models.BusinessEntity.ListResponse<PolicyDocumentModel> documentsResponse, BillingDetailsModel billingDetails)
+        {
+            lock (_shown)
+                return Build(policy, renewTerm, prevTerm, reinstateDetail, eSigStatus, prevBillDetail, documentsResponse, billingDetails);
+        }
+
+        private Task Build(IPolicy policy, PolicyModel renewTerm, PolicyModel prevTerm, ReinstatementDetailsModel reinstateDetail, ESignatureStatusModel eSigStatus, BillingDetailsModel prevBillDetail, Models.BusinessEntity.ListResponse<PolicyDocumentModel> documentsResponse, BillingDetailsModel billingDetails)
         {
             ClearNotifications();
             if (policy == null)
@@ -149,16 +162,19 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
 
         private void Show(NotificationType bellType, NotificationTypeEnum type, NotificationModel notification)
         {
-            if (_shown.Remove(bellType, out var old))
+            lock (_shown)
             {
-                Notifications.Remove(old);
-                BellNotifications.Remove(bellType);
-            }
+                if (_shown.Remove(bellType, out var old))
+                {
+                    Notifications.Remove(old);
+                    BellNotifications.Remove(bellType);
+                }
 
-            notification.Type = type;
-            _shown[bellType] = notification;
-            Notifications.Add(notification);
-            BellNotifications.Add(bellType);
+                notification.Type = type;
+                _shown[bellType] = notification;
+                Notifications.Add(notification);
+                BellNotifications.Add(bellType);
+            }
         }
     }
 }

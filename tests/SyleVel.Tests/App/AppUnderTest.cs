@@ -77,8 +77,11 @@ namespace SyleVel.Tests
 
         public static T Service<T>() => global::SyleVel.LorsaRio.Maui.App.Services.GetRequiredService<T>();
 
+        // As a user does: the menu tab's own page first (leaving a page pushed on any tab), then its Logout.
         public static void LogOutFromTheMenu()
         {
+            IosHost.Host.MainLoop.Post(() => Shell.Current.GoToAsync("//HamburgerMenuView"));
+            Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//HamburgerMenuView"));
             IosHost.Host.MainLoop.Post(() => Service<HamburgerMenuViewModel>().MenuItemTapped.Execute(HamburgerMenuViewModel.MenuPageTypes.Logout));
             Assert.True(WaitFor(() => MopupService.Instance.PopupStack.LastOrDefault() is GenericPopUpView));
             var confirm = ((GenericPopUpView)MopupService.Instance.PopupStack.Last()).ViewModel;

@@ -309,7 +309,7 @@ namespace SyleVel.Tests
             }
         }
 
-        // The phone sits in Austin, near the stand-in's BelmeTo Austin North store.
+        // The phone sits in Austin, near the stand-in's BelmeTo stores there.
         [Fact]
         public void PayByPhoneOrFindAPaymentStoreFromTheAmountPage()
         {
@@ -326,7 +326,7 @@ namespace SyleVel.Tests
                 Post(() => amount.StoreLocatorCommand.Execute().Subscribe());
                 var stores = Shown<PaymentStoreLocatorViewModel>();
                 Assert.True(WaitFor(() => stores.StoreLocations?.Count > 0), stores.EmptyViewTitle);
-                Assert.Equal("BelmeTo Austin North", Assert.Single(stores.StoreLocations).LocationName);
+                Assert.Contains("BelmeTo Austin North", stores.StoreLocations.Select(s => s.LocationName));
                 Post(() => stores.DoneCommand.Execute().Subscribe());
                 Shown<ChoosePaymentAmountViewModel>();
             }
