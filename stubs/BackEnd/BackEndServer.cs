@@ -65,6 +65,7 @@ public static class BackEndServer
         ProfileRoutes.Map(app, store);
         ServiceRoutes.Map(app, store);
         ClaimsRoutes.Map(app, store);
+        ESignatureRoutes.Map(app, store);
         app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Back-end stand-in listening on {string.Join(", ", app.Urls)}"));
         return app;
     }

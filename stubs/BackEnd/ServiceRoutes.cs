@@ -65,9 +65,7 @@ public static class ServiceRoutes
         app.MapPost("/IDCard/MailIdCards", (MailIdCardPrintRequest request) => Generate(store, request));
         app.MapPost("/IDCard/FaxIdCards", (FaxIdCardPrintRequest request) => Generate(store, request));
         app.MapGet("/IDCard/DownloadIDcards", (string jobId) => Download(store, jobId));
-        app.MapPost("/ESignature/GetESignatureStatus", (ProduceEsignatureUrlRequest request) => store.Policy(request.PolicyId) is { } policy
-            ? Ok(new GetEsignatureURLWithStatusResponse { EsigNotification = policy.ESignature })
-            : Fail<GetEsignatureURLWithStatusResponse>(PolicyRoutes.PolicyNotFound));
+        app.MapPost("/ESignature/GetESignatureStatus", (ProduceEsignatureUrlRequest request, HttpRequest http) => ESignatureRoutes.Status(store, request, http));
         app.MapGet("/Claims/GetClaims", (string policyNumber) => store.Terms(policyNumber) is { Count: > 0 } terms
             ? Ok(new GetClaimsByPolicyNumberResponse { Claims = terms.SelectMany(t => t.Claims).ToList() })
             : Fail<GetClaimsByPolicyNumberResponse>(PolicyRoutes.PolicyNotFound));

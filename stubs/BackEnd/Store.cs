@@ -39,6 +39,8 @@ public class Store
     [JsonIgnore] public Dictionary<string, OptInOptOutPushRequest> PushChannels { get; } = new();
     /// <summary>The claims portal's tokens: the policy number each was given for.</summary>
     [JsonIgnore] public Dictionary<string, string> ClaimsPortalTokens { get; } = new();
+    /// <summary>The signing site's tokens: the policy and the app's return URI each was given for.</summary>
+    [JsonIgnore] public Dictionary<string, (int PolicyId, string ReturnUri)> ESignatureTokens { get; } = new();
     /// <summary>Id-card jobs started by the IDCard routes, by job id.</summary>
     [JsonIgnore] public Dictionary<System.Guid, IDCardRequest> IdCardJobs { get; } = new();
 

@@ -3,6 +3,7 @@ using Services.Models;
 using SyleVel.LorsaRio.MobileApps.Core.Enums;
 using SyleVel.LorsaRio.MobileApps.Core.Factories.NotificationFactory;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
+using SyleVel.LorsaRio.MobileApps.Core.ViewModels.ESign;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.GoPaperless;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies;
@@ -92,7 +93,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
             else if (ESignDecline)
                 Show(NotificationType.ESignDeclined, NotificationTypeEnum.ESign, eSign.GetNotificationSignatureDeclined());
             else if (eSigStatus?.Required == true)
-                Show(NotificationType.ESign, NotificationTypeEnum.ESign, eSign.GetNotification(() => _ = _essentials.OpenEsign(eSigStatus.Url)));
+                Show(NotificationType.ESign, NotificationTypeEnum.ESign, eSign.GetNotification(() => _ = _navigationService.PushViewModel<ESignWebViewModel>(eSigStatus.Url)));
 
             if (!ReinstatementComplete && reinstateDetail?.AmountDueToReinstate > 0 && reinstateDetail.CancelationDate.HasValue)
             {

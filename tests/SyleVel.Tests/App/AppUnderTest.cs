@@ -26,7 +26,8 @@ namespace SyleVel.Tests
         private static readonly Lazy<bool> started = new(() =>
         {
             IosHost.Host.PageShown += (page, route) => FirstShown.TryAdd(route, page);
-            Environment.SetEnvironmentVariable("IOSHOST_DATA_DIR", Path.Combine(Path.GetTempPath(), "apptest-" + Guid.NewGuid()));
+            // A test process started to play the app's restart is given the phone's data of the run before (APPTEST_DATA_DIR).
+            Environment.SetEnvironmentVariable("IOSHOST_DATA_DIR", Environment.GetEnvironmentVariable("APPTEST_DATA_DIR") ?? Path.Combine(Path.GetTempPath(), "apptest-" + Guid.NewGuid()));
             StartBackEnd();
             var main = typeof(SyleVel.LorsaRio.Maui.Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             new Thread(() => main.Invoke(null, new object[] { Array.Empty<string>() })) { IsBackground = true }.Start();

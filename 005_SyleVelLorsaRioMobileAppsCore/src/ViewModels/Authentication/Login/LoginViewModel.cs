@@ -61,11 +61,13 @@ public class LoginViewModel : BaseViewModel
         });
 
         // Log-out ("justPassword": the cancelled policy page, the session timeout) clears the form and
-        // ends the shared view model's session, whose IsBusy stays true after a full log-in.
+        // ends the shared view model's session, whose IsBusy stays true after a full log-in; the
+        // session's e-sign result goes with it.
         m.Subscribe<string>(this, "RemoveCredentialsFromLoginView", what =>
         {
             ViewModel.IsBusy = false;
-            Service<INotificationTrackingService>().FullyLoggedIn = false;
+            var notifications = Service<INotificationTrackingService>();
+            notifications.FullyLoggedIn = notifications.ESignSuccess = notifications.ESignDecline = false;
             ViewModel.RequestModel.Password = string.Empty;
             if (what != "justPassword" && !ViewModel.RequestModel.RememberMe)
                 ViewModel.RequestModel.UserName = string.Empty;
