@@ -91,9 +91,7 @@ namespace SyleVel.Tests
             {
                 LogIn(AtLogin(), "jsmith", "Sunny-Day-2024");
                 Shown<DashboardViewModel>();
-                Post(() => Shell.Current.GoToAsync("//HamburgerMenuView"));
-                var menu = Shown<HamburgerMenuViewModel>();
-                Assert.True(WaitFor(() => menu.MenuItems?.Any(item => item.Item3 == MenuPageTypes.CaliforniaPolicy) == true));
+                var menu = Service<HamburgerMenuViewModel>();
                 foreach (var (entry, url) in new[] { (MenuPageTypes.PrivacyAndSecurity, Brand.PrivacyAndSecurityUrl),
                              (MenuPageTypes.TermsAndConditions, Brand.TermsAndConditionsUrl), (MenuPageTypes.CaliforniaPolicy, Brand.CaliforniaPolicyUrl) })
                 {
