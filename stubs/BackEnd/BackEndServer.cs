@@ -73,6 +73,7 @@ public static class BackEndServer
         EndorsementRoutes.Map(app, store);
         HouseholdRoutes.Map(app, store);
         PreferenceRoutes.Map(app, store);
+        ESignatureRoutes.Map(app, store);
         app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Back-end stand-in listening on {string.Join(", ", app.Urls)}"));
         return app;
     }
