@@ -22,6 +22,21 @@ using SyleVel.LorsaRio.Shared.Client.Features.Quote;
 using SyleVel.LorsaRio.Shared.Client.Features.Quote.Payment;
 using SyleVel.LorsaRio.Shared.Client.Features.QuoteRouting.AgentLookup;
 using SyleVel.LorsaRio.Shared.Client.Features.Validation;
+using SyleVel.LorsaRio.ExternalServices.MasterDataManagement;
+using SyleVel.LorsaRio.Models.BusinessEntity.Account.Request;
+using SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Request;
+using SyleVel.LorsaRio.Models.BusinessEntity.Household.Request;
+using SyleVel.LorsaRio.Models.Enums;
+using SyleVel.LorsaRio.Shared.Client.Features.Account.Nis;
+using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
+using SyleVel.LorsaRio.Shared.Client.Features.AppUtility;
+using SyleVel.LorsaRio.Shared.Client.Features.Bridge;
+using SyleVel.LorsaRio.Shared.Client.Features.Documents;
+using SyleVel.LorsaRio.Shared.Client.Features.Paperless.Enroll;
+using SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply;
+using SyleVel.LorsaRio.Shared.Client.Features.Payments.AutoPay;
+using SyleVel.LorsaRio.Shared.Client.Features.Payments.Methods;
+using SyleVel.LorsaRio.Shared.Client.Features.Policy.MasterDataManagement;
 
 namespace LibraryExample;
 
@@ -72,6 +87,37 @@ public static class Program
         var policy = await provider.GetRequiredService<IPolicyDetailsService>().GetShallowPolicyDetailsAsync("4100000001");
         var chat = await provider.GetRequiredService<IClick2ChatService>().GetAvailabilityAsync(policy.Value, "belmeto");
         Print("Click to chat: availability for 4100000001", chat.Successful, chat.Messages, chat.Value?.IsAgentAvailable == true ? $"open, wait {chat.Value.EstimatedWaitTime} min" : string.Join(" ", chat.Value?.UnavailableReasons ?? new()));
+
+        // The other calls of the services the app uses: log-in link, app versions, identity links,
+        // master data, AME, requote, receipt, household document, welcome letter, life paperless and
+        // an endorsement payment (issue 24).
+        var link = await provider.GetRequiredService<ILoginService>().GetBelmeToLoginUrlAsync(new LoginBelmeToRequest { UserName = "jsmith", Password = "Sunny-Day-2024" });
+        Print("Log-in link of the brand's web site", link.Successful, link.Messages, link.Value?.LoginUrl);
+        var version = await provider.GetRequiredService<IApplicationUtilityService>().GetAppVersion(new AppVersionRequest { ApplicationName = AppName.BelmeTo, ApplicationPlatform = AppPlatform.iOS });
+        Print("App utility: BelmeTo on iOS", version.Successful, version.Messages, $"{version.Value?.MinimumVersion} .. {version.Value?.LatestVersion}");
+        var linked = await provider.GetRequiredService<INisService>().GetUserPoliciesAsync("jsmith");
+        Print("Identity service: policies of jsmith", linked.Successful, linked.Messages, string.Join(", ", linked.Items));
+        var person = await provider.GetRequiredService<IMasterDataManagementService>().GetPersonKeyAsync(new PersonKeyRequest { FirstName = "John", LastName = "Smith", BirthDate = new DateTime(1985, 4, 12), Zip = "78701" });
+        Print("Master data: person key of John Smith", person.IsSuccessful, person.Messages, person.Value);
+        var details = provider.GetRequiredService<IPolicyDetailsService>();
+        var ame = await details.HasAMEPolicyAsync(24001);
+        Print("Policy 24001 has AME", ame.Successful, ame.Messages, ame.Value);
+        var staff = new AuthenticatedUserModel { UserName = "rdesk", EmployeeNumber = 24001 };
+        var requote = await provider.GetRequiredService<IBridgeService>().IsRequoteEligible((await details.GetPolicyDetailsAsync(24002)).Value, "https://quote.example/requote", staff);
+        Print("Bridge: cancelled policy 24002 can be requoted", requote.Successful, requote.Messages, requote.Value);
+        var receipt = await provider.GetRequiredService<IGenerateDocumentService>().GenerateDocument("BelmeTo Insurance", "4100000001-0001", 120.50m, "Visa", "1111");
+        Print("Receipt as PDF", receipt.Successful, receipt.Messages, $"{receipt.Value?.Length} bytes");
+        var household = (await details.GetShallowPolicyDetailsAsync("4100024003")).Value;
+        var document = await provider.GetRequiredService<IDocumentsService>().DownloadPolicySummaryDocumentAsync(household, "24101");
+        Print("Household policy 4100024003: declarations", document.Successful, document.Messages, $"{document.Value?.Length} base64 characters");
+        var letter = await provider.GetRequiredService<IAutoPayService>().CreateAutoPayWelcomeLetterAsync(new WelcomeLetterJobIdRequest { IssuanceMode = "Endorsement", PolicyId = 24001 });
+        Print("Automatic payments welcome letter for 24001", letter.Successful, letter.Messages);
+        var life = await provider.GetRequiredService<IPaperlessEnrollmentService>().EnrollILifeAsync(24004, 900, 0, "tmarsh");
+        Print("Paperless for life policy 24004", life.Successful, life.Messages);
+        var card = new PaymentMethodModel { Type = "card", CardNumber = "4111111111111111", ExpirationDate = new DateTime(2030, 3, 1), ZipCode = "78701", SecurityCode = "123", AccountHolderName = "John Smith" };
+        var change = await provider.GetRequiredService<IApplyPaymentService>().ApplyEndorsementPaymentAsync(new AuthenticatedUserModel { UserName = "jsmith", PolicyNumber = "4100000001" },
+            (await details.GetPolicyDetailsAsync(5001)).Value, new PaymentModel { PolicyId = 5001, Amount = 25m, BundleId = "example-bundle", Method = card });
+        Print("Payment of a policy change on 4100000001", change.Successful, change.Messages, change.Value);
     }
 
     private static void Print(string call, bool successful, IEnumerable<string> messages, object value = null) =>

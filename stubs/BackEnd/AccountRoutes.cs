@@ -101,7 +101,7 @@ public static class AccountRoutes
         return Ok(new PolicyTypeResponse { PolicyType = policy.PolicyType, PlanCode = core.PlanCode, SubProduct = core.SubProduct, RateManual = core.RateManual ?? 0 });
     }
 
-    private static AccountInfo Account(User user) => new()
+    internal static AccountInfo Account(User user) => new()
     {
         UserName = user.UserName, EmailAddress = user.EmailAddress, FirstName = user.FirstName, LastName = user.LastName,
         EmployeeNumber = user.EmployeeNumber, PolicyNumbers = user.PolicyNumbers.ToList()

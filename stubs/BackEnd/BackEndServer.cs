@@ -68,6 +68,11 @@ public static class BackEndServer
         LookupRoutes.Map(app, store);
         QuoteRoutes.Map(app, store);
         Click2ChatRoutes.Map(app, store);
+        AppUtilityRoutes.Map(app, store);
+        LoginRoutes.Map(app, store);
+        PolicyExtraRoutes.Map(app, store);
+        DocumentRoutes.Map(app, store);
+        EndorsementPaymentRoutes.Map(app, store);
         app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Back-end stand-in listening on {string.Join(", ", app.Urls)}"));
         return app;
     }

@@ -39,7 +39,7 @@ public static class PaymentRoutes
             : Fail<AutoPayScheduledInfoResponse>(PolicyRoutes.PolicyNotFound));
     }
 
-    private static ApplyPaymentResponse PayByCard(Store store, ApplyCreditCardPaymentRequest request, bool save)
+    internal static ApplyPaymentResponse PayByCard(Store store, ApplyCreditCardPaymentRequest request, bool save)
     {
         var card = request.CreditCardPaymentInfo;
         var policy = store.Policy(request.PolicyId);
@@ -53,7 +53,7 @@ public static class PaymentRoutes
         return Pay(policy, card?.Amount ?? 0, "Credit Card");
     }
 
-    private static ApplyPaymentResponse PayByECheck(Store store, ApplyECheckPaymentRequest request, bool save)
+    internal static ApplyPaymentResponse PayByECheck(Store store, ApplyECheckPaymentRequest request, bool save)
     {
         var check = request.ECheckPaymentInfo;
         var policy = store.Policy(request.PolicyId);

@@ -113,7 +113,7 @@ public static class ServiceRoutes
     }
 
     /// <summary>The document of that library index, as base64 text (empty when the policy has no such document).</summary>
-    private static IResult Document(Store store, GetPolicySummaryDocsRequest request, string libraryIndex)
+    internal static IResult Document(Store store, GetPolicySummaryDocsRequest request, string libraryIndex)
     {
         var policy = store.Policy(request.PolicyID);
         var document = policy?.Documents.FirstOrDefault(d => d.LibraryIndex == libraryIndex);
@@ -125,7 +125,7 @@ public static class ServiceRoutes
     }
 
     /// <summary>Documents by e-mail from now on: the paperless offer is taken off the policy.</summary>
-    private static T Paperless<T>(PolicyRecord policy) where T : SyleVel.LorsaRio.Models.BusinessEntity.IBaseResponse, new()
+    internal static T Paperless<T>(PolicyRecord policy) where T : SyleVel.LorsaRio.Models.BusinessEntity.IBaseResponse, new()
     {
         if (policy is null)
             return Fail<T>(PolicyRoutes.PolicyNotFound);

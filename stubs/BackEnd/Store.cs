@@ -47,6 +47,14 @@ public class Store
     [JsonIgnore] public Dictionary<string, string> ChatSessions { get; } = new();
     /// <summary>The time the routes go by (chat hours, quote dates).</summary>
     [JsonIgnore] public System.Func<System.DateTimeOffset> Clock { get; set; } = () => System.DateTimeOffset.Now;
+    /// <summary>The versions of each app on each platform, by id (AppUtilityRoutes).</summary>
+    public List<AppVersion> AppVersions { get; set; } = new();
+    /// <summary>Single sign-on tokens given out with the brand's log-in link: the user name of each (LoginRoutes).</summary>
+    [JsonIgnore] public Dictionary<string, string> SignOnTokens { get; } = new();
+    /// <summary>Endorsement bundles paid: the payment's confirmation number by bundle id (EndorsementPaymentRoutes).</summary>
+    [JsonIgnore] public Dictionary<string, string> BundlePayments { get; } = new();
+    /// <summary>Automatic-payment welcome letters to print, by job id (DocumentRoutes).</summary>
+    [JsonIgnore] public Dictionary<System.Guid, SyleVel.LorsaRio.Models.BusinessEntity.Household.Request.WelcomeLetterJobIdRequest> WelcomeLetterJobs { get; } = new();
     /// <summary>Reference data of the quote, lookup and chat routes: lookups.json beside the binary.</summary>
     [JsonIgnore] public LookupData Lookups => _lookups ??= LookupData.Load(Path.Combine(System.AppContext.BaseDirectory, "lookups.json"));
     private LookupData _lookups;
@@ -86,6 +94,18 @@ public class CompanyContact
     public string PhoneNumber { get; set; }
     public string Email { get; set; }
     public string WebSiteUrl { get; set; }
+}
+
+/// <summary>One version record of an app on a platform: the oldest version it still serves and the latest.</summary>
+public class AppVersion
+{
+    public int AppVersionId { get; set; }
+    public string ApplicationName { get; set; }
+    public string AppPlatform { get; set; }
+    public string MinimumVersion { get; set; }
+    public string LatestVersion { get; set; }
+    public bool AppTemporarilyDown { get; set; }
+    public System.DateTime LatestVersionDateAdded { get; set; }
 }
 
 /// <summary>A sign-in account: its credentials, contact data and the policies it holds.</summary>
