@@ -76,8 +76,8 @@ namespace SyleVel.Tests.SharedClient
             var version = await utility.GetAppVersion(new AppVersionRequest { ApplicationName = AppName.BelmeTo, ApplicationPlatform = AppPlatform.Android });
             Assert.Equal((24002, "3.0.0", "3.4.0"), (version.Value.AppVersionId, version.Value.MinimumVersion, version.Value.LatestVersion));
             Assert.True((await utility.GetAppVersionById(24004)).Value.AppTemporarilyDown);
-            Assert.True((await utility.IsFeatureEnabled(AppName.Custom360, "RateManualRouting")).Value.Enabled);
-            Assert.False((await utility.IsFeatureEnabled(AppName.Custom360, "CompanyContactInfo")).Value.Enabled);
+            Assert.True((await utility.IsFeatureEnabled(AppName.R2B, "RateManualRouting")).Value.Enabled);
+            Assert.False((await utility.IsFeatureEnabled(AppName.R2B, "CompanyContactInfo")).Value.Enabled);
 
             var unknown = await utility.GetAppVersionById(1);
             Assert.False(unknown.Successful);
