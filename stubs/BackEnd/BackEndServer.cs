@@ -74,6 +74,11 @@ public static class BackEndServer
         HouseholdRoutes.Map(app, store);
         PreferenceRoutes.Map(app, store);
         ESignatureRoutes.Map(app, store);
+        AppUtilityRoutes.Map(app, store);
+        LoginRoutes.Map(app, store);
+        PolicyExtraRoutes.Map(app, store);
+        DocumentRoutes.Map(app, store);
+        EndorsementPaymentRoutes.Map(app, store);
         app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Back-end stand-in listening on {string.Join(", ", app.Urls)}"));
         return app;
     }
