@@ -155,8 +155,8 @@ namespace SyleVel.Tests.SharedClient
             Assert.True(receipt.Successful);
             var pdf = Encoding.Latin1.GetString(receipt.Value.ToArray());
             Assert.StartsWith("%PDF-1.4", pdf);
-            Assert.Contains("(BelmeTo Insurance) ' (Confirmation number 4100024001-0007) '", pdf);
-            Assert.Contains("(Visa Account ending in: 1111 $42.50) ' (Total $42.50) '", pdf);
+            Assert.Contains("(BelmeTo Insurance) Tj T*\n(Confirmation number 4100024001-0007) Tj T*", pdf);
+            Assert.Contains("(Visa Account ending in: 1111 $42.50) Tj T*\n(Total $42.50) Tj T*", pdf);
             Assert.False((await documents.GenerateDocument("BelmeTo Insurance", "", 42.5m, "Visa", "1111")).Successful);
         }
 
@@ -168,7 +168,7 @@ namespace SyleVel.Tests.SharedClient
             var documents = services.GetRequiredService<IDocumentsService>();
             var declarations = await documents.DownloadPolicySummaryDocumentAsync(household, "24101");
             Assert.True(declarations.Successful);
-            Assert.StartsWith("Homeowners Declarations\nPolicy 4100024003\nInsured: Iris Vale", Encoding.UTF8.GetString(Convert.FromBase64String(declarations.Value)));
+            Assert.Contains("(Homeowners Declarations) Tj T*\n(Policy 4100024003) Tj T*\n(Insured: Iris Vale)", Encoding.Latin1.GetString(Convert.FromBase64String(declarations.Value)));
             Assert.False((await documents.DownloadPolicySummaryDocumentAsync(household, "19101")).Successful);
         }
 
