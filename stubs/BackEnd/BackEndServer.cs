@@ -64,6 +64,7 @@ public static class BackEndServer
         PaymentRoutes.Map(app, store);
         ProfileRoutes.Map(app, store);
         ServiceRoutes.Map(app, store);
+        RoadsideRoutes.Map(app, store);
         app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Back-end stand-in listening on {string.Join(", ", app.Urls)}"));
         return app;
     }

@@ -77,7 +77,12 @@ public static class PolicyRoutes
         {
             PolicyLevelCoverages = Map(info.PolicyLevelCoverages ?? new(), "Policy"),
             VehicleLevelCoverages = Map((info.Vehicles ?? new()).Where(v => v.IsRemoved != true).SelectMany(v => v.Coverages ?? new()), "Vehicle"),
-            AncillaryCoverages = new()
+            // Each ancillary product the policy holds (roadside, ...) is an active coverage named by its product.
+            AncillaryCoverages = (info.AncillaryProducts ?? new()).Select(a => new Coverage
+            {
+                CoverageName = a.CoreDetails.Product, CoverageDescription = a.CoreDetails.Product, EffectiveDate = a.CoreDetails.EffectiveDate,
+                CoverageLevel = "Ancillary", Status = "Active"
+            }).ToList()
         });
     }
 

@@ -1,6 +1,6 @@
 // Back-end stand-in for the app's REST API: the in-memory store the routes read and change,
 // seeded from seed.json (users, policy terms with vehicles, drivers, coverages and billing,
-// payments, claims, notifications, stores and each app's features).
+// payments, claims, notifications, stores, each app's features, roadside requests and places).
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -15,6 +15,8 @@ using SyleVel.LorsaRio.Models.BusinessEntity.OptInOptOut.Request;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
 using SyleVel.LorsaRio.Models.BusinessEntity.PolicyDocuments;
+using SyleVel.LorsaRio.Models.BusinessEntity.RoadsideAssistance;
+using SyleVel.LorsaRio.ExternalServices.RoadsideAssistance;
 using SyleVel.LorsaRio.Models.BusinessEntity.StoreLocator;
 using SyleVel.LorsaRio.Models.Enums;
 
@@ -39,6 +41,14 @@ public class Store
     [JsonIgnore] public Dictionary<string, OptInOptOutPushRequest> PushChannels { get; } = new();
     /// <summary>Id-card jobs started by the IDCard routes, by job id.</summary>
     [JsonIgnore] public Dictionary<System.Guid, IDCardRequest> IdCardJobs { get; } = new();
+    /// <summary>The roadside dispatch provider's service types, intake questions and the providers it sends, in turn.</summary>
+    public List<ServiceType> RoadsideServiceTypes { get; set; } = new();
+    public List<RoadsideQuestion> RoadsideQuestions { get; set; } = new();
+    public List<Provider> RoadsideProviders { get; set; } = new();
+    /// <summary>Roadside requests submitted, in the order they came.</summary>
+    [JsonIgnore] public List<RoadsideRequest> RoadsideRequests { get; } = new();
+    /// <summary>The places the address search (PlacesRoutes) finds.</summary>
+    public List<Place> Places { get; set; } = new();
 
     public static Store Load(string path) => JsonSerializer.Deserialize<Store>(File.ReadAllText(path), BackEndServer.Json);
 
@@ -111,4 +121,25 @@ public class PolicyRecord
     [JsonIgnore] public int PolicyId => PolicyInfo.CoreDetails.PolicyId ?? 0;
     [JsonIgnore] public string PolicyNumber => PolicyInfo.CoreDetails.PolicyNumber;
     [JsonIgnore] public BillingDetails Billing => PolicyInfo.BillingDetails;
+}
+
+/// <summary>A roadside request as the dispatch provider keeps it: open until it is cancelled.</summary>
+public class RoadsideRequest
+{
+    public string CallIDX { get; set; }
+    public NsdCustomerServiceRequest Request { get; set; }
+    public Provider Provider { get; set; }
+    public System.DateTime DispatchedAt { get; set; }
+    public NsdCancelServiceRequest Cancellation { get; set; }
+    [JsonIgnore] public bool IsOpen => Cancellation is null;
+}
+
+/// <summary>A place the address search finds: its name, address and position.</summary>
+public class Place
+{
+    public string PlaceId { get; set; }
+    public string Name { get; set; }
+    public string Address { get; set; }
+    public double Latitude { get; set; }
+    public double Longitude { get; set; }
 }

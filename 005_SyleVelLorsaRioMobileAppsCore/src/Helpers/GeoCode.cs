@@ -1,13 +1,21 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http.Headers;
+using Microsoft.Extensions.Options;
 using Services.Models;
+using SyleVel.LorsaRio.MobileApps.Core.Options;
 
 namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
 {
     class GeoCode : Interfaces.IGeoCode
     {
         static readonly string _googleMapsKey = "YOUR_GOOGLE_MAPS_API_KEY";
+        readonly string _baseAddress;
+
+        public GeoCode(IOptions<EndpointOptions> endpoints)
+        {
+            _baseAddress = endpoints.Value.GoogleMapsBaseURL ?? "https://maps.googleapis.com/maps/";
+        }
 
         class GooglePlace
         {
@@ -163,7 +171,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
         {
             var httpClient = new HttpClient
             {
-                BaseAddress = new Uri("https://maps.googleapis.com/maps/")
+                BaseAddress = new Uri(_baseAddress)
             };
             httpClient.DefaultRequestHeaders.Accept.Clear();
             httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));

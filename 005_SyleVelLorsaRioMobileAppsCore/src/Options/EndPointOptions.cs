@@ -34,5 +34,6 @@ public class EndpointOptions : IEndpointOptions
   public string? ContactPreferenceUrl { get; set; }
   public string? ILifePolicyRedirectURL { get; set; }
   public string? NISBaseURL { get; set; }
+  public string? GoogleMapsBaseURL { get; set; }
 
 }

@@ -13,6 +13,14 @@ public static class IconFont
 }
 
 /// <summary>
+/// Glyphs of the Font Awesome 5 Pro Regular font, for x:Static in XAML.
+/// </summary>
+public static class FontAwesome5ProRegular
+{
+    public const string ArrowRight = "\uf061";
+}
+
+/// <summary>
 /// {IconResource Name} in XAML: the IconFont glyph of that name.
 /// </summary>
 [ContentProperty(nameof(Icon))]
