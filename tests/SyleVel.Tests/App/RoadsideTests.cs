@@ -93,6 +93,8 @@ namespace SyleVel.Tests
             Post(() => questions.OnContinueCommand.Execute(null));
             var map = Shown<RoadSideMapViewModel>();
             Assert.True(WaitFor(() => map.LocationText == "Current Location"));
+            var shownMap = IosHost.Host.CurrentPage.FindByName<Maui.GoogleMaps.Map>("roadsideMapView");
+            Assert.True(WaitFor(() => shownMap.VisibleRegion?.Center.Latitude == 30.2672 && shownMap.VisibleRegion.Center.Longitude == -97.7431));
             Post(() => map.DriverNote = "Silver sedan, hazard lights on");
             Run(map.ConfirmLocationCommand);
             var contact = Shown<DriverContactInfoViewModel>();
@@ -166,6 +168,190 @@ namespace SyleVel.Tests
                 Environment.SetEnvironmentVariable("IOSHOST_LOCATION", null);
                 LogOutFromTheMenu();
             }
+        }
+
+        // "Not safe" leads to RoadSideCall911View, whose button has the phone dial 911.
+        [Fact]
+        public void NotASafeLocationOffersACallTo911()
+        {
+            try
+            {
+                LogInAsJohnSmith();
+                OpenRoadsideFromTheMenu();
+                var safe = Shown<RoadSideSafeLocationPageViewModel>();
+                Post(() => safe.OnNoCommand.Execute(null));
+                var call911 = Shown<RoadSideCall911ViewModel>();
+                Post(() => call911.PlaceCallCommand.Execute(null));
+                Assert.True(WaitFor(() => IosHost.Host.Opened.LastOrDefault() == "tel:911"));
+            }
+            finally
+            {
+                LogOutFromTheMenu();
+            }
+        }
+
+        // Winch, an accident before a tow, and an answer off the happy path each end the digital
+        // request on the page the app picks for it; nothing is sent to the dispatcher.
+        [Fact]
+        public void AnswersThatEndTheDigitalPathLeadToTheirPages()
+        {
+            try
+            {
+                InAustin();
+                LogInAsJohnSmith();
+                var requests = BackEnd.BackEndServer.Store.RoadsideRequests.Count;
+                var types = ServiceTypesForTheCamry();
+                Run(types.ServiceSelectedCommand, types.ServiceTypeList.Single(t => t.Name == "Winch"));
+                var winch = Shown<RoadSideNonHappyPathViewModel>();
+                Assert.True(WaitFor(() => winch.PolicyTitle == "Your Roadside Policy #4100018002"));
+                Post(() => Shell.Current.GoToAsync(".."));
+                Shown<ServiceTypeViewModel>();
+
+                Run(types.ServiceSelectedCommand, types.ServiceTypeList.Single(t => t.Code == "TOW"));
+                var accident = Popup(); // "Were you involved in an accident?"
+                Post(() => accident.AcceptButtonCommand.Execute().Subscribe());
+                Shown<RoadSideSafeLocationViewModel>();
+                Post(() => Shell.Current.GoToAsync(".."));
+                Shown<ServiceTypeViewModel>();
+
+                Run(types.ServiceSelectedCommand, types.ServiceTypeList.Single(t => t.Code == "JS"));
+                var questions = Shown<RoadsideQuestionsViewModel>();
+                Assert.True(WaitFor(() => questions.QuestionItems?.Count == 2));
+                Answer(IosHost.Host.CurrentPage, questions.QuestionItems[0], yes: true); // in a parking garage
+                Answer(IosHost.Host.CurrentPage, questions.QuestionItems[1], yes: true);
+                Assert.True(WaitFor(() => questions.IsValid));
+                Post(() => questions.OnContinueCommand.Execute(null));
+                Shown<RoadSideNonHappyPathViewModel>();
+                Assert.Equal(requests, BackEnd.BackEndServer.Store.RoadsideRequests.Count);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("IOSHOST_LOCATION", null);
+                LogOutFromTheMenu();
+            }
+        }
+
+        // The contact page refuses an empty phone and one not in the form (512) 555-0101, and sends nothing.
+        [Fact]
+        public void ContactFormRefusesAMissingOrShortPhone()
+        {
+            try
+            {
+                InAustin();
+                LogInAsJohnSmith();
+                var requests = BackEnd.BackEndServer.Store.RoadsideRequests.Count;
+                var contact = ContactPageForAJumpStart();
+                foreach (var phone in new[] { "", "5125550101" })
+                {
+                    Submit(contact, phone);
+                    Assert.True(WaitFor(() => !contact.PhoneNumber.IsValid));
+                    Assert.Equal("Phone number required", contact.PhoneNumber.Errors.First());
+                    Assert.True(contact.FirstName.IsValid && contact.LastName.IsValid);
+                }
+                System.Threading.Thread.Sleep(1000);
+                Assert.IsType<DriverContactInfoViewModel>(IosHost.Host.CurrentPage.BindingContext);
+                Assert.Equal(requests, BackEnd.BackEndServer.Store.RoadsideRequests.Count);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("IOSHOST_LOCATION", null);
+                LogOutFromTheMenu();
+            }
+        }
+
+        // Tow: who rides along, the towing questions, then a drop-off found by the address search,
+        // nearest first; one 15 miles or more away goes to RoadSideDropPNonHappyPathView.
+        [Fact]
+        public void TowAsksWhoRidesAlongAndADropOffWithinFifteenMiles()
+        {
+            try
+            {
+                InAustin();
+                LogInAsJohnSmith();
+                var types = ServiceTypesForTheCamry();
+                Run(types.ServiceSelectedCommand, types.ServiceTypeList.Single(t => t.Code == "TOW"));
+                var accident = Popup();
+                Post(() => accident.DeclineButtonCommand.Execute().Subscribe()); // no accident
+                var rideAlong = Shown<RoadsideQuestionsViewModel>();
+                Assert.True(WaitFor(() => rideAlong.QuestionItems?.Count == 1));
+                Answer(IosHost.Host.CurrentPage, rideAlong.QuestionItems[0], yes: true);
+                Assert.True(WaitFor(() => rideAlong.QuestionItems.Count == 2)); // how many: 1-2 or more than 2
+                Answer(IosHost.Host.CurrentPage, rideAlong.QuestionItems[1], yes: false);
+                Assert.True(WaitFor(() => rideAlong.IsValid));
+                Post(() => rideAlong.OnContinueCommand.Execute(null));
+                var towing = Shown<RoadsideFinalQuestionsViewModel>();
+                Assert.True(WaitFor(() => towing.QuestionItems?.Count == 5));
+                for (var i = 0; i < 5; i++)
+                    Answer(IosHost.Host.CurrentPage, towing.QuestionItems[i], yes: i == 0); // on a paved road, nothing else
+                Assert.True(WaitFor(() => towing.IsValid));
+                Post(() => towing.OnContinueCommand.Execute(null));
+                var map = Shown<RoadSideMapViewModel>();
+                Assert.True(WaitFor(() => map.LocationText == "Current Location"));
+                Run(map.ConfirmLocationCommand);
+                var dropOff = Shown<RoadSideDropOffViewModel>();
+
+                foreach (var (search, pick) in new[] { ("auto repair", "Round Rock Auto Repair"), ("lamar", "South Lamar Auto Repair") })
+                {
+                    Assert.True(WaitFor(() => dropOff.LocationText != null));
+                    Post(() => dropOff.OpenPlaceSearchPage());
+                    var places = Shown<LocationSearchViewModel>();
+                    Post(() => places.PickupText = search);
+                    Assert.True(WaitFor(() => places.Places?.Count == 2));
+                    Assert.True(places.Places[0].DistanceNumber < places.Places[1].DistanceNumber);
+                    Post(() => places.PlaceSelected = places.Places.Single(p => p.MainText == pick));
+                    Assert.Same(dropOff, Shown<RoadSideDropOffViewModel>());
+                    Assert.True(WaitFor(() => dropOff.LocationText == pick));
+                    Run(dropOff.ConfirmLocationCommand);
+                    if (pick.StartsWith("Round Rock")) // about 18 miles from downtown Austin
+                    {
+                        var tooFar = Shown<RoadSideDropPNonHappyPathViewModel>();
+                        Post(() => tooFar.OnOkCommand.Execute(null)); // change the drop-off
+                        Assert.Same(dropOff, Shown<RoadSideDropOffViewModel>());
+                    }
+                }
+                var contact = Shown<DriverContactInfoViewModel>();
+                Assert.True(WaitFor(() => contact.PhoneNumber.Validations.Count > 0)); // Init has run
+                Submit(contact, "(512) 555-0101");
+                Shown<RoadSideConfirmDropViewModel>();
+                var tow = BackEnd.BackEndServer.Store.RoadsideRequests.Last().Request;
+                Assert.Equal(("LDT", true, 48), (tow.Service.Name, tow.Service.RideAlong, tow.Service.ServiceQAndA.Key.Single()));
+                Assert.Equal(("30.247", "-97.77", "JohnSmith"), (tow.DropOffLocation.Latitude, tow.DropOffLocation.Longitude, tow.DropOffLocation.Name));
+            }
+            finally
+            {
+                CancelOpenRequests();
+                Environment.SetEnvironmentVariable("IOSHOST_LOCATION", null);
+                LogOutFromTheMenu();
+            }
+        }
+
+        // Encompass sends roadside requests to a partner's web page: the roadside page gets its
+        // address from GetEncompassRoadsideUrl and opens it in ARSWebPageView. The brand is
+        // process-wide, so this runs again in a test process of its own with this run's back end.
+        [Fact]
+        public void EncompassOpensThePartnersRoadsidePage()
+        {
+            const string encompass = "sylevel.lorsario.mobileapps.encompass";
+            if (Environment.GetEnvironmentVariable("IOSHOST_BUNDLE_ID") != encompass)
+            {
+                AppUnderTest.Start();
+                var start = new ProcessStartInfo("dotnet", $"test \"{typeof(RoadsideTests).Assembly.Location}\" --filter FullyQualifiedName~{nameof(EncompassOpensThePartnersRoadsidePage)}");
+                start.Environment["IOSHOST_BUNDLE_ID"] = encompass;
+                using var run = Process.Start(start);
+                Assert.True(run.WaitForExit(240000));
+                Assert.Equal(0, run.ExitCode);
+                return;
+            }
+            AppUnderTest.LogIn(AtLogin(), "rnguyen", "Harbor-Light-2026");
+            Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//DashboardView"));
+            var dashboard = Shown<DashboardViewModel>();
+            Run(dashboard.RoadSideCommand);
+            var roadside = Shown<RoadSideViewModel>();
+            Assert.True(WaitFor(() => roadside.DisplayRequestService));
+            Run(roadside.OnRequestServiceCommand);
+            var web = Shown<ARSWebPageViewModel>();
+            Assert.True(WaitFor(() => web.WebViewSource != null));
+            Assert.StartsWith("https://roadside.example/request?policyNumber=4100018001&token=", web.WebViewSource);
         }
     }
 }
