@@ -17,6 +17,7 @@ public static class IconFont
 /// </summary>
 public static class FontAwesome5ProRegular
 {
+    public const string AngleRight = "\uf105";
     public const string ArrowRight = "\uf061";
 }
 

@@ -53,6 +53,14 @@ namespace SyleVel.Tests
             Post(() => menu.MenuItemTapped.Execute(MenuPageTypes.RoadsideAssist));
         }
 
+        // As the user does: the menu tab first, then its Logout.
+        private static void LogOut()
+        {
+            Post(() => Shell.Current.GoToAsync("//HamburgerMenuView"));
+            Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//HamburgerMenuView"));
+            LogOutFromTheMenu();
+        }
+
         private static void LogInAsJohnSmith()
         {
             AppUnderTest.LogIn(AtLogin(), "jsmith", "Sunny-Day-2024");
@@ -138,7 +146,7 @@ namespace SyleVel.Tests
 
                 // The next session's dashboard shows the open request; the roadside entry opens it again
                 // (under the roadside page, which the menu pushes on top of it).
-                LogOutFromTheMenu();
+                LogOut();
                 LogInAsJohnSmith();
                 var dashboard = Shown<DashboardViewModel>();
                 Assert.True(WaitFor(() => dashboard.NotificationCardIsVisible && dashboard.NotificationCard.CardType == NotificationType.RoadsideInProgress));
@@ -166,7 +174,7 @@ namespace SyleVel.Tests
             {
                 CancelOpenRequests();
                 Environment.SetEnvironmentVariable("IOSHOST_LOCATION", null);
-                LogOutFromTheMenu();
+                LogOut();
             }
         }
 
@@ -186,7 +194,7 @@ namespace SyleVel.Tests
             }
             finally
             {
-                LogOutFromTheMenu();
+                LogOut();
             }
         }
 
@@ -227,7 +235,7 @@ namespace SyleVel.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("IOSHOST_LOCATION", null);
-                LogOutFromTheMenu();
+                LogOut();
             }
         }
 
@@ -255,7 +263,7 @@ namespace SyleVel.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("IOSHOST_LOCATION", null);
-                LogOutFromTheMenu();
+                LogOut();
             }
         }
 
@@ -321,7 +329,7 @@ namespace SyleVel.Tests
             {
                 CancelOpenRequests();
                 Environment.SetEnvironmentVariable("IOSHOST_LOCATION", null);
-                LogOutFromTheMenu();
+                LogOut();
             }
         }
 
