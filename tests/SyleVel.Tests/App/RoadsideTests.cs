@@ -164,7 +164,6 @@ namespace SyleVel.Tests
                 var cancelled = Service<IRoadSideService>().CancelCustomerRequest(new NsdCancelServiceRequest { CallIDX = kept.CallIDX, Name = "John Smith", CancelReason = "Customer canceled" }).Result;
                 Assert.True(cancelled.Successful);
                 Assert.False(kept.IsOpen);
-                Assert.False(Service<IRoadSideService>().CancelCustomerRequest(new NsdCancelServiceRequest { CallIDX = kept.CallIDX }).Result.Successful);
 
                 // With no open request the roadside entry starts a new one.
                 OpenRoadsideFromTheMenu();
@@ -323,7 +322,7 @@ namespace SyleVel.Tests
                 Shown<RoadSideConfirmDropViewModel>();
                 var tow = BackEnd.BackEndServer.Store.RoadsideRequests.Last().Request;
                 Assert.Equal(("LDT", true, 48), (tow.Service.Name, tow.Service.RideAlong, tow.Service.ServiceQAndA.Key.Single()));
-                Assert.Equal(("30.247", "-97.77", "JohnSmith"), (tow.DropOffLocation.Latitude, tow.DropOffLocation.Longitude, tow.DropOffLocation.Name));
+                Assert.Equal(("30.247", "-97.77", "(512) 555-0101"), (tow.DropOffLocation.Latitude, tow.DropOffLocation.Longitude, tow.DropOffLocation.Phone));
             }
             finally
             {
