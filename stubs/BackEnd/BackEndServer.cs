@@ -79,6 +79,7 @@ public static class BackEndServer
         PolicyExtraRoutes.Map(app, store);
         DocumentRoutes.Map(app, store);
         EndorsementPaymentRoutes.Map(app, store);
+        RoadsideRoutes.Map(app, store);
         app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Back-end stand-in listening on {string.Join(", ", app.Urls)}"));
         return app;
     }

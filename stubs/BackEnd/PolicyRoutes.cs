@@ -79,13 +79,23 @@ public static class PolicyRoutes
         {
             PolicyLevelCoverages = Map(info.PolicyLevelCoverages ?? new(), "Policy"),
             VehicleLevelCoverages = Map((info.Vehicles ?? new()).Where(v => v.IsRemoved != true).SelectMany(v => v.Coverages ?? new()), "Vehicle"),
-            // An ancillary product's coverages go by the product's code, each named by its type.
-            AncillaryCoverages = (info.AncillaryProducts ?? new()).SelectMany(a => (a.Coverages ?? new()).Select(c => new Coverage
-            {
-                CoverageName = a.CoreDetails?.Product, CoverageDescription = c.Type, PrintDisplay = c.Type, Limit = c.Level,
-                AnnualPremium = c.PremiumAmount ?? 0, EffectiveDate = a.CoreDetails?.EffectiveDate, CoverageLevel = "Ancillary",
-                Status = a.CoreDetails?.PolicyStatus ?? "Active"
-            })).ToList()
+            // An ancillary product's coverages go by the product's code, each named by its type; a
+            // product without coverages of its own (roadside, ...) is one active coverage named by it.
+            AncillaryCoverages = (info.AncillaryProducts ?? new()).SelectMany(a => a.Coverages is { Count: > 0 } coverages
+                ? coverages.Select(c => new Coverage
+                {
+                    CoverageName = a.CoreDetails?.Product, CoverageDescription = c.Type, PrintDisplay = c.Type, Limit = c.Level,
+                    AnnualPremium = c.PremiumAmount ?? 0, EffectiveDate = a.CoreDetails?.EffectiveDate, CoverageLevel = "Ancillary",
+                    Status = a.CoreDetails?.PolicyStatus ?? "Active"
+                })
+                : new[]
+                {
+                    new Coverage
+                    {
+                        CoverageName = a.CoreDetails?.Product, CoverageDescription = a.CoreDetails?.Product, EffectiveDate = a.CoreDetails?.EffectiveDate,
+                        CoverageLevel = "Ancillary", Status = a.CoreDetails?.PolicyStatus ?? "Active"
+                    }
+                }).ToList()
         });
     }
 
