@@ -16,14 +16,6 @@ namespace SyleVel.Tests
     [Collection("App")]
     public class AccountSessionTests
     {
-        private static T Shown<T>() where T : class
-        {
-            Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is T), string.Join(",", IosHost.Host.Shown));
-            return (T)IosHost.Host.CurrentPage.BindingContext;
-        }
-
-        private static void Post(Action action) => IosHost.Host.MainLoop.Post(action);
-
         private static LoginViewModel LogIn(string user, string password)
         {
             var login = AtLogin();

@@ -56,6 +56,16 @@ namespace SyleVel.Tests
             return condition();
         }
 
+        /// <summary>The page on screen once its view model is a T.</summary>
+        public static T Shown<T>() where T : class
+        {
+            Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is T), string.Join(",", IosHost.Host.Shown));
+            return (T)IosHost.Host.CurrentPage.BindingContext;
+        }
+
+        /// <summary>A user's tap or entry: it runs on the app's main loop.</summary>
+        public static void Post(Action action) => IosHost.Host.MainLoop.Post(action);
+
         public static LoginViewModel AtLogin()
         {
             Start();

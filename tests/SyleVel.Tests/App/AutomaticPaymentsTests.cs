@@ -21,14 +21,6 @@ namespace SyleVel.Tests
     [Collection("App")]
     public class AutomaticPaymentsTests
     {
-        private static void Post(Action action) => IosHost.Host.MainLoop.Post(action);
-
-        private static T Shown<T>() where T : class
-        {
-            Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is T), string.Join(",", IosHost.Host.Shown));
-            return (T)IosHost.Host.CurrentPage.BindingContext;
-        }
-
         private static PopUpViewModel Popup()
         {
             Assert.True(WaitFor(() => MopupService.Instance.PopupStack.LastOrDefault() is GenericPopUpView));

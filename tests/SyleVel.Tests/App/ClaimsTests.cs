@@ -24,14 +24,6 @@ namespace SyleVel.Tests
     [Collection("App")]
     public class ClaimsTests
     {
-        private static T Shown<T>() where T : class
-        {
-            Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is T), string.Join(",", IosHost.Host.Shown));
-            return (T)IosHost.Host.CurrentPage.BindingContext;
-        }
-
-        private static void Post(Action action) => IosHost.Host.MainLoop.Post(action);
-
         private static ClaimsViewModel ClaimsFromTheDashboard()
         {
             LogIn(AtLogin(), "jsmith", "Sunny-Day-2024");

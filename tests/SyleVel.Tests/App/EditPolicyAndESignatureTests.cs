@@ -29,14 +29,6 @@ namespace SyleVel.Tests
     [Collection("App")]
     public class EditPolicyAndESignatureTests
     {
-        private static T Shown<T>() where T : class
-        {
-            Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is T), string.Join(",", IosHost.Host.Shown));
-            return (T)IosHost.Host.CurrentPage.BindingContext;
-        }
-
-        private static void Post(Action action) => IosHost.Host.MainLoop.Post(action);
-
         // Edit Policy on the Policies tab opens the page that has the user call to change the policy:
         // its tap-to-call card dials customer service.
         [Fact]

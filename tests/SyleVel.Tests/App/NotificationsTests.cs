@@ -29,14 +29,6 @@ namespace SyleVel.Tests
     {
         private const string OpenPayLink = "sylevel-lorsario://OpenPay";
 
-        private static T Shown<T>() where T : class
-        {
-            Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is T), string.Join(",", IosHost.Host.Shown));
-            return (T)IosHost.Host.CurrentPage.BindingContext;
-        }
-
-        private static void Post(Action action) => IosHost.Host.MainLoop.Post(action);
-
         private static DashboardViewModel LogInAs(string user = "jsmith", string password = "Sunny-Day-2024")
         {
             LogIn(AtLogin(), user, password);

@@ -26,14 +26,6 @@ namespace SyleVel.Tests
     [Collection("App")]
     public class PaymentTests
     {
-        private static T Shown<T>() where T : class
-        {
-            Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is T), string.Join(",", IosHost.Host.Shown));
-            return (T)IosHost.Host.CurrentPage.BindingContext;
-        }
-
-        private static void Post(Action action) => IosHost.Host.MainLoop.Post(action);
-
         private static BackEnd.PolicyRecord Record(string policyNumber) => BackEnd.BackEndServer.Store.Policy(policyNumber);
 
         // The policy's record as it is now; the action puts it back in the store.

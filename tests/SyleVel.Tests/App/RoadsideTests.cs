@@ -25,14 +25,6 @@ namespace SyleVel.Tests
     [Collection("App")]
     public class RoadsideTests
     {
-        private static T Shown<T>() where T : class
-        {
-            Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is T), string.Join(",", IosHost.Host.Shown));
-            return (T)IosHost.Host.CurrentPage.BindingContext;
-        }
-
-        private static void Post(Action action) => IosHost.Host.MainLoop.Post(action);
-
         private static void Run<T>(ReactiveUI.ReactiveCommand<T, System.Reactive.Unit> command, T value = default) => Post(() => command.Execute(value).Subscribe());
 
         private static SyleVel.LorsaRio.MobileApps.Core.ViewModels.PopUps.PopUpViewModel Popup()

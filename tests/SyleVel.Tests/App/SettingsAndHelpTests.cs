@@ -29,14 +29,6 @@ namespace SyleVel.Tests
 
         private static global::SyleVel.LorsaRio.MobileApps.Core.IAppSettings Brand => global::SyleVel.LorsaRio.Maui.App.Settings;
 
-        private static T Shown<T>() where T : class
-        {
-            Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is T), string.Join(",", IosHost.Host.Shown));
-            return (T)IosHost.Host.CurrentPage.BindingContext;
-        }
-
-        private static void Post(Action action) => IosHost.Host.MainLoop.Post(action);
-
         private static T FromTheMenu<T>(MenuPageTypes entry, string user = "jsmith", string password = "Sunny-Day-2024") where T : class
         {
             LogIn(AtLogin(), user, password);
