@@ -17,6 +17,12 @@ using SyleVel.LorsaRio.MobileApps.Core.ViewModels.PopUps;
 using SyleVel.LorsaRio.MobileApps.Core.Views.ContentViews.Models;
 using SyleVel.LorsaRio.MobileApps.Core.Views.PopUps;
 using Xunit;
+using Microsoft.Extensions.DependencyInjection;
+using SyleVel.LorsaRio.Models.BusinessEntity.IDCards;
+using SyleVel.LorsaRio.Shared.Client.Features.IdCards;
+using SyleVel.LorsaRio.Shared.Client.Core.Services;
+using SyleVel.Tests.SharedClient;
+using System.Threading.Tasks;
 
 using static SyleVel.Tests.AppUnderTest;
 
@@ -187,6 +193,32 @@ namespace SyleVel.Tests
             finally
             {
                 LogOutFromTheMenu();
+            }
+        }
+
+        // No page of the app sends ID cards; the shared client's view model does: by e-mail (the policy's
+        // address or another), mail or fax, each a request the stand-in keeps for kpatel's policy.
+        [Fact]
+        public async Task TheLibrarySendsIdCardsByEMailMailAndFax()
+        {
+            var services = await LibraryUnderTest.LoggedIn("kpatel", "Tall-Pines-2026");
+            var session = services.GetRequiredService<IServiceOrchestrator>();
+            await session.PopulatePolicyData();
+            var policy = await session.GetDefaultPolicyAsync();
+            var jobs = BackEnd.BackEndServer.Store.IdCardJobs;
+            foreach (var (method, check) in new (string, Func<IDCardRequest, bool>)[]
+                     {
+                         ("Email", j => j is EmailIdCardPrintRequest e && e.EmailAddress == "cards@example.com" && e.UnitNumber == 2),
+                         ("Mail", j => j is MailIdCardPrintRequest && j.UnitNumber == 2),
+                         ("Fax", j => j is FaxIdCardPrintRequest f && f.faxNumber == "5125550142" && f.faxToName == "Body shop"),
+                     })
+            {
+                var send = services.GetRequiredService<IIdCardsViewModel>();
+                var request = send.SendRequestModel;
+                (request.DeliveryMethod, request.VehicleNumber, request.UseAlternativeEmail, request.AlternativeEmail, request.FaxNumber, request.Attention) =
+                    (method, 2, true, "cards@example.com", "5125550142", "Body shop");
+                Assert.True(await send.SendIdCards(policy), method);
+                Assert.Contains(jobs.Values, j => j.PolicyId == 14001 && check(j));
             }
         }
     }
