@@ -30,15 +30,13 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
     {
         private const string DeepLinkKey = "DeepLink";
         private readonly INavigationService _navigationService;
-        private readonly IEssentialsWrapper _essentials;
         private readonly StateManagerContainer _state;
         private readonly IFeatureChecker _featureChecker;
         private readonly Dictionary<NotificationType, NotificationModel> _shown = new();
 
-        public NotificationTrackingService(INavigationService navigationService, IEssentialsWrapper essentials, StateManagerContainer state, IFeatureChecker featureChecker)
+        public NotificationTrackingService(INavigationService navigationService, StateManagerContainer state, IFeatureChecker featureChecker)
         {
             _navigationService = navigationService;
-            _essentials = essentials;
             _state = state;
             _featureChecker = featureChecker;
         }
