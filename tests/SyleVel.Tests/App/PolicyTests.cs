@@ -228,26 +228,45 @@ namespace SyleVel.Tests
         }
 
         // A cancelled policy that may be reinstated stays on the dashboard with its cancellation date
-        // and the amount to reinstate; one with nothing to reinstate opens the cancelled-policy page,
-        // whose Close returns to the login page.
+        // and the amount to reinstate; one with nothing to reinstate opens the cancelled-policy page
+        // as soon as the dashboard has loaded, and its Close returns to the login page.
         [Fact]
         public void CancelledPoliciesShowTheReinstatementOrTheCancelledPolicyPage()
         {
-            ToDashboard("dcole", "Quiet-River-2026");
-            var dashboard = Shown<DashboardViewModel>();
-            Assert.True(WaitFor(() => dashboard.WelcomeMessage == "Welcome, dcole" && dashboard.NotificationCard?.SubHeader == "17 days left to reinstate your policy"));
-            Assert.Equal("This policy was cancelled on 11/20/2026. A payment amount of $215.40 is required to reinstate this policy.", dashboard.PolicyCancelledMessage);
-            Assert.Equal("//DashboardView", IosHost.Host.Shown.Last());
-            LogOutFromTheMenu();
+            try
+            {
+                ToDashboard("dcole", "Quiet-River-2026");
+                var dashboard = Shown<DashboardViewModel>();
+                Assert.True(WaitFor(() => dashboard.WelcomeMessage == "Welcome, dcole" && dashboard.NotificationCard?.SubHeader == "17 days left to reinstate your policy"));
+                Assert.Equal("This policy was cancelled on 11/20/2026. A payment amount of $215.40 is required to reinstate this policy.", dashboard.PolicyCancelledMessage);
+                Assert.Equal("//DashboardView", IosHost.Host.Shown.Last());
+            }
+            finally
+            {
+                LogOutFromTheMenu();
+            }
 
-            ToDashboard("pshaw", "Amber-Field-2026");
-            var cancelled = Shown<PolicyCancelledViewModel>();
-            Assert.True(WaitFor(() => cancelled.FirmId == 1));
-            Assert.StartsWith("Your Policy, 4100013005, has been canceled", cancelled.PolicyMessage);
-            Assert.Equal("1 Agency Plaza Austin, TX 78702", cancelled.Address);
-            Assert.Equal("service@belmeto.example", cancelled.Email);
-            Post(() => cancelled.OnCloseButtonCommand.Execute().Subscribe());
-            Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//LoginView"));
+            LogIn(AtLogin(), "pshaw", "Amber-Field-2026");
+            try
+            {
+                var cancelled = Shown<PolicyCancelledViewModel>();
+                Assert.Equal("//DashboardView/PolicyCancelledView", IosHost.Host.Shown.Last());
+                Assert.True(WaitFor(() => cancelled.FirmId == 1));
+                Assert.StartsWith("Your Policy, 4100013005, has been canceled", cancelled.PolicyMessage);
+                Assert.Equal("1 Agency Plaza Austin, TX 78702", cancelled.Address);
+                Assert.Equal("service@belmeto.example", cancelled.Email);
+            }
+            finally
+            {
+                // The cancelled-policy page's Close is its log-out; any other page has the menu's.
+                if (IosHost.Host.CurrentPage?.BindingContext is PolicyCancelledViewModel shown)
+                {
+                    Post(() => shown.OnCloseButtonCommand.Execute().Subscribe());
+                    Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//LoginView"));
+                }
+                else
+                    LogOutFromTheMenu();
+            }
         }
     }
 }
