@@ -176,7 +176,8 @@ namespace SyleVel.Tests
             }
             var on = Environment.GetEnvironmentVariable("APPTEST_STEP") == "on";
             Start();
-            Assert.True(WaitFor(() => Application.Current?.Resources.MergedDictionaries.Count > 0));
+            // The app's first page comes after App's constructor has loaded the themes.
+            Assert.True(WaitFor(() => IosHost.Host.CurrentPage != null));
             Assert.Equal(!on, Application.Current.Resources.MergedDictionaries.Any(theme => theme is JALTARIXDarkTheme));
 
             var settings = FromTheMenu<SettingsViewModel>(MenuPageTypes.Settings, "mgarcia", "Blue-Ocean-2025");
