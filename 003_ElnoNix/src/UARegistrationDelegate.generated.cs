@@ -92,7 +92,7 @@ namespace ElnoNix {
 		/// This constructor serves the registrar: it adopts an existing native handle and marks it
 		/// NativeRef, so the managed object does not call native init a second time.
 		/// </summary>
-		internal UARegistrationDelegate (nint nativeHandle, global::ObjCRuntime.IManagedRegistrar dummy) : this ()
+		internal UARegistrationDelegate (nint nativeHandle, global::ObjCRuntime.IManagedRegistrar dummy) : this (global::Foundation.NSObjectFlag.Empty)
 		{
 			handle = (global::ObjCRuntime.NativeHandle) nativeHandle;
 			flags = Flags.NativeRef;
