@@ -236,15 +236,18 @@ public class EntryBehaviour : Behavior<JALTARIX_CustomEntry>
     private string ProcessIsNumeric(string entryText, string oldString, string newString, int maxLength)
     {
         var result = entryText;
-        // When characters were added, only the last one is checked as a number; deletions re-check
-        // the whole text without spaces.
+        // When characters were added, only the inserted characters are checked as a number;
+        // deletions re-check the whole text without spaces.
         if (oldString != null)
             if (newString.Length > oldString.Length)
             {
                 var lastCharacter = "";
                 if (oldString.Length > 0)
                 {
-                    lastCharacter = entryText.Remove(0, entryText.Length - 1);
+                    var start = 0;
+                    while (start < oldString.Length && oldString[start] == newString[start])
+                        start++;
+                    lastCharacter = newString.Substring(start, newString.Length - oldString.Length);
                 }
                 else
                 {
@@ -253,7 +256,7 @@ public class EntryBehaviour : Behavior<JALTARIX_CustomEntry>
 
                 if ((!double.TryParse(lastCharacter, out var results)))
                 {
-                    entryText = entryText.Remove(entryText.Length - 1);
+                    entryText = oldString.Length > 0 ? oldString : entryText.Remove(entryText.Length - 1);
                     result = entryText;
                 }
             }
@@ -385,7 +388,10 @@ public class EntryBehaviour : Behavior<JALTARIX_CustomEntry>
                 var lastCharacter = "";
                 if (oldString.Length > 0)
                 {
-                    lastCharacter = entryText.Remove(0, entryText.Length - 1);
+                    var start = 0;
+                    while (start < oldString.Length && oldString[start] == newString[start])
+                        start++;
+                    lastCharacter = newString.Substring(start, newString.Length - oldString.Length);
                 }
                 else
                 {
@@ -395,12 +401,12 @@ public class EntryBehaviour : Behavior<JALTARIX_CustomEntry>
                 // A space is allowed only once; a second space is removed. Non-digits are dropped.
                 if ((!double.TryParse(lastCharacter, out var results)) && lastCharacter != " ")
                 {
-                    entryText = entryText.Remove(entryText.Length - 1);
+                    entryText = oldString.Length > 0 ? oldString : entryText.Remove(entryText.Length - 1);
                     result = entryText;
                 }
                 else if (lastCharacter == " " && oldString.Contains(" "))
                 {
-                    entryText = entryText.Remove(entryText.Length - 1);
+                    entryText = oldString;
                     result = entryText;
                 }
             }
