@@ -78,7 +78,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Controls
             // The content shows when the current brand is listed and the visible flag is true.
             // Negate flips that result. For example, a listed brand with visible true gives true,
             // and with Negate true it gives false. An unlisted brand with Negate true gives true.
-            this.IsVisible = (_brandNames.Contains(Settings.Brand) && _IsVisiblePropertyValue) ^ _negatePropertyValue;
+            base.IsVisible = (_brandNames.Contains(Settings.Brand) && _IsVisiblePropertyValue) ^ _negatePropertyValue;
         }
 
         public static readonly BindableProperty Brandroperty = BindableProperty.Create(
@@ -116,7 +116,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Controls
             // Brand is a comma-separated list such as "A, b". Each entry is trimmed and matched to
             // ApplicationBrand without regard to case. Blank entries and names that match no enum
             // member are skipped silently.
-            foreach (var brand in newBrand.Split(',').ToList())
+            foreach (var brand in (newBrand ?? String.Empty).Split(',').ToList())
             {
                 var trimmedUpperBrand = brand.Trim().ToUpper();
                 ApplicationBrand _brand;
