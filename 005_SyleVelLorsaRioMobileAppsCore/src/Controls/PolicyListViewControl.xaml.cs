@@ -113,11 +113,11 @@ public partial class PolicyListViewControl : StackLayout
             // Policy counts are only computed when the first element exists; otherwise driver,
             // vehicle and watercraft counts stay at zero.
             bool hasValidPolicy = PolicyCollection is not null && PolicyCollection.Count > 0 && PolicyCollection[0] is not null;
-            int? driverCount = !hasValidPolicy ? 0 : PolicyCollection?.SelectMany(c => c?.Drivers)?.ToList()?.Count;
+            int? driverCount = !hasValidPolicy ? 0 : PolicyCollection?.Where(c => c?.Drivers != null).SelectMany(c => c.Drivers)?.ToList()?.Count;
 
             List<VehicleModel> vehicles = new();
             if(hasValidPolicy)
-                vehicles = PolicyCollection?.SelectMany(c => c?.Vehicles)?.ToList()?.FilterWatercraftVehicles();
+                vehicles = PolicyCollection?.Where(c => c?.Vehicles != null).SelectMany(c => c.Vehicles)?.ToList()?.FilterWatercraftVehicles();
 
             int? vehiclesCount = vehicles?.Count;
             // Pluralises only above one, so 0 and 1 both use the singular text, e.g. "1 Vehicle",
@@ -127,7 +127,7 @@ public partial class PolicyListViewControl : StackLayout
 
             List<VehicleModel> watercrafts = new();
             if(hasValidPolicy)
-                watercrafts = PolicyCollection?.SelectMany(c => c?.Vehicles)?.ToList()?.FilterOtherVehicles();
+                watercrafts = PolicyCollection?.Where(c => c?.Vehicles != null).SelectMany(c => c.Vehicles)?.ToList()?.FilterOtherVehicles();
 
             int? watercraftCount = watercrafts?.Count;
             string watercraftText = watercraftCount > 1 ? AppResources.PolicyListWatercrafts : AppResources.PolicyListWatercraft;
@@ -187,7 +187,7 @@ public partial class PolicyListViewControl : StackLayout
                                         .IsEnabledAsync("EnableCVPolicy");
         if(hasValidPolicy)
         {
-            foreach (PolicyModel PolicyMdl in PolicyCollection)
+            foreach (PolicyModel PolicyMdl in PolicyCollection.Where(c => c != null))
             {
                 string IconType = GetIconType(PolicyMdl);
                 if (!string.IsNullOrEmpty(IconType) && !iconTypesDetected.Contains(IconType))
@@ -245,7 +245,7 @@ public partial class PolicyListViewControl : StackLayout
         string[] rvTypes = Shared.Client.Core.Constants.RecreationalVehicleProducts;
 
         // Removed vehicles are ignored; a null IsRemoved counts as not removed.
-        if (PolicyMdl.Vehicles.Where(a => !a.IsRemoved).Any(a => rvTypes.Contains(a.Type)))
+        if (PolicyMdl.Vehicles?.Where(a => !a.IsRemoved).Any(a => rvTypes.Contains(a.Type)) == true)
             return "RecreationalVehicleIcon";
 
         return "PersonalAutoIcon";
