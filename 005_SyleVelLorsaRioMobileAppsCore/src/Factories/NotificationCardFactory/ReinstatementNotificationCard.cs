@@ -40,11 +40,13 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Factories.NotificationCardFactory
 
         private async Task<ReinstatementNotificationCard> InitializeAsync(NotificationType cardType)
         {
-            // policy is dereferenced on the next line before any null check, so the later policy
-            // != null tests do not protect that call.
+            // policy may be null; the details lookup below is skipped in that case, and the later
+            // policy != null tests guard the remaining uses.
             var policy = await PolicyHelpers.GetCurrentOrDefaultPolicy();
             // Looked up once for every card type, even those that never read the details.
-            var reinstatementDetails = await this._networkCache.GetReinstatementDetailsAsync(policy.GetRootPolicyNumber());
+            var reinstatementDetails = policy != null
+                ? await this._networkCache.GetReinstatementDetailsAsync(policy.GetRootPolicyNumber())
+                : null;
             switch (cardType)
             {
                 case NotificationType.ReinstatementCancelled:
