@@ -101,12 +101,13 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
 
         async Task<GeoCodeAutoCompleteResult> LocationAutoCompleteFromGoogleData(GooglePlaceAutoCompleteResult googleAutoCompleteData, double startLat = 0d, double startLon = 0d, DistanceUOM distanceUnitOfMeasure = DistanceUOM.Miles)
         {
-            var status = googleAutoCompleteData.Status;
+            var status = googleAutoCompleteData?.Status;
             var locations = new List<GeoCodeLocation>();
-            foreach (var p in googleAutoCompleteData.AutoCompletePlaces)
+            foreach (var p in googleAutoCompleteData?.AutoCompletePlaces ?? new List<GooglePlaceAutoCompletePrediction>())
             {
                 var item = await GetLocationFromGooglePlace(p, startLat, startLon, distanceUnitOfMeasure);
-                locations.Add(item);
+                if (item != null)
+                    locations.Add(item);
             }
 
             return new GeoCodeAutoCompleteResult(status, locations);
@@ -115,6 +116,8 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
         async Task<GeoCodeLocation> GetLocationFromGooglePlace(GooglePlaceAutoCompletePrediction place, double startLat, double startLon, DistanceUOM distanceUnitOfMeasure)
         {
             GeoCodeLocation loc = await GetLocationDetailsFromGooglePlace(place.PlaceId);
+            if (loc == null)
+                return null;
             loc.MainText = place.StructuredFormatting.MainText;
             loc.SecondaryText = place.StructuredFormatting.SecondaryText;
             loc.StartingLatitude = startLat;
@@ -126,6 +129,8 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
         async Task<GeoCodeLocation> GetLocationDetailsFromGooglePlace(string placeId)
         {
             var details = await GetPlaceDetails(placeId);
+            if (details == null)
+                return null;
             return new GeoCodeLocation(details.Name, "", details.Latitude, details.Longitude, "");
         }
 
@@ -160,7 +165,9 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
                     var json = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
                     if (!string.IsNullOrWhiteSpace(json) && json != "ERROR")
                     {
-                        result = new GooglePlace(JObject.Parse(json));
+                        var jsonObject = JObject.Parse(json);
+                        if (jsonObject["result"] != null)
+                            result = new GooglePlace(jsonObject);
                     }
                 }
             }
