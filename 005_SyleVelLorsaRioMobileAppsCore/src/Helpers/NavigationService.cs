@@ -154,16 +154,21 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
                     targetVMName = App.IsBrandJALTARIX || App.IsBrandJALTARIX360 ? "//LoginView_JALTARIX" : "//LoginView";
                 }
 
-                MainThread.BeginInvokeOnMainThread(()
+                MainThread.BeginInvokeOnMainThread(async ()
                     => {
-                        // The GoToAsync task is not awaited, so navigation may still be running
+                        // The queued work is not awaited here, so navigation may still be running
                         // when this method returns.
-                        Shell.Current.GoToAsync(targetVMName, animate, navData);
+                        try
+                        {
+                            await Shell.Current.GoToAsync(targetVMName, animate, navData);
+                            // Runs after the navigation has completed, so it reads the updated stack.
+                            SetBackButtonVisibility();
+                        }
+                        catch (Exception ex)
+                        {
+                            _loggingService.LogException(ex);
+                        }
                     });
-
-                // Runs before the queued navigation has happened, so it reads the stack as it was
-                // before this navigation.
-                SetBackButtonVisibility();
 
             }
             catch (Exception e)
