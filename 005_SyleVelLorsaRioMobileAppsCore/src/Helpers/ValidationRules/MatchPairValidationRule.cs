@@ -17,10 +17,10 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers.ValidationRules
             // match. Other types use Item1's Equals.
             if (value.Item1.Value is string)
             {
-                return string.Equals(value.Item1.Value.ToString(), value.Item2.Value.ToString(), StringComparison.Ordinal);
+                return string.Equals(value.Item1.Value.ToString(), value.Item2.Value?.ToString(), StringComparison.Ordinal);
             }
 
-            return value.Item1.Value.Equals(value.Item2.Value);
+            return Equals(value.Item1.Value, value.Item2.Value);
         }
     }
 }
