@@ -90,7 +90,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers.ValidationRules
         /// </summary>
         public void ForceError(string ErrorMessage)
         {
-            Errors.Clear();
+            Errors = new List<string>();
 
             Errors.Add(ErrorMessage);
             IsValid = false;
