@@ -47,7 +47,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
                         }
                         // The match is an ordinal substring test on the lower-cased Type, so
                         // "Watercraft" and "PWC Watercraft" both count as watercraft.
-                        if ((value.Type?.ToLower()).IndexOf("watercraft", System.StringComparison.Ordinal) < 0)
+                        if (((value.Type?.ToLower())?.IndexOf("watercraft", System.StringComparison.Ordinal) ?? -1) < 0)
                             listToReturn.Add(value);
                     }
                     else
@@ -71,7 +71,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
                 // coverages is never returned.
                 if (value.Coverages?.Any() == true)
                 {
-                    if ((value.Type?.ToLower()).IndexOf("watercraft", System.StringComparison.Ordinal) >= 0)
+                    if (((value.Type?.ToLower())?.IndexOf("watercraft", System.StringComparison.Ordinal) ?? -1) >= 0)
                         listToReturn.Add(value);
                 }
             }
@@ -92,7 +92,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
                 if (value.Coverages?.Any() == true)
                 {
 
-                    if ((value.Type?.ToLower()).IndexOf("watercraft", System.StringComparison.Ordinal) >= 0)
+                    if (((value.Type?.ToLower())?.IndexOf("watercraft", System.StringComparison.Ordinal) ?? -1) >= 0)
                         listToReturn.Add(value);
                 }
             }
