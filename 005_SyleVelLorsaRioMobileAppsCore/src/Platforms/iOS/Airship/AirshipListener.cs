@@ -120,16 +120,15 @@ public class AirshipListener : UAPushNotificationDelegate
 
     public string ConvertPlistToJson(string plist)
     {
-      plist = plist.Replace("=", ":");
-      plist = plist.Replace(";", ",");
+      plist = Regex.Replace(plist, "\"(?:[^\"\\\\]|\\\\.)*\"|[=;]", m => m.Value == "=" ? ":" : m.Value == ";" ? "," : m.Value);
 
       // Bare keys get quoted. The character class includes ^ and -, so a key such as ^d can be
       // matched without quotes.
       plist = Regex.Replace(plist, @"(?<=\{|,)\s*([a-zA-Z0-9_\-^]+)\s*:", "\"$1\":");
 
-      // Only bare values made of letters, _, -, ^ or / get quoted. Digit-only values stay unquoted
-      // and parse as JSON numbers.
-      plist = Regex.Replace(plist, @":\s*([a-zA-Z_\-^/]+)(?=\s*[,\}])", ":\"$1\"");
+      // Bare values made of letters, digits, _, -, ^ or / get quoted when they hold at least one letter,
+      // _, ^ or /. Digit-only values stay unquoted and parse as JSON numbers.
+      plist = Regex.Replace(plist, @":\s*([a-zA-Z0-9_\-^/]*[a-zA-Z_^/][a-zA-Z0-9_\-^/]*)(?=\s*[,\}])", ":\"$1\"");
 
       // Every ; became a comma, so the last entry of each block leaves one before the brace.
       // Example: {aps={alert=Hi;};} becomes {"aps":{"alert":"Hi"}}.
