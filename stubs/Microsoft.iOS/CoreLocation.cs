@@ -60,5 +60,7 @@ namespace CoreLocation
             Location = new CLLocation(latitude, longitude);
             Delegate?.LocationsUpdated(this, new[] { Location });
         }
+
+        public void StopUpdatingLocation() { }
     }
 }

@@ -98,6 +98,8 @@ namespace WebKit
 
         public void AddUserScript(WKUserScript userScript) => UserScripts.Add(userScript);
         public void AddScriptMessageHandler(IWKScriptMessageHandler scriptMessageHandler, string name) => MessageHandlers[name] = scriptMessageHandler;
+        public void RemoveScriptMessageHandler(string name) => MessageHandlers.Remove(name);
+        public void RemoveAllUserScripts() => UserScripts.Clear();
     }
 
     public class WKWebViewConfiguration : NSObject

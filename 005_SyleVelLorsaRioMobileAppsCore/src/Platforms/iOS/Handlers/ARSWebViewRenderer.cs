@@ -17,6 +17,12 @@ public class ARSWebViewRenderer: WkWebViewRenderer
     {
         base.OnElementChanged(e);
         var oldElementController = e.OldElement;
+        if (oldElementController != null)
+        {
+            _locationManager.StopUpdatingLocation();
+            this.Configuration.UserContentController.RemoveScriptMessageHandler("locationHandler");
+            this.Configuration.UserContentController.RemoveAllUserScripts();
+        }
         if (e.NewElement != null)
         {
             var  extendedWebViewModel = Element as ARSWebView;
