@@ -81,11 +81,10 @@ public class IDCardService
         int vehiclesCount = term?.Vehicles?.Where(v => v.IsRemoved != true)?.Count() ?? 0;
         if (vehiclesCount >= 1)
         {
-            // The single-card screen opens for Vehicles[0] of the unfiltered list, so with one
-            // non-removed vehicle it may still show a removed one that sits first.
+            // The single-card screen opens for the first non-removed vehicle.
             if (vehiclesCount == 1 || IsSingleIDCardPDF)
             {
-                await _navigationService.PushViewModel<IDCardViewModel>(term.Vehicles[0], true, false, false);
+                await _navigationService.PushViewModel<IDCardViewModel>(term.Vehicles.First(v => v.IsRemoved != true), true, false, false);
             }
             else
             {
@@ -115,9 +114,8 @@ public class IDCardService
             return false;
         }
 
-        // A null IsSuspended throws InvalidOperationException here rather than being treated as
-        // false.
-        if (vehicle.IsSuspended!.Value)
+        // A null IsSuspended is treated as false.
+        if (vehicle.IsSuspended == true)
         {
             return false;
         }
