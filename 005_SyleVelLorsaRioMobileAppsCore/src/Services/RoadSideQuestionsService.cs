@@ -145,6 +145,7 @@ public class RoadSideQuestionsData
         catch (Exception LogException)
         {
             LoggingService.LogException(LogException, null, true);
+            Questions.Clear();
         }
 
         // The fallback is matched ignoring case; an unknown code leaves the list empty. The Value
