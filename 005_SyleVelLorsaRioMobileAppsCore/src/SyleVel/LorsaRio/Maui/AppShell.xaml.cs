@@ -96,11 +96,11 @@ namespace SyleVel.LorsaRio.Maui
                         {
                             // iOS pushes the menu and settings view models one after the other.
                             // Other platforms jump with one absolute route that carries an empty
-                            // NavModel.
+                            // NavModel, when the menu tab exists.
                             await _navigationService.PushViewModel<HamburgerMenuViewModel>(false, false, false);
                             await _navigationService.PushViewModel<SettingsViewModel>(false, false, false);
                         }
-                        else
+                        else if (TabStripBottom.Items.Any(item => item.Title == "Menu" || item.Title == "More"))
                         {
                             var appShellNav = new Dictionary<string, object>
                             {
@@ -494,8 +494,8 @@ namespace SyleVel.LorsaRio.Maui
                 TabStripBottom.Items.Add(GetTabDefinition<ClaimsView>("Claims", "\uf660"));
             }
 
-            // Without this feature, no menu tab is added, and the style-change path still routes
-            // to the menu page by name.
+            // Without this feature, no menu tab is added; the style-change path then routes to the
+            // menu page by name on iOS only.
             var useHamburgerMenu = await featureManager.IsEnabledAsync("UseHamburgerMenu");
             if (useHamburgerMenu)
             {
