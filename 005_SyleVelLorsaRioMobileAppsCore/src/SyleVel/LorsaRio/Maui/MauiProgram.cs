@@ -93,8 +93,8 @@ public static class MauiProgram
         Thread.CurrentThread.CurrentUICulture = cultureInfo;
         CultureInfo.CurrentCulture = cultureInfo;
         CultureInfo.CurrentUICulture = cultureInfo;
-        // Only the default UI culture is set for new threads. DefaultThreadCurrentCulture is left
-        // unchanged.
+        // The default culture and UI culture are also set for new threads.
+        CultureInfo.DefaultThreadCurrentCulture = cultureInfo;
         CultureInfo.DefaultThreadCurrentUICulture = cultureInfo;
 
         // Add Google Maps Platform
