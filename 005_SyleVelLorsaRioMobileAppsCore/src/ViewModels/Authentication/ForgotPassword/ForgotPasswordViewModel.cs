@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
 using System.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
@@ -39,6 +40,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
         private List<string> _messages;
         private bool _isBusy;
         private bool _isCVPolicy;
+        private int _policyTypeRequestId;
         private ValidatablePair<string> _businessEntry;
         private ValidatablePair<string> _zipCode;
         private ValidatablePair<string> _lastName;
@@ -322,9 +324,9 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
             // Any text that DateTime.TryParse accepts is rewritten into the exact 10-character
             // form that the length rule expects. Unparseable text is left as it is and fails
             // validation.
-            if (!string.IsNullOrWhiteSpace(BirthDate.Item1.Value) && DateTime.TryParse(BirthDate.Item1.Value, out var dt))
+            if (!string.IsNullOrWhiteSpace(BirthDate.Item1.Value) && DateTime.TryParse(BirthDate.Item1.Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out var dt))
             {
-                BirthDate.Item1.Value = dt.ToString("MM/dd/yyyy");
+                BirthDate.Item1.Value = dt.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
             }
 
             // All three fields are validated before the results are combined, so every invalid
@@ -337,7 +339,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
             {
                 // Sets _dob only after validation passes. The date sent onward is read from this
                 // field.
-                DateTime.TryParse(BirthDate.Item1.Value, out _dob);
+                DateTime.TryParse(BirthDate.Item1.Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out _dob);
             }
             else
             {
@@ -458,14 +460,20 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
                 return;
 
             IsBusy = true;
+            var requestId = ++_policyTypeRequestId;
 
-            // Fire-and-forget task. Property changes are raised from a thread-pool thread, not the
-            // UI thread.
-            _ = Task.Run(async () =>
+            // Fire-and-forget task. It starts on the calling thread, so property changes are raised
+            // on the captured context; only the latest lookup updates the properties.
+            _ = ((Func<Task>)(async () =>
             {
                 try
                 {
-                    if (await ValidCVPolicyAsync(policyNumber))
+                    var isCVResult = await ValidCVPolicyAsync(policyNumber);
+                    if (requestId != _policyTypeRequestId)
+                    {
+                        return;
+                    }
+                    if (isCVResult)
                     {
                         IsCVPolicy = true;
                     }
@@ -475,8 +483,8 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
                     }
                 }
                 catch { /* swallow & keep UI responsive */ }
-                finally { IsBusy = false; } // reset IsBusy
-            });
+                finally { if (requestId == _policyTypeRequestId) IsBusy = false; } // reset IsBusy
+            }))();
         }
 
 
@@ -547,7 +555,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.ForgotPassw
                 {
                     PolicyNumber = PolicyNumber.Item1.Value,
                     LastName = EntryFormatHelper.UndoSmartPunctuation(LastName.Item1.Value),
-                    DateOfBirth = DateTime.Parse(BirthDate.Item1.Value)
+                    DateOfBirth = DateTime.Parse(BirthDate.Item1.Value, CultureInfo.InvariantCulture)
                 };
             }
 
