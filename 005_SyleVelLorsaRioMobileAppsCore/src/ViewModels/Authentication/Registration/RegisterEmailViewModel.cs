@@ -76,8 +76,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Registratio
                     return;
 
                 // The session entry is read fresh on every save; if it is absent, user is null and
-                // the dereferences below throw, which the catch block only logs, so the screen
-                // stays put.
+                // the dereferences below throw, which the catch block answers with the error popup.
                 AuthenticatedUserModel user = await _stateManagerContainer.Session.GetAsync<AuthenticatedUserModel>("User");
 
                 var phoneNumbers = new List<PhoneNumber>();
@@ -128,6 +127,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Registratio
                 else
                 {
                     Console.WriteLine("Error occurred");
+                    ShowErrorPopup();
                 }
 
                 user = null;
@@ -135,6 +135,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Authentication.Registratio
             catch (Exception ex)
             {
                 Console.WriteLine($"[Warning Error occurred]: {ex}");
+                ShowErrorPopup();
             }
         }
 
