@@ -281,22 +281,19 @@ public class RegistrationCredentialsViewModel : BaseViewModel
                         if (string.IsNullOrEmpty(ViewModel.RequestModel.UserName))
                             ViewModel.RequestModel.UserName = dataModel.UserName;
                         dataModel.Password = ViewModel.RequestModel.Password;
-                        ViewModel.RequestModel.ConfirmPassword = ViewModel.RequestModel.Password;
-                        ViewModel.RequestModel.AcceptTerms = TermsAndCondition.Value;
+                        dataModel.ConfirmPassword = ViewModel.RequestModel.Password;
+                        dataModel.AcceptTerms = TermsAndCondition.Value;
                         ViewModel.RequestModel.PolicyNumber = dataModel.PolicyNumber;
                         ViewModel.RequestModel.LastName = dataModel.LastName;
                         ViewModel.RequestModel.DateOfBirth = dataModel.DateOfBirth;
-                        scValidationResponse = ViewModel.RequestModel.Validate();
+                        scValidationResponse = dataModel.Validate();
                     }
                 }
 
 
                 var isSuccess = false;
 
-                // From here on the shared register view model holds dataModel as its request; in
-                // the non-Encompass else branch above, the confirm password, terms, policy number,
-                // last name and date of birth were written to the previous RequestModel, not to
-                // dataModel.
+                // From here on the shared register view model holds dataModel as its request.
                 _registerVM.RequestModel = dataModel;
 
                 // The feature flag is only queried for the JALTARIX brand; for every other brand
