@@ -12,7 +12,9 @@ using System.Reactive.Linq;
 using Microsoft.Extensions.Options;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using SyleVel.LorsaRio.MobileApps.Core.Helpers;
 using SyleVel.LorsaRio.Maui;
@@ -52,6 +54,7 @@ public class RegistrationViewModel : BaseViewModel
     private bool _isCVPolicy;
     private bool _isBusy;
     private string _verifyRegistrationText;
+    private int _policyTypeRequestId;
 
     public ReactiveCommand<Unit, Unit> NextCommand
     {
@@ -332,8 +335,6 @@ public class RegistrationViewModel : BaseViewModel
             appStateRollouts = await GetAppStateRolloutsAsync();
         }
 
-        appStateRollouts = null;
-
         if (appStateRollouts is null)
         {
             var appUtilityService = Service<IApplicationUtilityService>();
@@ -434,12 +435,12 @@ public class RegistrationViewModel : BaseViewModel
     private bool AreFieldsValid()
     {
         // Normalizes any parseable date before the exact 10-character rule runs. For example,
-        // "1/2/1990" becomes "01/02/1990". Parsing follows the current culture.
+        // "1/2/1990" becomes "01/02/1990". Parsing uses the invariant, month-first culture.
         if (!string.IsNullOrWhiteSpace(BirthDate.Item1.Value))
         {
-            if (DateTime.TryParse(BirthDate.Item1.Value, out var formattedDate))
+            if (DateTime.TryParse(BirthDate.Item1.Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out var formattedDate))
             {
-                BirthDate.Item1.Value = formattedDate.ToString("MM/dd/yyyy");
+                BirthDate.Item1.Value = formattedDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
             }
         }       
         // Each Validate runs on its own line, not inside a single && expression, so every field
@@ -450,7 +451,7 @@ public class RegistrationViewModel : BaseViewModel
         if (birthValid)
         {
             // dob is read later by Navigate. It is only refreshed when the birth date is valid.
-            DateTime.TryParse(BirthDate.Item1.Value, out dob);
+            DateTime.TryParse(BirthDate.Item1.Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out dob);
         }
         else
         {
@@ -503,7 +504,7 @@ public class RegistrationViewModel : BaseViewModel
         {
             PolicyNumber = PolicyNumber.Item1.Value,
             LastName = LastName.Item1.Value.UndoSmartPunctuation(),
-            DateOfBirth = DateTime.Parse(BirthDate.Item1.Value)
+            DateOfBirth = DateTime.Parse(BirthDate.Item1.Value, CultureInfo.InvariantCulture)
 
         };
 
@@ -562,6 +563,7 @@ public class RegistrationViewModel : BaseViewModel
         }
 
         IsBusy = true;        
+        var requestId = Interlocked.Increment(ref _policyTypeRequestId);
         // Detection runs in the background so typing is not blocked, and IsBusy is true until it
         // ends. The CV lookup is tried first, so an all-digit number the backend reports as CV
         // takes the CV path. If neither check matches, both flags keep the values from the
@@ -570,12 +572,12 @@ public class RegistrationViewModel : BaseViewModel
         {
             try
             {   
-                if (await ValidCVPolicyAsync(policyNumber))
+                if (await ValidCVPolicyAsync(policyNumber) && requestId == Volatile.Read(ref _policyTypeRequestId))
                 {
                     IsNpsPolicy = false;
                     IsCVPolicy = true;
                 }
-                else if (ValidNpsPolicy(policyNumber))
+                else if (requestId == Volatile.Read(ref _policyTypeRequestId) && ValidNpsPolicy(policyNumber))
                 {
                     IsCVPolicy = false;
                     IsNpsPolicy = true;
@@ -586,7 +588,8 @@ public class RegistrationViewModel : BaseViewModel
             }
             finally
             {
-                IsBusy = false;
+                if (requestId == Volatile.Read(ref _policyTypeRequestId))
+                    IsBusy = false;
             }
         });
     }
