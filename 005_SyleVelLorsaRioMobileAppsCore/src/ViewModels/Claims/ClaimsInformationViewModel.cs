@@ -63,9 +63,10 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Claims
             }
             finally
             {
-                // Runs after the catch too, so the Error state set there is overwritten at once
-                // and the page always ends in None.
-                PageState = LayoutState.None;
+                // Runs after the catch too, so the Error state set there is kept; otherwise
+                // the page ends in None.
+                if (PageState != LayoutState.Error)
+                    PageState = LayoutState.None;
             }
         }
 
