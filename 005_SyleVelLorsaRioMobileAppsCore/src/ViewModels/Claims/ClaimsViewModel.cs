@@ -173,9 +173,12 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Claims
             }
             finally
             {
-                // Runs after the catch as well, so an Error state never stays visible;
+                // Runs after the catch as well, but keeps an Error state visible;
                 // InitializeClaimsAsync swallows its own errors in any case.
-                PageState = LayoutState.None;
+                if (PageState != LayoutState.Error)
+                {
+                    PageState = LayoutState.None;
+                }
             }
         }
 
