@@ -120,7 +120,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.ContactUs
                 // The flag is read again on every Init, so toggling it affects the next visit to
                 // this screen.
                 var cvFeature = await FeatureManager.IsEnabledAsync("EnableCVPolicy");
-                if (Policy.Product.Equals("CV") && cvFeature)
+                if (Policy?.Product.Equals("CV") == true && cvFeature)
                 {
                     if (Policy.DistributionChannel != Models.Enums.Channel.None)
                     {
@@ -135,7 +135,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.ContactUs
 
             // The CV branch above does not return, so this check still runs after it. A CV policy
             // sold through a channel other than None or Agency ends with both display flags true.
-            if (Policy.DistributionChannel == Models.Enums.Channel.Agency)
+            if (Policy?.DistributionChannel == Models.Enums.Channel.Agency)
             {
                 this.ShouldDisplayAgentViewControl = true;
                 return;
