@@ -301,8 +301,8 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard
         /// <returns>Task</returns>
         public override async Task Init(NavModel initData)
         {
-            // The finally block always runs last, so the page ends in LayoutState.None even after
-            // a failure and the Error state set in the catch is overwritten at once.
+            // The finally block always runs last and returns the page to LayoutState.None unless
+            // the catch has set the Error state, which is kept so the retry layout is shown.
             try
             {
                 // Set to loading state while we refresh policy config
@@ -320,7 +320,10 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard
             }
             finally
             {
-                PageState = LayoutState.None;
+                if (PageState != LayoutState.Error)
+                {
+                    PageState = LayoutState.None;
+                }
             }
         }
 
