@@ -73,8 +73,11 @@ public class ESignWebViewModel : PolicyBaseViewModel
         }
         finally
         {
-            // This runs after the catch, so the Error state set there is always replaced by None.
-            PageState = LayoutState.None;
+            // This runs after the catch and keeps the Error state set there.
+            if (PageState != LayoutState.Error)
+            {
+                PageState = LayoutState.None;
+            }
         }
     }
 
