@@ -47,7 +47,6 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.GoPaperless
         /// <summary>
         /// Gets or sets the field that holds the acknowledgement value
         /// </summary>
-        [Reactive]
         public ValidatableObject<bool> Acknowledgement
         {
             get { return _acknowledgement; }
@@ -67,7 +66,6 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.GoPaperless
         /// <summary>
         /// Gets or sets the field that holds the email address value
         /// </summary>
-        [Reactive]
         public ValidatableObject<string> EmailAddress
         {
             get { return _emailAddress; }
@@ -134,7 +132,6 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.GoPaperless
 
         public Microsoft.Maui.Controls.Command PageRetryCommand { get; }
 
-        [Reactive]
         public bool HideGoPaperlessMessaging
         {
             get { return _hideGoPaperlessMessaging; }
@@ -177,6 +174,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.GoPaperless
 
         public override async Task Init(NavModel initData)
         {
+            bool initFailed = false;
             try
             {
                 await base.Init(initData);
@@ -191,13 +189,14 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.GoPaperless
             }
             catch (Exception)
             {
-                // Because the finally block follows, the page state always ends as None, even
-                // after the Error state is set here.
+                // The finally block leaves the Error state set here in place.
+                initFailed = true;
                 PageState = CommunityToolkit.Maui.Converters.LayoutState.Error;
             }
             finally
             {
-                PageState = CommunityToolkit.Maui.Converters.LayoutState.None;
+                if (!initFailed)
+                    PageState = CommunityToolkit.Maui.Converters.LayoutState.None;
             }           
         }
 
