@@ -129,11 +129,11 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.IDCard
         }
         private async Task RetryDownload()
         {
-            // Retry uses CurrentTerm, not the term chosen at load, so after a renewal-term load
-            // this retries a different term than the popup's Retry.
-            if (_idCardSvc.PolicyAllowsIDCard(CurrentTerm))
+            // Retry uses the term chosen at load, the same one the popup's Retry uses.
+            var term = tempTerm ?? CurrentTerm;
+            if (_idCardSvc.PolicyAllowsIDCard(term))
             {
-                await StartIDCardDownLoad(CurrentTerm, _currentVehicle);
+                await ExecuteDownload(term);
             }
         }
 
