@@ -35,23 +35,18 @@ public class IDCardsListViewModel : PolicyBaseViewModel
         }
     }
 
-    [ObservableAsProperty]
     public List<VehicleModel>? Vehicles => SelectedPolicyTerm?.Vehicles?.FilterWatercraftVehicles();
 
-    [ObservableAsProperty]
     public string? PolicyNumber => SelectedPolicyTerm?.PolicyNumber;
 
-    [ObservableAsProperty]
     public string? Product => SelectedPolicyTerm?.Product;
 
-    [ObservableAsProperty]
     public List<DriverModel>? Drivers => SelectedPolicyTerm?.Drivers;
 
     /// <summary>
     /// Resolution order is previous term, then renewal term, then current term; if SelectedPolicyId
     /// is null and a term's PolicyId is also null, that term matches first.
     /// </summary>
-    [ObservableAsProperty]
     public PolicyModel? SelectedPolicyTerm => PreviousTerm?.PolicyId == SelectedPolicyId
                                                ? PreviousTerm
                                                : RenewalTerm?.PolicyId == SelectedPolicyId
