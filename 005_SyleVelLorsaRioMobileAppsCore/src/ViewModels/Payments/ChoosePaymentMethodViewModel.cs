@@ -323,8 +323,10 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Payments
                     if (deleteResponse.Successful)
                     {
                         // The row is removed only after the server confirms. The popup closes
-                        // either way, and MaxSavedMethods is not re-notified.
+                        // either way, and MaxSavedMethods is re-notified after removal.
                         PaymentMethods.Remove(model);
+                        HasSavedPayments = PaymentMethods.Any();
+                        this.RaisePropertyChanged(nameof(MaxSavedMethods));
                     }
                     
                     HidePopup();
