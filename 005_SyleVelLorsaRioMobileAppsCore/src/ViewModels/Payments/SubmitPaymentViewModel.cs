@@ -316,6 +316,7 @@ public class SubmitPaymentViewModel : PaymentBaseViewModel
         }
         catch (Exception e)
         {
+            HidePopup();
             // The diagnostic snapshot can fail itself. This inner try makes sure the original
             // exception is still logged without it.
             try
