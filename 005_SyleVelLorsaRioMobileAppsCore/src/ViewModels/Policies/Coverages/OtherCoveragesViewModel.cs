@@ -141,10 +141,9 @@ public class OtherCoveragesViewModel : PolicyBaseViewModel
         var nonDeletedVehicles = this.CurrentTerm?.Vehicles?
             .Where(v => v.IsRemoved != true).ToList();
 
-        // nonDeletedVehicles is null when the term or its vehicle list is null, and Count() then
-        // throws before the home check runs; IsHomePolicy.Value throws when Policy is null. Both
-        // happen outside the try block.
-        if (nonDeletedVehicles.Count() > 0 || this.IsHomePolicy.Value)
+        // nonDeletedVehicles is null when the term or its vehicle list is null, and IsHomePolicy is
+        // null when Policy is null; both then count as not applicable.
+        if (nonDeletedVehicles?.Count() > 0 || this.IsHomePolicy == true)
         {
             try
             {
@@ -156,9 +155,9 @@ public class OtherCoveragesViewModel : PolicyBaseViewModel
                     if (this.IsHomePolicy.Value)
                     {
                         // Takes the limit of the first coverage on each property whose friendly
-                        // name contains "umbrella"; a property without one makes FirstOrDefault
-                        // return null and the Limit access throws, which the catch below logs.
+                        // name contains "umbrella"; properties without one are skipped.
                         gcsm = this.Properties
+                            .Where(m => m.Property.Coverages.Any(u => u.FriendlyName.ToLower().IndexOf(this.coveragesValue) >= 0))
                             .Select(m => new OtherCoveragesModel()
                             { CoverageTitle = umbrellaTitle, LimitTitle = m.Property.Coverages.Where(u => u.FriendlyName.ToLower().IndexOf(this.coveragesValue) >= 0).ToList().FirstOrDefault().Limit })
                             .GroupBy(p => new { p.CoverageTitle })
@@ -451,7 +450,7 @@ public class OtherCoveragesViewModel : PolicyBaseViewModel
         // Parse the value and check if it is less than or equal to 5
         if (double.TryParse(value, out double numericValue) && numericValue <= 5)
         {
-            return $"{value:P2}".Replace(" %", "%").Replace(".00", string.Empty).Trim(); // Convert to percentage format
+            return $"{numericValue:P2}".Replace(" %", "%").Replace(".00", string.Empty).Trim(); // Convert to percentage format
         }
 
         // Return value with space in front if needed
