@@ -227,9 +227,11 @@ public class PolicyCoverageViewModel : PolicyBaseViewModel
                 }
             }
 
-            if (eteCoverageModel != null)
+            var vehicleEteCoverage = v.Coverages.FirstOrDefault(x => x.Name == "ETE");
+            if (vehicleEteCoverage != null)
             {
-                v.Coverages.Add(new CoverageExtendedModel(eteCoverageModel, Policy));
+                v.Coverages.Remove(vehicleEteCoverage);
+                v.Coverages.Add(new CoverageExtendedModel(vehicleEteCoverage, Policy));
             }
         });
     }
