@@ -76,20 +76,30 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Coverages
                     && rawCoverages is not null
                     && !rawCoverages.Where(c => c.Name == "WCPersLiab").Any()
                     && CurrentTerm.Coverages.Where(c => c.Name == "WCPersLiab" && c.Limit != "0").Any();
+                Action restoreLimit = null;
                 if (displayWorkerCoverage)
                 {
                     var wc = CurrentTerm.Coverages.Where(c => c.Name == "WCPersLiab").FirstOrDefault();
                     if(wc is not null)
                     {
                         // This changes the Limit of the shared term coverage object itself, not a
-                        // copy, so every later reader of CurrentTerm sees "1".
+                        // copy, so the original value is put back once the list is converted.
+                        var originalLimit = wc.Limit;
+                        restoreLimit = () => wc.Limit = originalLimit;
                         wc!.Limit = "1";
                         // Each read of OptionalCoverages builds a fresh list, so the term coverage
                         // is appended at most once per read.
                         rawCoverages.Add(wc);
                     }
                 }
-                return ConvertCoverage(rawCoverages, Policy);
+                try
+                {
+                    return ConvertCoverage(rawCoverages, Policy);
+                }
+                finally
+                {
+                    restoreLimit?.Invoke();
+                }
             }
         }
 
