@@ -424,14 +424,14 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Coverages
         }
 
         /// <summary>
-        /// Apart from the C360 and Edge early returns, every path ends with showMinimumHurricane
-        /// false, so the final expression returns false.
+        /// Apart from the C360 and Edge early returns, MD and NJ set showMinimumHurricane false,
+        /// so the final expression returns false for those states.
         /// </summary>
         public bool DisplayMinimumHurricane
         {
             get
             {
-                var showMinimumHurricane = false;
+                var showMinimumHurricane = true;
                 var property = this.Property;
                 bool hasMinimumHurricane =
                     !string.IsNullOrEmpty(property?.MinimumHurricane)
