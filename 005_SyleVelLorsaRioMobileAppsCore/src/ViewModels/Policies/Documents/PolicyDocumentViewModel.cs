@@ -152,15 +152,19 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Documents
             }
 
             // Write permission is checked before read permission; a denial of either ends Init
-            // silently with no popup and no state change.
+            // with the error popup and the loading state cleared.
             var writeStatus = await _fileService.CheckPermissions<Permissions.StorageWrite>();
             if (writeStatus != PermissionStatus.Granted)
             {
+                PageState = LayoutState.None;
+                ShowError();
                 return;
             }
             var readStatus = await _fileService.CheckPermissions<Permissions.StorageRead>();
             if (readStatus != PermissionStatus.Granted)
             {
+                PageState = LayoutState.None;
+                ShowError();
                 return;
             }
 
@@ -178,15 +182,15 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.Policies.Documents
             }
             catch (Exception e)
             {
-                // The Error state set here is overwritten by the finally block, so the page always
-                // ends in None after this try.
+                // The Error state set here is kept by the finally block.
                 PageState = LayoutState.Error;
                 Console.WriteLine(e);
                 ShowError();
             }
             finally
             {
-                PageState = LayoutState.None;
+                if (PageState != LayoutState.Error)
+                    PageState = LayoutState.None;
             }
         }
 
