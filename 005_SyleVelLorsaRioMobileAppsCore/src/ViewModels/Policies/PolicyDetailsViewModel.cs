@@ -149,12 +149,11 @@ public class PolicyDetailsViewModel : PolicyBaseViewModel, IQueryAttributable
         get
         {
             var lst = new List<IndexedDriverModel>();
-            if (SelectedPolicyTerm != null)
+            if (SelectedPolicyTerm?.Drivers != null)
                 foreach (var model in SelectedPolicyTerm.Drivers)
                 {
                     // 1-based position; IndexOf returns the first equal driver, so equal driver
-                    // models share an index. A null Drivers list throws, and the exception is not
-                    // caught here.
+                    // models share an index. A null Drivers list yields an empty list.
                     var index = SelectedPolicyTerm.Drivers.IndexOf(model) + 1;
                     lst.Add(new IndexedDriverModel {Index = index, Model = model});
                 }
@@ -218,14 +217,15 @@ public class PolicyDetailsViewModel : PolicyBaseViewModel, IQueryAttributable
             if (SelectedPolicyTerm is HouseholdPolicyModel policy)
             {
                 // Indexes here are 0-based, unlike the 1-based vehicle and driver indexes. A null
-                // Properties list makes AddRange throw.
+                // Properties list adds nothing.
                 var properties = policy.Properties?.Select((property, index) =>
                     new PropertyInfoViewModel(Policy)
                     {
                         Property = property,
                         Index = index
                     }).ToList();
-                list.AddRange(properties);
+                if (properties is not null)
+                    list.AddRange(properties);
             }
 
             return list;
@@ -652,6 +652,7 @@ public class PolicyDetailsViewModel : PolicyBaseViewModel, IQueryAttributable
 
         // Unsubscriptions
         _messagingCenter.UnSubscribe<EssentialsWrapper, bool>(this, "ESignResultUpdated");
+        _messagingCenter.UnSubscribe<SubmitPaymentViewModel, bool>(this, "PaymentProcessedSuccessfully");
     }
 
     #endregion
@@ -772,16 +773,16 @@ public class PolicyDetailsViewModel : PolicyBaseViewModel, IQueryAttributable
                 {
                     CoverageDetailsTitle = "Other Coverages";
                     // Property checks keep any umbrella found on vehicles, but watercraft is
-                    // overwritten by the property result alone. A null FriendlyName on a property
-                    // coverage throws.
+                    // overwritten by the property result alone. A property coverage with a null
+                    // FriendlyName does not match.
                     IsUmbrellaCoverageAvailable =
                         IsUmbrellaCoverageAvailable || Properties.Any(c =>
                             c.Property.Coverages.Any(coverageModel =>
-                                coverageModel.FriendlyName.ToLower().IndexOf(UmbrellaValue,
+                                coverageModel.FriendlyName?.ToLower().IndexOf(UmbrellaValue,
                                     StringComparison.OrdinalIgnoreCase) >= 0));
                     IsWatercraftCoverageAvailable = watercraftFlow && Properties.Any(c =>
                         c.Property.Coverages.Any(coverageModel =>
-                            coverageModel.FriendlyName.ToLower().IndexOf(WatercraftValue,
+                            coverageModel.FriendlyName?.ToLower().IndexOf(WatercraftValue,
                                 StringComparison.OrdinalIgnoreCase) >=
                             0));
                 }
@@ -795,7 +796,7 @@ public class PolicyDetailsViewModel : PolicyBaseViewModel, IQueryAttributable
                 if (Properties != null)
                     IsUmbrellaCoverageAvailable = Properties.Any(c =>
                         c.Property.Coverages.Any(coverageModel =>
-                            coverageModel.FriendlyName.ToLower().IndexOf(UmbrellaValue,
+                            coverageModel.FriendlyName?.ToLower().IndexOf(UmbrellaValue,
                                 StringComparison.OrdinalIgnoreCase) >= 0)
 
                     );
