@@ -267,7 +267,9 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
                     customerServiceRequest.ServiceLocation.Name = customerServiceRequest.CustomerInfo.FirstName+" "+customerServiceRequest.CustomerInfo.LastName;
                     customerServiceRequest.ServiceLocation.Phone = customerServiceRequest.CustomerInfo.Phone;
                     
+#if DEBUG
                     System.Console.WriteLine(JsonConvert.SerializeObject(customerServiceRequest));
+#endif
                     
                     //show the loading indicator
                     await _popupHelper.ShowPopup(new PopUpConfigModel
