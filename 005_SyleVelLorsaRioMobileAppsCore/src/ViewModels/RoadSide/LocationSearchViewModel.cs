@@ -135,12 +135,12 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
             var response = await _geoCodeService.SearchNearby(placeText);
             var placeResult = response.Locations;
 
-            // May return null when no location is cached; the distance loop uses it without a
-            // check.
+            // May return null when no location is cached; distances are then left unset.
             var loc = await Microsoft.Maui.Devices.Sensors.Geolocation.GetLastKnownLocationAsync();
 
             // This loop runs before the null check on the results below, so a null Locations fails
             // here first.
+            if (loc != null)
             foreach (GeoCodeLocation prediction in placeResult)
             {
                 double dist =  Microsoft.Maui.Devices.Sensors.Location.CalculateDistance(loc, new Microsoft.Maui.Devices.Sensors.Location(prediction.Latitude, prediction.Longitude), Microsoft.Maui.Devices.Sensors.DistanceUnits.Miles);
