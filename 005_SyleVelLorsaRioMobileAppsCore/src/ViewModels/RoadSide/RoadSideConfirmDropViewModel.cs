@@ -171,6 +171,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
         private string _driverNote;
         private string _callID;
         private string _arrivalTime;
+        private IDispatcherTimer _statusTimer;
 
         public RoadSideConfirmDropViewModel(
             ILoggingService l,
@@ -197,6 +198,16 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
         public override void ViewIsAppearing(object sender, EventArgs e)
         {
             LoggingService.LogEvent(LogEventNames.Roadside_Confirm_Location_Screen_View);
+            if (_statusTimer != null && !_statusTimer.IsRunning)
+            {
+                _statusTimer.Start();
+            }
+        }
+
+        public override void ViewIsDisappearing(object sender, EventArgs e)
+        {
+            base.ViewIsDisappearing(sender, e);
+            _statusTimer?.Stop();
         }
 
         public override async Task Init(NavModel initData)
@@ -233,12 +244,14 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
         }
 
         /// <summary>
-        /// Each call creates a new timer that is started but never kept or stopped, so calling this
-        /// twice doubles the status requests.
+        /// Each call stops any earlier timer and creates a new one, which is kept so it can be
+        /// stopped when the user leaves.
         /// </summary>
         private void StartPooling()
         {
+            _statusTimer?.Stop();
             IDispatcherTimer timer = Application.Current.Dispatcher.CreateTimer();
+            _statusTimer = timer;
             timer.Interval = TimeSpan.FromSeconds(5);
             // The tick hops to the main thread before the awaited call, so the bound ArrivalTime
             // is set from the UI thread.
@@ -406,6 +419,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
         }
         private void ExecuteBackCommand()
         {
+            _statusTimer?.Stop();
             _navigationService.NavigateToDashboard();
         }
     }
