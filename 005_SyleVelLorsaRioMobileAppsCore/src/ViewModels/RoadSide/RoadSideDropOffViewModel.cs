@@ -129,8 +129,8 @@ public class RoadSideDropOffViewModel : PolicyBaseViewModel
             customerServiceRequest = initData.Data as NsdCustomerServiceRequest;
         }
 
-        // Until the GPS fix returns, currentLocation stays null, and IsDistanceValid dereferences
-        // it without a check.
+        // Until the GPS fix returns, currentLocation stays null, and confirming shows the
+        // unknown-location popup.
         this.currentLocation = await this.LoadCurrentLocationByGPS();
         if (this.currentLocation is not null)
         {
@@ -169,10 +169,11 @@ public class RoadSideDropOffViewModel : PolicyBaseViewModel
 
     public async Task SetCurrentLocationByGPS()
     {
-        this.currentLocation = await this.LoadCurrentLocationByGPS();
+        GeoCodeLocation loc = await this.LoadCurrentLocationByGPS();
+        this.currentLocation = loc ?? this.currentLocation;
         // A null result is passed on and ignored by ApplyLocation, so the previous location stays
         // shown.
-        this.ApplyLocation(this.currentLocation);
+        this.ApplyLocation(loc);
     }
 
     public void ApplyLocation(GeoCodeLocation loc, bool updateText = true)
@@ -244,6 +245,12 @@ public class RoadSideDropOffViewModel : PolicyBaseViewModel
     {
         // The distance check runs before the feature-flag check, so an over-limit drop-off never
         // reaches validation or submission.
+        if (currentLocation is null)
+        {
+            await NotifyUnknownLocation();
+            return;
+        }
+
         if (!IsDistanceValid())
         {
             await _navigationService.PushViewModel<RoadSideDropPNonHappyPathViewModel>();
