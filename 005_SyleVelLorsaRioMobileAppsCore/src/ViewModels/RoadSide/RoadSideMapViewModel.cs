@@ -72,10 +72,7 @@ public class RoadSideMapViewModel : PolicyBaseViewModel
         if (initData.Data is NsdCustomerServiceRequest) customerServiceRequest = initData.Data as NsdCustomerServiceRequest;
         // Subscribe before the GPS lookup so a place picked on the search page is not missed while
         // the lookup is still waiting.
-        _messagingCenter.Subscribe<LocationSearchViewModel, GeoCodeLocation>(this, "LocationSelected", (arg1, arg2) =>
-        {
-            if (arg2 != null) ApplyLocation(arg2);
-        });
+        SubscribeLocationSelected();
 
         _currentLocation = await LoadCurrentLocationByGPS();
         if (_currentLocation != null) ApplyLocation(_currentLocation, true);
@@ -84,7 +81,17 @@ public class RoadSideMapViewModel : PolicyBaseViewModel
     public override void ViewIsAppearing(object sender, EventArgs e)
     {
         searchOpen = false;
+        SubscribeLocationSelected();
         LoggingService.LogEvent(LogEventNames.Roadside_Location_Screen_View);
+    }
+
+    private void SubscribeLocationSelected()
+    {
+        _messagingCenter.UnSubscribe<LocationSearchViewModel, GeoCodeLocation>(this, "LocationSelected");
+        _messagingCenter.Subscribe<LocationSearchViewModel, GeoCodeLocation>(this, "LocationSelected", (arg1, arg2) =>
+        {
+            if (arg2 != null) ApplyLocation(arg2);
+        });
     }
 
     public override void ViewIsDisappearing(object sender, EventArgs e)
@@ -123,10 +130,10 @@ public class RoadSideMapViewModel : PolicyBaseViewModel
 
     public async Task SetCurrentLocationByGPS()
     {
-       _currentLocation = await LoadCurrentLocationByGPS();
+       var location = await LoadCurrentLocationByGPS();
        // A null result is ignored inside ApplyLocation, so the previous location and label stay on
        // screen.
-       ApplyLocation(_currentLocation, true);
+       ApplyLocation(location, true);
     }
     
     /// <summary>
@@ -163,6 +170,12 @@ public class RoadSideMapViewModel : PolicyBaseViewModel
 
     private async Task ConfirmLocation()
     {
+        if (_currentLocation == null)
+        {
+            await NotifyUnknownLocation();
+            return;
+        }
+
         _messagingCenter.UnSubscribe<LocationSearchViewModel, GeoCodeLocation>(this, "LocationSelected");
         // Notes are never left null. An empty or missing note is sent as an empty string.
         customerServiceRequest.Service.Notes = !string.IsNullOrEmpty(DriverNote) ? DriverNote : string.Empty;
@@ -176,8 +189,7 @@ public class RoadSideMapViewModel : PolicyBaseViewModel
         // flow always continues to the drop-off or contact screen.
         if (day2Roadside)
         {
-            // Coordinates are sent as strings using the current culture's number format. This
-            // throws if no location was ever set.
+            // Coordinates are sent as strings using the current culture's number format.
             customerServiceRequest.ServiceLocation = new NsdServiceLocation
             {
                 Longitude = _currentLocation.Longitude.ToString(), 
@@ -238,9 +250,10 @@ public class RoadSideMapViewModel : PolicyBaseViewModel
                     AcceptButtonTitle = "Ok",
                     AllowBackgroundTapToClose = true
                 }).ConfigureAwait(false);
+                return;
             }
 
-            // This runs even after a failed submit. Four seconds later the popup is hidden and the
+            // This runs only after a successful submit. Four seconds later the popup is hidden and the
             // confirmation screen is pushed with the result's Value.
             Device.StartTimer(TimeSpan.FromSeconds(4), () =>
             {
