@@ -45,10 +45,13 @@ public class RoadSideNonHappyPathViewModel : PolicyBaseViewModel
         // case.
         if (Policy.AsPolicy()?.AncillaryProducts?.Count > 0)
         {
-            // If ancillary products exist but none matches "road", FirstOrDefault returns null and
-            // reading PolicyNumber throws.
-            policyNumber = Policy.AsPolicy().AncillaryProducts.FirstOrDefault(c => c.Product.ToLower().Equals("road", StringComparison.OrdinalIgnoreCase))!.PolicyNumber;
-            PolicyTitle = $"Your Roadside Policy #{policyNumber}";
+            // If ancillary products exist but none matches "road", the main policy title is kept.
+            var roadProduct = Policy.AsPolicy().AncillaryProducts.FirstOrDefault(c => c.Product.ToLower().Equals("road", StringComparison.OrdinalIgnoreCase));
+            if (roadProduct != null)
+            {
+                policyNumber = roadProduct.PolicyNumber;
+                PolicyTitle = $"Your Roadside Policy #{policyNumber}";
+            }
         }
     }
     private void ExecuteCallCommand()
