@@ -220,8 +220,9 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
             }
             finally
             {
-                // The page always leaves the loading state here, whether loading worked or not.
-                PageState = LayoutState.None;
+                // The page leaves the loading state here; an Error state set above is kept.
+                if (PageState != LayoutState.Error)
+                    PageState = LayoutState.None;
             }
         }
 
@@ -243,7 +244,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide
                 // Continue can rewrite the service name to LDT before opening the final-questions
                 // step. When the user comes back, the name saved on first load is restored and
                 // continue is disabled until the answers are validated again.
-                if (currentServiceName != null && (currentServiceName.Equals("LDT") || currentServiceName.Equals("FB") || currentServiceName.Equals("TOW")))
+                if (currentServiceName != null && (currentServiceName.Length == 0 || currentServiceName.Equals("LDT") || currentServiceName.Equals("FB") || currentServiceName.Equals("TOW")))
                 {
                     QuestionsService.CustomerServiceRequest.Service.Name = originalServiceName;
                     
