@@ -158,10 +158,11 @@ public class SecurityViewModel : PolicyBaseViewModel
 
     private async Task DisplayBiometricsAsync()
     {
-        // If biometrics are unavailable, a popup is shown and the method returns, leaving the
-        // switch on and the saved value set to true.
+        // If biometrics are unavailable, the switch is turned off (saving false), a popup is
+        // shown and the method returns.
         if (!await Plugin.Fingerprint.CrossFingerprint.Current.IsAvailableAsync())
         {
+            IsBiometricsToggled = false;
             await _popUpHelper.ShowPopup(new PopUpConfigModel
             {
                 Title = AppResources.BiometricAuthenticationFailedTitle,
