@@ -189,7 +189,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Views.Authentication.ForgotPassword
             };
             zipCodeEntry.SetDynamicResource(JALTARIX_RequiredEntry.EntryStyleProperty, "DefaultCustomEntry");
             zipCodeEntry.SetBinding(JALTARIX_RequiredEntry.EntryTextProperty, new Binding("ZipCode.Item1.Value"));
-            zipCodeEntry.SetBinding(JALTARIX_RequiredEntry.ErrorProperty, new Binding("ZipCode.IsValid", converter: inverseBoolConverter));
+            zipCodeEntry.SetBinding(JALTARIX_RequiredEntry.ErrorProperty, new Binding("ZipCode.Item1.IsValid", converter: inverseBoolConverter));
             zipCodeEntry.SetBinding(JALTARIX_RequiredEntry.ErrorsListProperty, new Binding("ZipCode.Item1.Errors"));
             zipCodeEntry.SetValue(JALTARIX_RequiredEntry.KeyboardTypeProperty, Keyboard.Numeric);
             zipCodeEntry.SetValue(JALTARIX_RequiredEntry.MaxLengthProperty, 20);
