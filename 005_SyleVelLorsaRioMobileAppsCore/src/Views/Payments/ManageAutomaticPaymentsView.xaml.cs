@@ -38,6 +38,17 @@ public partial class ManageAutomaticPaymentsView : BasePage<ManageAutomaticPayme
 		}
 	}
 
+    protected override void OnAppearing()
+    {
+        base.OnAppearing();
+
+        if (DeviceInfo.Platform != DevicePlatform.iOS)
+        {
+            draftDatePicker.DismissPicker -= DismissPicker;
+            draftDatePicker.DismissPicker += DismissPicker;
+        }
+    }
+
     protected override void OnDisappearing()
     {
         base.OnDisappearing();
