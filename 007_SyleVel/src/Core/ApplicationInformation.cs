@@ -91,7 +91,7 @@ namespace SyleVel.Core
 
             using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             {
-                await fileStream.ReadAsync(buffer, 0, 2048);
+                await fileStream.ReadAsync(buffer, 0, 2048).ConfigureAwait(false);
             }
 
             // Offset 60 of the DOS header holds the file offset of the PE signature. The signature
