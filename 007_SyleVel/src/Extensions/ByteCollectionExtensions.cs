@@ -60,7 +60,7 @@ namespace SyleVel.Extensions
             // enumerated again here and on the next line.
             var result = new char[source.Count() / 2]; //Avoid problems with data alignment
 
-            System.Buffer.BlockCopy( source.ToArray(), 0, result, 0, source.Count() );
+            System.Buffer.BlockCopy( source.ToArray(), 0, result, 0, result.Length * 2 );
 
             return new string( result );
         }
