@@ -74,7 +74,7 @@ namespace SyleVel.Extensions
             }
 
             // The result has the time of day dropped.
-            return source.AddDays( -1 * difference ).Date;
+            return new DateTimeOffset( source.AddDays( -1 * difference ).Date, source.Offset );
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace SyleVel.Extensions
             // Integer division rounds the tick count up to a multiple of ts. For example, 10:07
             // with 15 minutes gives 10:15, and an exact multiple stays unchanged. A zero ts throws
             // DivideByZeroException.
-            return new DateTime( (dt.Ticks + ts.Ticks - 1)/ts.Ticks*ts.Ticks );
+            return new DateTimeOffset( (dt.Ticks + ts.Ticks - 1)/ts.Ticks*ts.Ticks, dt.Offset );
         }
 
         /// <summary>
