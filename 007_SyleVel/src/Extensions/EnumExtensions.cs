@@ -93,15 +93,16 @@ namespace SyleVel.Extensions
             foreach (var stringValue in stringValues.Select(x => x.ExTrim()))
             {
                 DescriptionAttribute attribute = null;
+                StringValueAttribute stringAttribute = null;
                 var fieldInfo = source.GetType().GetTypeInfo().GetDeclaredField(stringValue);
                 if (fieldInfo != null)
                 {
                     attribute = fieldInfo.GetCustomAttribute<DescriptionAttribute>();
+                    stringAttribute = fieldInfo.GetCustomAttribute<StringValueAttribute>();
                 }
-                // With no description, the fallback is GetStringValue of the whole source, not of
-                // this piece. For a flags value every undescribed flag therefore receives the
-                // string value of the first flag, not its own.
-                results.Add(attribute == null ? source.GetStringValue() : attribute.Description);
+                // With no description, the fallback is the string value of this piece, so every
+                // undescribed flag contributes its own entry.
+                results.Add(attribute != null ? attribute.Description : stringAttribute != null ? stringAttribute.Value : stringValue);
             }
             return results.ToArray();
         }
