@@ -40,7 +40,7 @@ public sealed class EmailAddress : IEquatable<EmailAddress>
     /// Explicit cast to a string from an email.
     /// </summary>
     /// <param name="source">Source email value.</param>
-    public static implicit operator string(EmailAddress source) => source.ToString();
+    public static implicit operator string(EmailAddress source) => source?.ToString();
 
     /// <summary>
     /// Explicit cast to an email from a string.
@@ -83,6 +83,11 @@ public sealed class EmailAddress : IEquatable<EmailAddress>
     /// </summary>
     /// <param name="obj">Object to compare.</param>
     public override bool Equals(object obj) => Equals(obj as EmailAddress);
+
+    /// <summary>
+    /// Hash code derived from the local and domain parts, ignoring case as equality does.
+    /// </summary>
+    public override int GetHashCode() => HashCode.Combine(StringComparer.InvariantCultureIgnoreCase.GetHashCode(Local), StringComparer.InvariantCultureIgnoreCase.GetHashCode(Domain));
 
     /// <inheritdoc />
     /// <remarks>
