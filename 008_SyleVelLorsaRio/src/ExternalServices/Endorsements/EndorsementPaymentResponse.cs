@@ -9,8 +9,8 @@ using Newtonsoft.Json.Linq;
 public class EndorsementPaymentResponse: RestResponseObject<EndorsementPaymentRequest>
 {
 	/// <summary>
-	/// Hides the base Request with a narrower type; its setter is private and nothing here assigns
-	/// it.
+	/// Hides the base Request with a narrower type; its setter is private and the constructor
+	/// assigns it.
 	/// </summary>
 	public new EndorsementPaymentRequest Request { get; private set; }
 
@@ -44,5 +44,5 @@ public class EndorsementPaymentResponse: RestResponseObject<EndorsementPaymentRe
 		}
 	}
 
-	public EndorsementPaymentResponse( EndorsementPaymentRequest request, byte[] buffer, bool faulted, string faultReason ) : base( request, buffer, faulted, faultReason ) { }
+	public EndorsementPaymentResponse( EndorsementPaymentRequest request, byte[] buffer, bool faulted, string faultReason ) : base( request, buffer, faulted, faultReason ) { Request = request; }
 }
