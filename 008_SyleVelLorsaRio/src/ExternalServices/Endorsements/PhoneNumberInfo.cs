@@ -33,7 +33,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
         /// <summary>
         /// Gets the record type of the information regarding the phone; home, work, etc.
         /// </summary>
-        [JsonProperty("Type", ItemConverterType = typeof(StringEnumConverter))]
+        [JsonProperty("Type"), JsonConverter(typeof(StringEnumConverter))]
         public PhoneCategory Category { get; set; }
 
         /// <summary>
