@@ -38,10 +38,10 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
 					.ForMember(destination => destination.AdditionalProductLineItems, map => map.MapFrom(source => source.SelectTokens(AdditionalProductsPath)))
 					.AfterMap((source, destination) =>
 					{
-						// The seed is a fresh LineItem, so an empty list still gets a Total line
-						// built from the seed's default values.
+						// The seed is a zero Total line, so an empty list still gets a Total line
+						// with the Total description and line type.
 						var total = destination.VehicleLineItems.Aggregate(
-							new PolicyRateChangeInfo.LineItem(),
+							new PolicyRateChangeInfo.LineItem() { Description = "Total", LineType = PolicyRateChangeInfo.LineItemType.Total },
 							(total, line) => new PolicyRateChangeInfo.LineItem()
 							{
 								Description = "Total",
@@ -60,7 +60,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
 						// Same summing as for vehicles, kept separate so each list carries only
 						// its own total.
 						var total = destination.AdditionalProductLineItems.Aggregate(
-							new PolicyRateChangeInfo.LineItem(),
+							new PolicyRateChangeInfo.LineItem() { Description = "Total", LineType = PolicyRateChangeInfo.LineItemType.Total },
 							(total, line) => new PolicyRateChangeInfo.LineItem()
 							{
 								Description = "Total",
