@@ -121,7 +121,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
                     .ForMember(destination => destination.FirstName, map => map.MapFrom(source => source.Value.SelectToken("FirstName")))
                     .ForMember(destination => destination.LastName, map => map.MapFrom(source => source.Value.SelectToken("LastName")))
                     .ForMember(destination => destination.MiddleName, map => map.MapFrom(source => source.Value.SelectToken("MiddleName")))
-                    .ForMember(destination => destination.Incidents, map => map.MapFrom(source => source.Value.SelectToken("Conviction")))
+                    .ForMember(destination => destination.Incidents, map => map.MapFrom(source => (IDictionary<string, JToken>)source.Value.SelectToken("Conviction")))
                     .ForMember(destination => destination.UnitNumber, map => map.MapFrom(source => source.Value.SelectToken("UnitNumber")))
                     .ForMember(destination => destination.Attributes, map => map.MapFrom<AttributeValueResolver>());
 
@@ -159,7 +159,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
                         // same dictionary, but as independent EndorsementQuestion objects, not nested.  If we create a root-level question
                         // that has "causes a follow-up", we have to search for and extract the presence of the follow-up to point the object
                         // back to its "child."
-                        string followUpQuestion = source.Value["SecondaryQuestion"]?.Value<string>() ?? string.Empty;
+                        string followUpQuestion = source.Value.SelectToken("Value.SecondaryQuestion")?.Value<string>() ?? string.Empty;
 
                         // A follow-up exists only when SecondaryQuestion is a non-empty string; a
                         // missing token and an empty string both yield no child. At most one child
@@ -171,8 +171,8 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
                             EndorsementQuestion subsequentQuestion = new EndorsementQuestion($"{destination.Key}.{destination.SubsequentQuestions.Count + 1}")
                             {
                                 Text = followUpQuestion,
-                                Type = source.Value["SecondaryListType"]?.Value<string>() ?? string.Empty,
-                                Answer = source.Value["SecondaryAnswerText"]?.Value<string>() ?? string.Empty,
+                                Type = source.Value.SelectToken("Value.SecondaryListType")?.Value<string>() ?? string.Empty,
+                                Answer = source.Value.SelectToken("Value.SecondaryAnswerText")?.Value<string>() ?? string.Empty,
                                 UnitNumber = destination.UnitNumber,
                                 Name = string.Join(" ", "Secondary", destination.Name),
                                 UnitCode = destination.UnitCode
