@@ -39,7 +39,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
                     .ForMember(dest => dest.AccountNum, opt => opt.MapFrom(src => src["AccountNum"]))
                     .ForMember(dest => dest.EndorsementNum, opt => opt.MapFrom(src => (int)src["EndorsementNum"]))
                     .ForMember(dest => dest.Id, opt => opt.MapFrom(src => (int)src["Id"]))
-                    .ForMember(dest => dest.EndorsementType, opt => opt.MapFrom(src => src["IssueDate"].ToObject<DateTime>()))
+                    .ForMember(dest => dest.EndorsementType, opt => opt.MapFrom(src => src["EndorsementType"]))
                     .ForMember(dest => dest.IssueDate, opt => opt.MapFrom(src => src["IssueDate"].ToObject<DateTime>()))
                     .ForMember(dest => dest.CreatedDateTime, opt => opt.MapFrom(src => src["CreatedDate"].ToObject<DateTime>()))
                     .ForMember(dest => dest.LastUpdatedDateTime, opt => opt.MapFrom(src => src["UpdatedDate"].ToObject<DateTime>()))
