@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace SyleVel.LorsaRio.ExternalServices.Endorsements
 {
-    public class ViewEndorsementResponse : RestResponseObject<ViewEndorsementRequest>
+    public partial class ViewEndorsementResponse : RestResponseObject<ViewEndorsementRequest>
     {
         #region Factory For API JSON Massager
 
@@ -26,7 +26,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
                     .ForMember(dest => dest.Model, map => map.MapFrom(src => src.Value["Model"]))
                     .ForMember(dest => dest.Type, map => map.MapFrom(src => src.Value["Type"]))
                     .ForMember(dest => dest.Style, map => map.MapFrom(src => src.Value["Style"]))
-                     .ForMember(dest => dest.AddedDate, map => map.MapFrom(src => (DateTime)src.Value["AddedDate"]));
+                     .ForMember(dest => dest.AddedDate, map => map.MapFrom(src => (DateTime?)src.Value["AddedDate"]));
                 this.CreateMap<KeyValuePair<string, JToken>, VehicleCoverageInfo>()
                     .ForMember(dest => dest.ModelYear, map => map.MapFrom(src => src.Value["ModelYear"]))
                     .ForMember(dest => dest.UnitNum, map => map.MapFrom(src => src.Value["UnitNum"]))
