@@ -153,7 +153,7 @@ public class NadaLookupRequest : RestRequestObject
 	/// </info>
 	public bool ShouldSerializeEffectiveDate()
 	{
-		return LookupOption == CommonLookupOption.VehicleLength;
+		return LookupOption == CommonLookupOption.VehicleDetail;
 	}
 
 	public static bool IsNadaLookupOption(CommonLookupOption option)
