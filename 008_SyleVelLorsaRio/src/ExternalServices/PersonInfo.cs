@@ -36,7 +36,7 @@ namespace SyleVel.LorsaRio.ExternalServices
         /// <summary>
         /// The person's middle name
         /// </summary>
-        [JsonProperty, Required(AllowEmptyStrings = false)]
+        [JsonProperty]
         public string MiddleName { get; set; }
 
         /// <summary>
