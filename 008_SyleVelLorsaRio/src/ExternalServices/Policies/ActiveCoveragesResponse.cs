@@ -22,7 +22,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Policies;
                 // SelectTokens yields every match, so an empty match gives an empty list, while
                 // SelectToken gives one token, or null when the property is absent.
                 CreateMap<JToken, GetAllCoveragesResponse>()
-                    .ForMember(destination => destination.PolicyLevelCoverages, map => map.MapFrom(source => source.SelectTokens(PrimaryVehicleCoveragesPaths)))
+                    .ForMember(destination => destination.PolicyLevelCoverages, map => map.MapFrom(source => source.SelectTokens(PrimaryPolicyCoveragesPaths)))
                     .ForMember(destination => destination.VehicleLevelCoverages, map => map.MapFrom(source => source.SelectTokens(PrimaryVehicleCoveragesPaths)))
                     .ForMember(destination => destination.AncillaryCoverages, map => map.MapFrom(source => source.SelectToken(AncillaryCoveragesPath)))
                     ;
@@ -51,7 +51,7 @@ namespace SyleVel.LorsaRio.ExternalServices.Policies;
             public static readonly string ValuePath = "$.Value";
             public static readonly string AncillaryCoveragesPath = "AncillaryCoverages";
             public static readonly string PrimaryCoveragesPath = "PrimaryCoverages";
-            public static readonly string PrimaryPolicyCoveragesPaths = $"{PrimaryCoveragesPath}[*]";
+            public static readonly string PrimaryPolicyCoveragesPaths = $"{PrimaryCoveragesPath}[?(@.UnitNumber == 0)]";
             /// <summary>
             /// The JSONPath filter keeps only PrimaryCoverages entries whose UnitNumber is greater
             /// than 0. Entries with 0 or no UnitNumber are dropped, so from
