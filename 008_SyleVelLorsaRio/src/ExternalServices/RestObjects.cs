@@ -224,8 +224,8 @@ namespace SyleVel.LorsaRio.ExternalServices
                         // Must run first so that a "Messages" array exists for the cast below.
                         EnsureMessagesData();
 
-                        // The cast throws if a renamed "Message" held a plain string rather than
-                        // an array.
+                        // A renamed "Message" that held a plain string has been wrapped in an
+                        // array.
                         var list = (JArray)ObjectData.Property("Messages").Value;
 
                         _Messages = new RestApiStringCollection(list);
@@ -254,7 +254,7 @@ namespace SyleVel.LorsaRio.ExternalServices
                     {
                         var oldMessage = ObjectData.Property("Message");
                         var value = oldMessage.Value;
-                        var messages = new JProperty("Messages", value);
+                        var messages = new JProperty("Messages", value.Type == JTokenType.Array ? value : new JArray(value));
 
                         // Detaches the value from the old property so it can be moved into the new
                         // one.
