@@ -49,7 +49,7 @@ namespace SyleVel.LorsaRio.Models.API.WCF.WCFProxyService.Claims.GetClaimsByPoli
         /// sent. Trim removes the stray outer space that appears when the leading or trailing parts
         /// are empty.
         /// </summary>
-        public string FullName => $"{FirstName}{MiddleName:1} {LastName}{Suffix:1}".Trim();
+        public string FullName => $"{FirstName}{(string.IsNullOrEmpty(MiddleName) ? "" : " " + MiddleName)} {LastName}{(string.IsNullOrEmpty(Suffix) ? "" : " " + Suffix)}".Trim();
 
         [DataMember]
         public DateTime? DateOfBirth { get; set; }
