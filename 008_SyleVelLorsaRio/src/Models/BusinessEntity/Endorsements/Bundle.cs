@@ -22,23 +22,24 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements
         }
 
         /// <summary>
-        /// HasFlag with a combined mask is true only when both flags are set, so a driver marked
-        /// just Cancelled or just Deleted still passes this filter.
+        /// A driver marked Cancelled or Deleted is left out of this filter.
         /// </summary>
         public static IEnumerable<EndorsementDriver> ActiveDrivers(this EndorsementBundle bundle)
         {
             return bundle.Policy.Drivers
-                .Where(record => !record.Attributes.HasFlag(DriverAttributesFlag.Cancelled | DriverAttributesFlag.Deleted));
+                .Where(record => !record.Attributes.HasFlag(DriverAttributesFlag.Cancelled)
+                    && !record.Attributes.HasFlag(DriverAttributesFlag.Deleted));
         }
 
         /// <summary>
-        /// Same combined-mask test as ActiveDrivers: a vehicle is excluded only when it carries
-        /// both Cancelled and Deleted.
+        /// Same test as ActiveDrivers: a vehicle is excluded when it carries
+        /// Cancelled or Deleted.
         /// </summary>
         public static IEnumerable<EndorsementVehicle> ActiveVehicles(this EndorsementBundle bundle)
         {
             return bundle.Policy.Vehicles
-                .Where(record => !record.Attributes.HasFlag(VehicleAttributesFlag.Cancelled | VehicleAttributesFlag.Deleted));
+                .Where(record => !record.Attributes.HasFlag(VehicleAttributesFlag.Cancelled)
+                    && !record.Attributes.HasFlag(VehicleAttributesFlag.Deleted));
         }
     }
 }
