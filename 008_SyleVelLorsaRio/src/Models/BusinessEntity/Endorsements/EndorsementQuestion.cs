@@ -37,7 +37,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Endorsements
         {
             get
             {
-                return Answer.Length > 0;
+                return !String.IsNullOrEmpty(Answer);
             }
         }
 
