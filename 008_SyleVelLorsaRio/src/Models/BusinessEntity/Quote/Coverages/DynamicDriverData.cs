@@ -12,9 +12,9 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Quote.Coverages
         public string FullName { get; set; }
 
         /// <summary>
-        /// Static, so consent is shared across all drivers and requests, not stored per driver.
+        /// Consent is stored per driver, not shared across drivers and requests.
         /// </summary>
-        public static bool IsCellPhoneConsentGiven { get; set; }
+        public bool IsCellPhoneConsentGiven { get; set; }
 
         public bool IsDriverRequiredSignerOnQuote { get; set; }
 
