@@ -1,5 +1,6 @@
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote.Underwriting;
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 
 namespace SyleVel.LorsaRio.Models.BusinessEntity.Quote
 {
@@ -66,9 +67,9 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Quote
         public DateTime? PolicyDate { get
             {
                 // Returns null unless month, day and year are all non-empty. Parts join as
-                // month/day/year, "08/10/2024", and DateTime.Parse reads them with the current
-                // culture. Text that does not parse throws FormatException.
-                return !string.IsNullOrEmpty(_policyStartMonth) && !string.IsNullOrEmpty(_policyStartDay) && !string.IsNullOrEmpty(_policyStartYear) ? DateTime.Parse($"{_policyStartMonth}/{_policyStartDay}/{_policyStartYear}") : null;
+                // month/day/year, "08/10/2024", and DateTime.TryParse reads them with the invariant
+                // culture. Text that does not parse yields null.
+                return !string.IsNullOrEmpty(_policyStartMonth) && !string.IsNullOrEmpty(_policyStartDay) && !string.IsNullOrEmpty(_policyStartYear) && DateTime.TryParse($"{_policyStartMonth}/{_policyStartDay}/{_policyStartYear}", CultureInfo.InvariantCulture, DateTimeStyles.None, out var policyDate) ? policyDate : null;
             }
             // The setter discards its value, so PolicyDate only ever reflects the three parts.
             set { } }
