@@ -78,7 +78,7 @@ public class PostalCode : IEquatable<PostalCode>
     /// Checks if a postal code is set to the default empty value.
     /// </summary>
     /// <param name="value">Postal code value to check.</param>
-    public static bool IsNullOrEmpty(PostalCode value) => Empty.Equals(value);
+    public static bool IsNullOrEmpty(PostalCode value) => value is null || Empty.Equals(value);
 
     /// <summary>
     /// Attempts to parse a string value into a postal code value.
@@ -122,6 +122,11 @@ public class PostalCode : IEquatable<PostalCode>
     /// </summary>
     /// <param name="obj">Object to compare.</param>
     public override bool Equals(object obj) => Equals(obj as PostalCode);
+
+    /// <summary>
+    /// Hash code derived from the same parts that equality compares.
+    /// </summary>
+    public override int GetHashCode() => HashCode.Combine(Primary, Extension);
 
     /// <summary>
     /// Determines if two postal code values are identical.
