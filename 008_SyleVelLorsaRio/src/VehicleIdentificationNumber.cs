@@ -112,6 +112,11 @@ public sealed class VehicleIdentificationNumber : IEquatable<VehicleIdentificati
     public override bool Equals(object obj) => Equals(obj as VehicleIdentificationNumber);
 
     /// <summary>
+    /// Hash code derived from the same characters that equality compares.
+    /// </summary>
+    public override int GetHashCode() => new string(Buffer).GetHashCode();
+
+    /// <summary>
     /// Compares given and current equality only if the <see cref="VehicleIdentificationNumber"/> 
     /// are of equal length and in the same order.
     /// </summary>
