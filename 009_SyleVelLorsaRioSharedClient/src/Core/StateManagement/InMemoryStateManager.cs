@@ -55,9 +55,9 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.StateManagement
             return Task.FromResult((T)State[key]);
         }
 
-        public Task SetAsync(string key, object value)
+        public async Task SetAsync(string key, object value)
         {
-            _setterSemaphore.WaitAsync();
+            await _setterSemaphore.WaitAsync();
             try
             {
                 // This throw goes straight to the catch below, so a bad key is only logged and the
@@ -82,7 +82,6 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.StateManagement
             {
                 _setterSemaphore.Release();
             }
-            return Task.CompletedTask;
         }
 
         public Task ClearAsync()
