@@ -180,7 +180,7 @@ public class LoginService : BaseService, ILoginService
                 PolicyNumber = apiResponse.Content.LoginInfo?.PolicyNumbers.First(),
                 PolicyNumbers = apiResponse.Content.LoginInfo?.PolicyNumbers,
                 EmailAddress = apiResponse.Content.LoginInfo?.EmailAddress,
-                EmployeeNumber = apiResponse.Content.LoginInfo.EmployeeNumber ?? apiResponse.Content.LoginInfo.EmployeeNumber!.Value,
+                EmployeeNumber = apiResponse.Content.LoginInfo?.EmployeeNumber ?? 0,
                 Claims = claims
             };
 
