@@ -95,7 +95,7 @@ public class HandleLoginViewModel : BaseViewModel, IHandleLoginViewModel
         ListResponse<string> policyResponse = await _HandleLoginService.GetUserPoliciesAsync(userId);
         Messages.AddRange(policyResponse.Messages);
 
-        if (policyResponse.Successful == false)
+        if (policyResponse.Successful == false || !policyResponse.Items.Any())
         {
             logger.LogCritical("An unexpected error has occured loading user policy data. Messages {messages}; Errors {errors}", Messages, policyResponse.InternalErrors);
 
@@ -104,8 +104,7 @@ public class HandleLoginViewModel : BaseViewModel, IHandleLoginViewModel
             return false;
         }
 
-        // PolicyNumber is the first returned policy; First throws if a successful response carries
-        // no items.
+        // PolicyNumber is the first returned policy; a response with no items fails the login above.
         AuthenticatedUserModel authenticatedUserModel = new()
         {
             Claims = UserClaim.Insured,
