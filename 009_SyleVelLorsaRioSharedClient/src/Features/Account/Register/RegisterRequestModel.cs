@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 using System.Text.Json.Serialization;
 using SyleVel.LorsaRio.Models.BusinessEntity.Registration;
 using SyleVel.LorsaRio.Models.Enums;
@@ -148,10 +149,11 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
         public DateTime? DateOfBirth
         {
             // A date exists only when all three parts are set. An impossible combination such as
-            // month 2, day 30 makes the DateTime constructor throw.
+            // month 2, day 30 gives no date.
             get
             {
-                if (_yearOfBirth != null && _monthOfBirth != null && _dayOfBirth != null)
+                if (_yearOfBirth != null && _monthOfBirth != null && _dayOfBirth != null
+                    && _dayOfBirth.Value <= DateTime.DaysInMonth(_yearOfBirth.Value, _monthOfBirth.Value))
                 {
                     return new DateTime(_yearOfBirth.Value, _monthOfBirth.Value, _dayOfBirth.Value);
                 }
@@ -267,8 +269,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
             {
                 // Throws if no complete date is set. The RequiredIf rules are what normally
                 // guarantee a date here. The date is sent as text, for example 1990-05-01 becomes
-                // "05/01/1990"; ToString uses the current culture for the separator.
-                requestBe.DOB = DateOfBirth!.Value.ToString("MM/dd/yyyy");
+                // "05/01/1990"; the invariant culture keeps the slash separator.
+                requestBe.DOB = DateOfBirth!.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 requestBe.LastName = LastName?.Trim();
             }
 
