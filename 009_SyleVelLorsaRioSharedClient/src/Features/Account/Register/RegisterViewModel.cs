@@ -132,13 +132,13 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
                 }
             }
             var result = await _registerService.ValidateRegistrationInfoAsync(RequestModel);
-            // IsBusy doubles as the result: it ends true only when the service call succeeded.
-            IsBusy = result.Successful;
+            // The result is true only when the service call succeeded; IsBusy is cleared either way.
+            IsBusy = false;
 
             // Replacing Messages discards any alternate brand warning added above.
             Messages = new ObservableCollection<string>(result.Messages);
 
-            return IsBusy;
+            return result.Successful;
         }
 
         /// <summary>
