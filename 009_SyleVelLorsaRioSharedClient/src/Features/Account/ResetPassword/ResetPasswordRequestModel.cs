@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 using System.Linq;
 using System.Text.Json.Serialization;
 using SyleVel.LorsaRio.Models.BusinessEntity.Account;
@@ -200,8 +201,9 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
             get
             {
                 // A date exists only when all three parts are set. An impossible combination such
-                // as month 2 and day 30 makes the DateTime constructor throw here.
-                if (_yearOfBirth.HasValue && _monthOfBirth.HasValue && _dayOfBirth.HasValue)
+                // as month 2 and day 30 gives no date.
+                if (_yearOfBirth.HasValue && _monthOfBirth.HasValue && _dayOfBirth.HasValue
+                    && _dayOfBirth.Value <= DateTime.DaysInMonth(_yearOfBirth.Value, _monthOfBirth.Value))
                 {
                     return new DateTime(_yearOfBirth.Value, _monthOfBirth.Value, _dayOfBirth.Value);
                 }
@@ -357,9 +359,9 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
             else
             {
                 // DateOfBirth.Value throws if any of the year, month or day is missing. The
-                // invariant culture is not passed, so the separator may follow the current
-                // culture; a date of 5 March 1990 gives "03/05/1990" with a slash separator.
-                model.DOB = DateOfBirth.Value.ToString("MM/dd/yyyy");
+                // invariant culture is passed, so the separator is always a slash; a date of
+                // 5 March 1990 gives "03/05/1990".
+                model.DOB = DateOfBirth.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 model.LastName = LastName?.Trim();
             }
 
