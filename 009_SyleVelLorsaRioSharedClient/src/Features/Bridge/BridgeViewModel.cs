@@ -49,13 +49,12 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Bridge
                 BridgeUrl = response.Value;
             }
 
-            // The value left in IsBusy is also the method's result, so true means a usable
-            // BridgeUrl was set.
-            IsBusy = (response.Successful);
+            // The method's result is true only when a usable BridgeUrl was set.
+            IsBusy = false;
             // Messages are replaced on every completed call, whether it succeeded or failed.
             Messages = new ObservableCollection<string>(response.Messages);
 
-            return IsBusy;
+            return response.Successful;
         }
         #endregion
     }
