@@ -99,8 +99,14 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
                 if (_yearOfBirth.HasValue && _monthOfBirth.HasValue && _dayOfBirth.HasValue 
                     && _yearOfBirth != 0 && _monthOfBirth != 0 && _dayOfBirth != 0)
                 {
-                    // Parts that do not form a real date, such as month 2 with day 30, throw here
-                    // rather than returning null.
+                    // Parts that do not form a real date, such as month 2 with day 30, read as null.
+                    if (_yearOfBirth.Value < 1 || _yearOfBirth.Value > 9999
+                        || _monthOfBirth.Value < 1 || _monthOfBirth.Value > 12
+                        || _dayOfBirth.Value < 1
+                        || _dayOfBirth.Value > DateTime.DaysInMonth(_yearOfBirth.Value, _monthOfBirth.Value))
+                    {
+                        return null;
+                    }
                     return new DateTime(_yearOfBirth.Value, _monthOfBirth.Value, _dayOfBirth.Value);
                 }
                 return null;
@@ -111,18 +117,13 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
                 // through this property.
                 if (value.HasValue)
                 {
-                    // The setters are chained, so a later part is stored only if the earlier one
-                    // changed: moving from 2000-05-10 to 2000-06-10 keeps the old year and stops
-                    // at the year, leaving 2000-05-10.
-                    if (SetProperty(ref _yearOfBirth, value.Value.Year))
+                    // Every part is stored; validation runs if any part changed.
+                    bool changed = SetProperty(ref _yearOfBirth, value.Value.Year)
+                        | SetProperty(ref _monthOfBirth, value.Value.Month)
+                        | SetProperty(ref _dayOfBirth, value.Value.Day);
+                    if (changed)
                     {
-                        if (SetProperty(ref _monthOfBirth, value.Value.Month))
-                        {
-                            if (SetProperty(ref _dayOfBirth, value.Value.Day))
-                            {
-                                ValidateProperty(value);
-                            }
-                        }
+                        ValidateProperty(value);
                     }
                 }
             }
