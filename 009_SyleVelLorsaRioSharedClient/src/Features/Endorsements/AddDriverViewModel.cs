@@ -73,8 +73,13 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
                 RequestModel.AddDriverRequestModel.ValidationResults[nameof(RequestModel.AddDriverRequestModel.LicenseNumber)] = licenseValidationResponse.Messages;
             }
 
-            // The request is built even when validation failed, and is sent below carrying only
-            // the bundle key and quote number.
+            // The request is built and sent only when validation passed; otherwise the submit
+            // stops here and IsBusy is released so the user can retry.
+            if (!isValid)
+            {
+                IsBusy = false;
+                return false;
+            }
             var request = new AddDriverBundleRequest((BundleKey)RequestModel.BundleKey, RequestModel.QuoteNumber.Value);
 
             if (isValid)
