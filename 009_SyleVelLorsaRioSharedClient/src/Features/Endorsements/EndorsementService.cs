@@ -318,12 +318,12 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
             if (!response.IsSuccessStatusCode)
                 return GenericFailureResponse<ValueResponse<StartEndorsementBundleResponse>>();
 
-            // Preview returns only the flag and messages. Value stays at its default, even though
-            // the response type carries content.
+            // Preview returns the flag and messages, and the whole preview body as Value.
             return new ValueResponse<StartEndorsementBundleResponse>
             {
                 Successful = response.Content.Successful,
-                Messages = response.Content.Messages
+                Messages = response.Content.Messages,
+                Value = response.Content
             };
         }
 
