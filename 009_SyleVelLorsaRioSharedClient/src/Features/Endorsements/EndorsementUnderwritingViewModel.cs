@@ -41,7 +41,7 @@ public class EndorsementUnderwritingViewModel : EndorsementViewModel
 
         RequestModel.EndorsementUnderwritingRequestModel.UWQuestions = new List<EndorsementQuestion>();
         RequestModel.EndorsementUnderwritingRequestModel.UnderwritingQuestions = new EndorsementQuestionCollection();
-        foreach (var question in response.Value)
+        foreach (var question in response.Value ?? new EndorsementQuestionCollection())
         {
             if (question is null)
             {
@@ -50,14 +50,15 @@ public class EndorsementUnderwritingViewModel : EndorsementViewModel
             
             // An unanswered question defaults to the key of its last answer option; with no
             // options LastOrDefault yields a default pair and the access throws.
-            if (string.IsNullOrEmpty(question.Answer))
+            var unanswered = string.IsNullOrEmpty(question.Answer);
+            if (unanswered)
             {
                 question.Answer = question.AnswerOptions.LastOrDefault().Key;
             }
 
-            // This runs after the default above, so this question gets "1" even when it already
-            // had an answer.
-            if (question.Name == "RVSoleOwnerV2") // This question insists that it defaults to true
+            // This runs after the default above, so an unanswered question of this kind gets "1"
+            // instead.
+            if (unanswered && question.Name == "RVSoleOwnerV2") // This question insists that it defaults to true
             {
                 question.Answer = "1";
             }
@@ -102,11 +103,14 @@ public class EndorsementUnderwritingViewModel : EndorsementViewModel
             Messages = new ObservableCollection<string>(validationResponse.Messages);
             // Stop descriptions are appended after the service messages, and each text is added
             // only once.
-            foreach (var errorResponse in validationResponse.Value.Value)
+            if (validationResponse.Value?.Value != null)
             {
-                if (errorResponse.IsStop && !Messages.Contains(errorResponse.Description))
+                foreach (var errorResponse in validationResponse.Value.Value)
                 {
-                    Messages.Add(errorResponse.Description);
+                    if (errorResponse.IsStop && !Messages.Contains(errorResponse.Description))
+                    {
+                        Messages.Add(errorResponse.Description);
+                    }
                 }
             }
 
