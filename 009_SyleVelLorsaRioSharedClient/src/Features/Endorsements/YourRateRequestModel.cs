@@ -34,10 +34,10 @@ public class YourRateRequestModel : ValidatableObject, INotifyPropertyChanged
 
     private bool _changesAuthorized;
     /// <summary>
-    /// Required on a non-nullable bool never fails, since false is a value; this rule cannot force
-    /// the box to be ticked.
+    /// Required on a non-nullable bool never fails, since false is a value; a range of true to true
+    /// forces the box to be ticked.
     /// </summary>
-    [Required(ErrorMessageResourceType = typeof(Strings), ErrorMessageResourceName = nameof(Strings.Validation_YourRateRequestModel_ChangeAuthorizedRequired))]
+    [Range(typeof(bool), "true", "true", ErrorMessageResourceType = typeof(Strings), ErrorMessageResourceName = nameof(Strings.Validation_YourRateRequestModel_ChangeAuthorizedRequired))]
     public bool ChangesAuthorized
     {
         get { return _changesAuthorized; }
