@@ -137,9 +137,9 @@ public class HOProfileViewModel : BaseViewModel, IHOProfileViewModel
         // The current email is shown for reference. The new email is entered separately in
         // EmailAddress.
         this.EmailAddressRequestModel.CurrentEmailAddress = this.Policy.ContactInformation.EmailAddress;
-        // The MarketingOptOut flag is copied directly into MarketingConsent, and a null value
-        // reads as false.
-        this.MarketingConsent = this.Policy.Flags.MarketingOptOut ?? false;
+        // MarketingConsent is the inverse of the MarketingOptOut flag, and a null flag
+        // reads as no consent.
+        this.MarketingConsent = this.Policy.Flags.MarketingOptOut == false;
         
         // The mailing address takes precedence and the home address is the fallback. If both are
         // null, whatever the address model already held is kept.
