@@ -107,6 +107,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards.Download
                         Messages = new List<string>() { SharedStrings.Get("DownloadIdCard:Complete") }
                     });
                 }
+                return;
             }
 
 
@@ -153,8 +154,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards.Download
 
             }
 
-            // Also reached after a Complete entry was served, which polls the same job once more
-            // and raises ready a second time.
+            // Not reached after a Complete entry was served; that path returns above.
             await DownloadIdCardAsync(unitNumber, interval, slowWarningAttempts, maxAttempts, cancellationToken);
         }
 
