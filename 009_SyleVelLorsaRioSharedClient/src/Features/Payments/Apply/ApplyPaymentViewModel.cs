@@ -64,6 +64,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
 
 		public bool IsEndorsementPaymentFlow { get; set; } = false;
 
+		private bool _commitSucceeded;
+
 		public bool HasMaxSavedPaymentMethods => PaymentMethods?.Count >= 2;
 
 		#endregion
@@ -231,9 +233,19 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
 			if (IsBusy) { return (false, ""); }
 			IsBusy = true;
 
-			// The endorsement bundle is committed before the payment is applied; a failed commit
-			// only sets Messages and the payment still goes ahead.
-			if (IsEndorsementPaymentFlow) { await CommitAsync(); }
+			// The endorsement bundle is committed once before the payment is applied, so a retry
+			// after a declined payment does not commit again; a failed commit sets Messages and the
+			// payment is not applied.
+			if (IsEndorsementPaymentFlow && !_commitSucceeded)
+			{
+				await CommitAsync();
+				if (!_commitSucceeded)
+				{
+					IsBusy = false;
+					await _stateManagerContainer.Session.SetAsync("PaymentErrors", Messages);
+					return (false, null);
+				}
+			}
 
 			// Refresh the policy data before doing the payment so we know if it is cancelled
 			await _serviceOrchestrator.RefreshPolicyDataById((int)PaymentState.PolicyId);
@@ -353,6 +365,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
 				AmountOwed = PaymentState.EndorsementDownPaymentAmount,
 			};
 			var response = await _endorsementService.FinishBundleAsync(req);
+			_commitSucceeded = response.Successful;
 			if (!response.Successful)
 			{
 				Messages = Messages = new(response.Messages);
