@@ -177,10 +177,12 @@ public class PaymentMethodModel : ValidatableObject
     public DateTime? ExpirationDate
     {
         // Day is fixed at 1, so month "3" and year "2030" give 1 March 2030. A non-numeric or
-        // out-of-range value makes int.Parse or the DateTime constructor throw here.
+        // out-of-range value gives null here.
         get => string.IsNullOrEmpty(ExpirationMonth) || string.IsNullOrEmpty(ExpirationYear)
+            || !int.TryParse(ExpirationMonth, out var month) || month < 1 || month > 12
+            || !int.TryParse(ExpirationYear, out var year) || year < 1
             ? null
-            : new DateTime(int.Parse(ExpirationYear), int.Parse(ExpirationMonth), 1);
+            : new DateTime(year, month, 1);
         set
         {
             // A null date clears both parts, which makes the getter return null again.
