@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using SyleVel.LorsaRio.Models.BusinessEntity.Coverages;
 using SyleVel.LorsaRio.Shared.Client.Models;
@@ -41,10 +42,10 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Coverages
 
             if (printValue.Equals("[Print Actual Amount of Coverage from UI]", System.StringComparison.OrdinalIgnoreCase))
             {
-                // Every non-digit is stripped before parsing, so "$100,000" becomes 100000. Cents
-                // are lost too: "1,000.50" becomes 100050. If no digits are left, the raw limit is
-                // returned.
-                if (!decimal.TryParse(Regex.Replace(limit, "[^0-9]", string.Empty), out decimal parsed)) return limit;
+                // Every character except digits and the decimal point is stripped before parsing, so
+                // "$100,000" becomes 100000 and "1,000.50" becomes 1000.50. If no number is left,
+                // the raw limit is returned.
+                if (!decimal.TryParse(Regex.Replace(limit, "[^0-9.]", string.Empty), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal parsed)) return limit;
 
                 // "C" formats with the current culture's currency symbol and separators.
                 return parsed.ToString("C");
