@@ -87,10 +87,11 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Select
                     PolicyNumber = RequestModel.PolicyNumber,
                     UserId = value.UserId
                 });
-                // IsBusy stays true after a successful link and becomes the return value, so a
-                // success leaves the model busy until something else resets it.
-                IsBusy = value2.Successful;
+                // The outcome of the link is returned; IsBusy is cleared either way so a
+                // later call can link another policy.
+                IsBusy = false;
                 Messages = new ObservableCollection<string>(value2.Messages);
+                return value2.Successful;
             }
             else
             {
