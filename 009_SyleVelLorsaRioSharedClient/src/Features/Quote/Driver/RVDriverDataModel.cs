@@ -434,14 +434,15 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote.Driver
         /// <returns></returns>
         public static RVDriverDataModel FromBusinessEntity(QuoteDriver businessEntity)
         {
-            // The birth month, day and year are not copied from the entity, so after this they
-            // stay null and fail Required until the user sets them, even when DateOfBirth is
-            // filled.
+            // The birth month, day and year are copied from the entity as stored.
             return new RVDriverDataModel
             {
                 FirstName = businessEntity.FirstName,
                 LastName = businessEntity.LastName,
                 DateOfBirth = businessEntity.DateOfBirth,
+                DriverBirthMonth = businessEntity.DriverBirthMonth,
+                DriverBirthDay = businessEntity.DriverBirthDay,
+                DriverBirthYear = businessEntity.DriverBirthYear,
                 DriverStatus = businessEntity.DriverStatus,
                 LicenseStatus = businessEntity.LicenseStatus,
                 YearsDrivingExperience = businessEntity.YearsDrivingExperience,
@@ -474,7 +475,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote.Driver
             // The missing values get defaults here: a null DriverStatus becomes "Rated Driver", a
             // null CreditRating becomes "Excellent" and a null RelationshipToInsured becomes
             // "Named Insured". An empty string is not null and passes through unchanged. Gender is
-            // always sent as "M", whatever the model holds.
+            // sent as the model holds it.
             return new QuoteDriver
             {
                 FirstName = FirstName,
@@ -488,7 +489,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote.Driver
                 YearsDrivingExperience = YearsDrivingExperience,
                 MaritalStatus = MaritalStatus,
                 CreditRating = CreditRating ?? "Excellent",
-                Gender = "M",
+                Gender = Gender,
                 RelationshipToInsured = RelationshipToInsured ?? "Named Insured",
                 IsSpouseNonOperator = IsSpouseNonOperator,
                 HasValidLicense = HasValidLicense,
