@@ -423,9 +423,11 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote
         public async Task<QuoteResponse<GetQuoteDataResponse>> GetLoadQuoteDataAsync(QuoteRequest<GetQuoteDataRequest> request)
         {
             // Unlike the other QuoteResponse methods, this reply is read through its Content
-            // property. No validity check comes first, so this code depends on Content being set
-            // whenever the wrapper returns.
+            // property. A validity check comes first, and a rejected reply becomes an unsuccessful
+            // response.
             var response = await _wrap.ExAsync(async () => await _quoteApi.GetLoadQuoteDataAsync(request));
+            if (!IsValidResponse(response))
+                return GenericFailureResponse<QuoteResponse<GetQuoteDataResponse>>();
             // The result is copied field by field from the content into a new QuoteResponse. Its
             // Successful flag is passed on exactly as the API reported it.
             return new QuoteResponse<GetQuoteDataResponse>()
