@@ -7,7 +7,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.RoadSideAssistance;
 /// Status of a roadside call, with the estimated arrival flattened and missing numeric values
 /// replaced by zero.
 /// </summary>
-public class ServiceStatusResponseModel : IFromBusinessEntity<StatusResponse, CancelServiceResponseModel>
+public class ServiceStatusResponseModel : IFromBusinessEntity<StatusResponse, ServiceStatusResponseModel>
 {
     public int Time { get; set; }
     public float Distance { get; set; }
@@ -20,15 +20,15 @@ public class ServiceStatusResponseModel : IFromBusinessEntity<StatusResponse, Ca
 
     public static ServiceStatusResponseModel FromBusinessEntity(StatusResponse statusResponse)
     {
-        // Eta is dereferenced without a null check, so a response without Eta throws. Missing Time
+        // A response without Eta is treated like one with empty Eta values. Missing Time
         // or Distance becomes 0, and a missing timestamp becomes DateTime.MinValue. Provider
         // fields become null when Provider is absent.
         return new ServiceStatusResponseModel
         {
-            Time = statusResponse.Eta.Time.GetValueOrDefault(),
-            Distance = statusResponse.Eta.Distance.GetValueOrDefault(),
-            TimeZone = statusResponse.Eta.TimeZone,
-            UpdatedETATimestamp = statusResponse.Eta.UpdatedETATimestamp.GetValueOrDefault(),
+            Time = (statusResponse.Eta?.Time).GetValueOrDefault(),
+            Distance = (statusResponse.Eta?.Distance).GetValueOrDefault(),
+            TimeZone = statusResponse.Eta?.TimeZone,
+            UpdatedETATimestamp = (statusResponse.Eta?.UpdatedETATimestamp).GetValueOrDefault(),
             Name = statusResponse?.Provider?.Name,
             Phone = statusResponse?.Provider?.Phone,
             CallIDX = statusResponse?.CallIDX,
