@@ -15,11 +15,17 @@ namespace SyleVel.Models.Agency
         /// <summary>
         /// Gets or sets the Id of the translation.
         /// </summary>
+#if !__IOS__
+        [DataMember]
+#endif
         public int IndexId { get; set; }
 
         /// <summary>
         /// Gets or sets the name of the translation that will appear in the drop down.
         /// </summary>
+#if !__IOS__
+        [DataMember]
+#endif
         public string Name { get; set; }
     }
 }
