@@ -76,10 +76,14 @@ namespace SyleVel.Models
 				else
 				{ // if there's no rank attribute, use the enum itself.
 
-					// Without attributes, ToString falls back to the type name, so every item gets
-					// the same key and only the first one is kept.
+					// Without attributes or an override, ToString falls back to the type name, so such
+					// an item is keyed by the name of its field instead.
 					lookupString = enumeration.ToString();
-					tempLookup.TryAdd(lookupString, enumeration);
+					if (lookupString != enumeration.GetType().ToString())
+						tempLookup.TryAdd(lookupString, enumeration);
+					else
+						foreach (var field in enumType.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(T) && object.ReferenceEquals(f.GetValue(null), enumeration)))
+							tempLookup.TryAdd(field.Name, enumeration);
 				}
 			}
 
