@@ -4,20 +4,25 @@ using System.Runtime.Serialization;
 namespace SyleVel.Models.Billing
 {
     /// <summary>
-    /// No member carries EnumMember, so data-contract serialization may reject these values.
+    /// Each member carries EnumMember, so data-contract serialization accepts these values.
     /// </summary>
     [Serializable]
     [DataContract(Namespace = "http://SyleVel.Models/Billing/Enums/")]
     public enum InvoiceType
     {
+        [EnumMember]
         Uninitialized,
 
+        [EnumMember]
         NewBusiness,
 
+        [EnumMember]
         Renewal,
 
+        [EnumMember]
         Endmt,
 
+        [EnumMember]
         Daily
     }
 }
