@@ -22,6 +22,11 @@ namespace SyleVel.Models.Json.Converters
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue,
                                         JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
             var jo = JObject.Load(reader);
             var toReturn = Activator.CreateInstance(objectType);
             // The "base" name is matched ignoring case.
