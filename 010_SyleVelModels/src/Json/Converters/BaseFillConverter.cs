@@ -31,6 +31,8 @@ namespace SyleVel.Models.Json.Converters
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue,
                                         JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null)
+                return null;
             var jo = JObject.Load(reader);
             // objectType needs a parameterless constructor; existingValue is ignored.
             var toReturn = Activator.CreateInstance(objectType);
