@@ -139,7 +139,7 @@ namespace SyleVel.Services.Api
                         // or strings add one repeated key per item, as in ids=1&ids=2.
                         if (nonNullableListType.GetTypeInfo().IsPrimitive || typeof(String) == nonNullableListType)
                         {
-                            foreach (Object item in property.GetValue(content, null) as IEnumerable)
+                            foreach (Object item in (property.GetValue(content, null) as IEnumerable) ?? Enumerable.Empty<Object>())
                             {
                                 values.Add(new KeyValuePair<String, String>(property.Name, $"{item}"));
                             }
