@@ -78,6 +78,10 @@ namespace SyleVel.Standard.Models.Drivers.Extensions
                 // becomes 3.
                 int integrityNumber = i + 1;
                 DriverIncident incident = incidents.Get(integrityNumber);
+                if (incident is null)
+                {
+                    continue;
+                }
                 // Since we set the item at i to the next incident's value, we need to set it's id to i for the swap
                 incident.Id = i;
                 // The entry stays under its old key while its Id changes, so keys and Ids differ
