@@ -41,6 +41,7 @@ public static class IncidentSource
 		{ GPLUS, "GPLUS" },
 		{ SysGen, "System Generated" },
 		{ AplusDetail, "Aplus Detail" },
+		{ DHI, "DHI" },
 		{ Uninitialized, "Uninitialized" }
 	};
 }
