@@ -117,12 +117,14 @@ namespace SyleVel.Standard.Models.Enums
             { RAD5LowCost, nameof(RAD5LowCost) },
             { NCMTH, nameof(NCMTH) },
             { RAD6, nameof(RAD6) },
-            { RAD6Value, nameof(RAD6Value) }
+            { RAD6Value, nameof(RAD6Value) },
+            { RAD7, nameof(RAD7) },
+            { RAD7Value, nameof(RAD7Value) }
         };
 
         /// <summary>
         /// Returns the field name for a listed version, empty for Uninitialized, and null for any
-        /// code without an entry, including RAD7 and RAD7Value. Throws on a null argument.
+        /// code without an entry. Throws on a null argument.
         /// </summary>
         public static string GetDisplay(ProductVersionEnum value)
         {
