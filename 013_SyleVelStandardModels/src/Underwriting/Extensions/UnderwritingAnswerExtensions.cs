@@ -82,6 +82,11 @@ public static class UnderwritingAnswerExtensions
 
             var update = answers.Get(pickUp);
 
+            if (update == null)
+            {
+                continue;
+            }
+
             update.Id = i;
 
             answers.AddOrUpdate(pickUp, update);
@@ -98,9 +103,9 @@ public static class UnderwritingAnswerExtensions
     /// </summary>
     public static Dictionary<int, UnderwritingAnswer> Reconcile(IDictionary<int, UnderwritingAnswer> currentAnswers, IList<UnderwritingAnswer> updateAnswers)
     {
-        // Ids are captured before any removal, so later Ids in this list refer to pre-renumbering
-        // numbers.
-        var removeIds = currentAnswers.Values.Except(updateAnswers, new UnderwritingAnswerComparer()).Select(x => x.Id).ToList();
+        // Ids are captured before any removal and removed highest first, so no removal renumbers
+        // an Id still to be removed.
+        var removeIds = currentAnswers.Values.Except(updateAnswers, new UnderwritingAnswerComparer()).Select(x => x.Id).OrderByDescending(x => x).ToList();
         var appendAnswers = updateAnswers.Except(currentAnswers.Values, new UnderwritingAnswerComparer());
 
         foreach (var id in removeIds)
