@@ -1,3 +1,4 @@
+using System.Globalization;
 using SyleVel.LorsaRio.MobileApps.Core.Interfaces;
 using SyleVel.LorsaRio.MobileApps.Core.Resources;
 
@@ -11,7 +12,7 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers.ValidationRules
         {
             // If parsing fails, the value is DateTime.MinValue (year 1), which the year check
             // below rejects.
-            _ = DateTime.TryParse(value as string, out var dateOfBirth);
+            _ = DateTime.TryParse(value as string, CultureInfo.InvariantCulture, DateTimeStyles.None, out var dateOfBirth);
 
             var today = DateTime.Today;
             var age = today.Year - dateOfBirth.Year;
