@@ -301,6 +301,33 @@ namespace SyleVel.Tests
             }
         }
 
+        // Two saved methods hide "Add Payment Method"; deleting one shows it again.
+        [Fact]
+        public void DeletingOneOfTwoSavedMethodsOffersAddingOneAgain()
+        {
+            var putBack = KeepRecord("4100015002");
+            var dashboard = Dashboard("dpark", "Amber-Leaf-2026");
+            try
+            {
+                var method = MethodPage(AmountPage(dashboard));
+                Assert.True(WaitFor(() => method.PaymentMethods.Count == 2));
+                var add = IosHost.Host.CurrentPage.GetVisualTreeDescendants().OfType<Button>().Single(b => b.Command == method.AddPaymentMethodCommand);
+                Assert.True(WaitFor(() => !add.IsVisible));
+                var card = method.PaymentMethods.Single(m => m.Type == "card");
+                Post(() => method.DeletePaymentMethodCommand.Execute(card).Subscribe());
+                Assert.True(WaitFor(() => MopupService.Instance.PopupStack.LastOrDefault() is GenericPopUpView));
+                var confirm = ((GenericPopUpView)MopupService.Instance.PopupStack.Last()).ViewModel;
+                Post(() => confirm.AcceptButtonCommand.Execute().Subscribe());
+                Assert.True(WaitFor(() => !method.PaymentMethods.Contains(card)));
+                Assert.True(WaitFor(() => add.IsVisible));
+            }
+            finally
+            {
+                LogOutFromTheMenu();
+                putBack();
+            }
+        }
+
         // The phone sits in Austin, near the stand-in's BelmeTo stores there.
         [Fact]
         public void PayByPhoneOrFindAPaymentStoreFromTheAmountPage()
