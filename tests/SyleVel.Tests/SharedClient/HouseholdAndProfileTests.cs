@@ -59,6 +59,26 @@ namespace SyleVel.Tests.SharedClient
         }
 
         [Fact]
+        public async Task SubmittingTheHouseholdContactInfoKeepsTheMarketingOptOut()
+        {
+            var services = await LibraryUnderTest.LoggedIn("hreed", "Quiet-Lake-2020");
+            Store.Policy(22003).PolicyInfo.SubData.MarketingOptOut = true;
+            try
+            {
+                await services.GetRequiredService<IServiceOrchestrator>().PopulatePolicyData();
+                var profile = services.GetRequiredService<IHOProfileViewModel>();
+                await profile.InitializeAsync();
+                Assert.False(profile.MarketingConsent);
+                Assert.True(await profile.SubmitAsync(), string.Join(" ", profile.Messages));
+                Assert.True(Store.Policy(22003).PolicyInfo.SubData.MarketingOptOut);
+            }
+            finally
+            {
+                Store.Policy(22003).PolicyInfo.SubData.MarketingOptOut = false;
+            }
+        }
+
+        [Fact]
         public async Task ProfileChoicesAreKeptAndReadBackAndEachChangedTextCampaignLeavesANote()
         {
             var services = await LibraryUnderTest.LoggedIn("tvu", "Bright-Road-2022");
