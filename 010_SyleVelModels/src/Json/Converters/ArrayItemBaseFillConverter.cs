@@ -52,8 +52,8 @@ namespace SyleVel.Models.Json.Converters
                             return toReturn;
 
                         default:
-                            // Each item token must be an object, because BaseFillConverter loads
-                            // it as a JObject.
+                            // Each item token must be an object or null, because BaseFillConverter
+                            // loads it as a JObject.
                             toReturn.Add((T)baseFillConverter.ReadJson(reader, typeof(T), null, serializer));
                             break;
                     }
