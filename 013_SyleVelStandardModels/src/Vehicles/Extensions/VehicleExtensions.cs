@@ -65,6 +65,8 @@ namespace SyleVel.Standard.Models.Vehicles.Extensions
             {
                 int nextIndex = i + 1;
                 var vehicle = vehicles.Get(nextIndex);
+                if (vehicle is null)
+                    continue;
                 vehicle.Id = i;
                 // Linked items carry their own VehicleId, so they must follow the vehicle or they
                 // would point at the wrong vehicle.
