@@ -45,13 +45,17 @@ public static class CustomEquipmentExtensions
         customEquipments.Remove(id);
 
         // MaxId is read again on every pass, and the keys still end at the old maximum, so the
-        // loop reaches it. This assumes the keys ran 1..n with no gaps; a missing key makes Get
-        // return null and the next line throws.
+        // loop reaches it. A missing Id (a gap) is skipped.
         for (var i = id; i < customEquipments.MaxId(); i++)
         {
             var nextKey = i + 1;
 
             var customEquipment = customEquipments.Get(nextKey);
+            if (customEquipment is null)
+            {
+                continue;
+            }
+
             customEquipment.Id = i;
 
             // Puts the entry under its old key; the last old key is left holding the moved entry.
