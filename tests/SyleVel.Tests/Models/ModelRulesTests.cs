@@ -5,6 +5,8 @@ using SyleVel.Models.Documents.ESignature;
 using SyleVel.Standard.Models.Enums;
 using SyleVel.Standard.Models.Rating;
 using SyleVel.Standard.Models.Rating.Extensions;
+using SyleVel.Standard.Models.Underwriting;
+using SyleVel.Standard.Models.Underwriting.Extensions;
 using SyleVel.Standard.Models.Vehicles;
 using SyleVel.Standard.Models.Vehicles.Extensions;
 using Xunit;
@@ -89,6 +91,19 @@ namespace SyleVel.Tests.Models
             Assert.Same(third, result[2]);
             Assert.Equal(2, third.CustomEquipment[1].VehicleId);
             Assert.Equal(2, third.Coverages["CPRC"].VehicleId);
+        }
+
+        [Fact]
+        public void ReconcileDropsEachAnswerMissingFromTheUpdate()
+        {
+            var answers = new Dictionary<int, UnderwritingAnswer>();
+            for (var id = 1; id <= 4; id++)
+                answers.Add(id, new UnderwritingAnswer { Id = id, QuestionId = 10 * id });
+            var update = new List<UnderwritingAnswer> { answers[1], answers[4] };
+
+            var result = UnderwritingAnswerExtensions.Reconcile(answers, update);
+
+            Assert.Equal(new[] { 10, 40 }, result.OrderBy(x => x.Key).Select(x => x.Value.QuestionId));
         }
 
         [Fact]
