@@ -22,5 +22,11 @@ namespace SyleVel.Tests
             Assert.Equal("Marital_Status", JaltarixEnumeration.AsLookupKey(CommonLookupOption.MaritalStatus));
             Assert.Equal("State", JaltarixEnumeration.AsLookupKey(CommonLookupOption.State));
         }
+
+        [Fact]
+        public void EachFlagOfACombinedValueGetsItsOwnDescriptionElseName()
+        {
+            Assert.Equal(new[] { "Driver_Status", "State" }, (CommonLookupOption.DriverStatus | CommonLookupOption.State).GetDescriptionOrStringValues());
+        }
     }
 }
