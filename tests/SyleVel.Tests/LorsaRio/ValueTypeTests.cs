@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using SyleVel.LorsaRio;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Request;
@@ -46,6 +47,13 @@ namespace SyleVel.Tests.LorsaRio
             Assert.Throws<FormatException>(() => VehicleIdentificationNumber.Parse("1HGCM82633A00435"));
             Assert.False(VehicleIdentificationNumber.TryParse("1HGCM82633A00435-", out VehicleIdentificationNumber bad));
             Assert.Same(VehicleIdentificationNumber.Empty, bad);
+        }
+
+        [Fact]
+        public void EqualVinsParsedSeparatelyAreOneKey()
+        {
+            var vins = new HashSet<VehicleIdentificationNumber> { VehicleIdentificationNumber.Parse("1hgcm82633a004352"), VehicleIdentificationNumber.Parse("1HGCM82633A004352") };
+            Assert.Single(vins);
         }
 
         [Fact]
