@@ -59,7 +59,7 @@ namespace ElnoNix
         /// Used only by the registrar callback: it adopts a native pointer that already exists and
         /// marks it NativeRef, so the managed side takes no extra ownership of the native object.
         /// </summary>
-        internal UAPushableComponent(IntPtr nativeHandle, IManagedRegistrar dummy) : this()
+        internal UAPushableComponent(IntPtr nativeHandle, IManagedRegistrar dummy) : this(NSObjectFlag.Empty)
         {
             this.handle = nativeHandle;
             this.flags = Flags.NativeRef;
@@ -188,7 +188,7 @@ namespace ElnoNix
         /// Used only by the registrar callback: it adopts a native pointer that already exists and
         /// marks it NativeRef, so the managed side takes no extra ownership of the native object.
         /// </summary>
-        internal UAPushNotificationDelegate(IntPtr nativeHandle, IManagedRegistrar dummy) : this()
+        internal UAPushNotificationDelegate(IntPtr nativeHandle, IManagedRegistrar dummy) : this(NSObjectFlag.Empty)
         {
             this.handle = nativeHandle;
             this.flags = Flags.NativeRef;
