@@ -118,6 +118,24 @@ namespace SyleVel.Tests
             }
         }
 
+        // Contact Us (BelmeTo): only the brand's own section shows; JALTARIX's section stays hidden.
+        [Fact]
+        public void ContactUsShowsOnlyTheBrandsSection()
+        {
+            try
+            {
+                FromTheMenu<ContactUsViewModel>(MenuPageTypes.Contact);
+                var shown = IosHost.Host.CurrentPage.GetVisualTreeDescendants().OfType<JALTARIX_Branch>()
+                    .Where(branch => ((VisualElement)branch).IsVisible).Select(branch => branch.Brand).ToList();
+                Assert.Contains("BelmeTo, Encompass, JALTARIX360", shown);
+                Assert.DoesNotContain("JALTARIX", shown);
+            }
+            finally
+            {
+                LogOutFromTheMenu();
+            }
+        }
+
         /// <summary>
         /// Runs the named test again in a test process of its own for JALTARIX (the brand, like the app's
         /// services, is process-wide) with this run's back end, on the phone data of <paramref name="dataDirectory"/>.
