@@ -132,6 +132,24 @@ namespace SyleVel.Tests
             }
         }
 
+        // A push whose alert is a bare word of letters and digits opens the payments page like any
+        // other.
+        [Fact]
+        public void PushWithALetterAndDigitAlertOpensThePaymentsPage()
+        {
+            AtLogin();
+            try
+            {
+                LogInAs();
+                AirshipDotNet.Airship.Instance.DeliverPush("Reminder2", OpenPayLink);
+                Shown<AutomaticPaymentsViewModel>();
+            }
+            finally
+            {
+                LogOutFromTheMenu();
+            }
+        }
+
         // Contact Us offers the store locator: from downtown Austin it lists the three Austin-area
         // stores nearest first with their distance (Miami is beyond 50 miles); directions open the
         // maps app at the store's routable point.
