@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Reactive.Linq;
 using CommunityToolkit.Maui.Converters;
@@ -267,6 +268,25 @@ namespace SyleVel.Tests
                 else
                     LogOutFromTheMenu();
             }
+        }
+
+        // An Encompass policy, whose vehicles carry no suspension flag, shows its details. The brand
+        // is process-wide, so this runs again in a test process of its own with this run's back end.
+        [Fact]
+        public void EncompassPolicyDetailsShowThePolicy()
+        {
+            const string encompass = "sylevel.lorsario.mobileapps.encompass";
+            if (Environment.GetEnvironmentVariable("IOSHOST_BUNDLE_ID") != encompass)
+            {
+                AppUnderTest.Start();
+                var start = new ProcessStartInfo("dotnet", $"test \"{typeof(PolicyTests).Assembly.Location}\" --filter FullyQualifiedName~{nameof(EncompassPolicyDetailsShowThePolicy)}");
+                start.Environment["IOSHOST_BUNDLE_ID"] = encompass;
+                using var run = Process.Start(start);
+                Assert.True(run.WaitForExit(240000));
+                Assert.Equal(0, run.ExitCode);
+                return;
+            }
+            OpenPolicies("rnguyen", "Harbor-Light-2026", "4100018001");
         }
     }
 }
