@@ -100,6 +100,38 @@ namespace SyleVel.Tests
             }
         }
 
+        // A phone without biometrics: turning the switch on shows the app's popup, and the switch
+        // goes back off with nothing enrolled.
+        [Fact]
+        public void BiometricSwitchGoesBackOffWhereThePhoneHasNoBiometrics()
+        {
+            var login = AtLogin();
+            var local = Service<StateManagerContainer>().Local;
+            try
+            {
+                LogIn(login, "jsmith", "Sunny-Day-2024");
+                Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//DashboardView"));
+                IosHost.Host.MainLoop.Post(() => Service<HamburgerMenuViewModel>().MenuItemTapped.Execute(HamburgerMenuViewModel.MenuPageTypes.Settings));
+                Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is SettingsViewModel));
+                var settings = (SettingsViewModel)IosHost.Host.CurrentPage.BindingContext;
+                IosHost.Host.MainLoop.Post(() => settings.OnMenuItemCommand.Execute(Tuple.Create("", "", HamburgerMenuViewModel.MenuPageTypes.Security)));
+                Assert.True(WaitFor(() => IosHost.Host.CurrentPage?.BindingContext is SecurityViewModel security && security.MenuItems != null));
+                var security = (SecurityViewModel)IosHost.Host.CurrentPage.BindingContext;
+                IosHost.Host.MainLoop.Post(() => security.IsBiometricsToggled = true);
+                Assert.True(WaitFor(() => Mopups.Services.MopupService.Instance.PopupStack.LastOrDefault() is SyleVel.LorsaRio.MobileApps.Core.Views.PopUps.GenericPopUpView));
+                Assert.False(security.IsBiometricsToggled);
+                Assert.False(local.GetAsync<bool>("BiometricEnrollment").Result);
+                var popup = ((SyleVel.LorsaRio.MobileApps.Core.Views.PopUps.GenericPopUpView)Mopups.Services.MopupService.Instance.PopupStack.Last()).ViewModel;
+                IosHost.Host.MainLoop.Post(() => popup.AcceptButtonCommand.Execute().Subscribe());
+                Assert.True(WaitFor(() => Mopups.Services.MopupService.Instance.PopupStack.Count == 0));
+                LogOutFromTheMenu();
+            }
+            finally
+            {
+                local.DeleteAsync("BiometricEnrollment").Wait();
+            }
+        }
+
         // LoginView_JALTARIX: the brand is process-wide, so this test runs again in a test process of
         // its own for JALTARIX, with this run's back end; there mgarcia's wrong password is refused and
         // her own reaches the dashboard.
