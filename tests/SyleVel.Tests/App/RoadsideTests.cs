@@ -169,6 +169,32 @@ namespace SyleVel.Tests
             }
         }
 
+        // Back from the contact page, a place found by the address search is where the vehicle is.
+        [Fact]
+        public void AddressSearchAfterComingBackFromTheContactPageSetsTheLocation()
+        {
+            try
+            {
+                InAustin();
+                LogInAsJohnSmith();
+                ContactPageForAJumpStart();
+                Post(() => Shell.Current.GoToAsync(".."));
+                var map = Shown<RoadSideMapViewModel>();
+                Post(() => map.OpenPlaceSearchPage());
+                var places = Shown<LocationSearchViewModel>();
+                Post(() => places.PickupText = "lamar");
+                Assert.True(WaitFor(() => places.Places?.Count == 2));
+                Post(() => places.PlaceSelected = places.Places.Single(p => p.MainText == "South Lamar Auto Repair"));
+                Assert.Same(map, Shown<RoadSideMapViewModel>());
+                Assert.True(WaitFor(() => map.LocationText == "South Lamar Auto Repair"), map.LocationText);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("IOSHOST_LOCATION", null);
+                LogOut();
+            }
+        }
+
         // "Not safe" leads to RoadSideCall911View, whose button has the phone dial 911.
         [Fact]
         public void NotASafeLocationOffersACallTo911()
