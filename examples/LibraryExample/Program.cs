@@ -113,7 +113,7 @@ public static class Program
         Print("Tracking: location saved", tracked.Successful, tracked.Messages);
         // The other calls of the services the app uses: log-in link, app versions, identity links,
         // master data, AME, requote, receipt, household document, welcome letter, life paperless and
-        // an endorsement payment (issue 24).
+        // an endorsement payment.
         var link = await provider.GetRequiredService<ILoginService>().GetBelmeToLoginUrlAsync(new LoginBelmeToRequest { UserName = "jsmith", Password = "Sunny-Day-2024" });
         Print("Log-in link of the brand's web site", link.Successful, link.Messages, link.Value?.LoginUrl);
         var version = await provider.GetRequiredService<IApplicationUtilityService>().GetAppVersion(new AppVersionRequest { ApplicationName = AppName.BelmeTo, ApplicationPlatform = AppPlatform.iOS });
