@@ -280,37 +280,7 @@ namespace SyleVel.Tests
             {
                 var method = MethodPage(AmountPage(dashboard));
                 Assert.True(WaitFor(() => method.PaymentMethods.Count == 2));
-                var card = method.PaymentMethods.Single(m => m.Type == "card");
-                Post(() => method.DeletePaymentMethodCommand.Execute(card).Subscribe());
-                Assert.True(WaitFor(() => MopupService.Instance.PopupStack.LastOrDefault() is GenericPopUpView));
-                var confirm = ((GenericPopUpView)MopupService.Instance.PopupStack.Last()).ViewModel;
-                Post(() => confirm.AcceptButtonCommand.Execute().Subscribe());
-                Assert.True(WaitFor(() => !method.PaymentMethods.Contains(card)));
-                Assert.Empty(Record("4100015002").SavedCreditCards);
-                Assert.Single(Record("4100015002").SavedEChecks);
-
-                Post(() => Shell.Current.GoToAsync("//DashboardView")); // the Home tab
-                Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//DashboardView"));
-                method = MethodPage(AmountPage(dashboard));
-                Assert.Equal("5566", Assert.Single(method.PaymentMethods).LastFourDigits);
-            }
-            finally
-            {
-                LogOutFromTheMenu();
-                putBack();
-            }
-        }
-
-        // Two saved methods hide "Add Payment Method"; deleting one shows it again.
-        [Fact]
-        public void DeletingOneOfTwoSavedMethodsOffersAddingOneAgain()
-        {
-            var putBack = KeepRecord("4100015002");
-            var dashboard = Dashboard("dpark", "Amber-Leaf-2026");
-            try
-            {
-                var method = MethodPage(AmountPage(dashboard));
-                Assert.True(WaitFor(() => method.PaymentMethods.Count == 2));
+                // Two saved methods hide "Add Payment Method"; deleting one shows it again.
                 var add = IosHost.Host.CurrentPage.GetVisualTreeDescendants().OfType<Button>().Single(b => b.Command == method.AddPaymentMethodCommand);
                 Assert.True(WaitFor(() => !add.IsVisible));
                 var card = method.PaymentMethods.Single(m => m.Type == "card");
@@ -320,6 +290,13 @@ namespace SyleVel.Tests
                 Post(() => confirm.AcceptButtonCommand.Execute().Subscribe());
                 Assert.True(WaitFor(() => !method.PaymentMethods.Contains(card)));
                 Assert.True(WaitFor(() => add.IsVisible));
+                Assert.Empty(Record("4100015002").SavedCreditCards);
+                Assert.Single(Record("4100015002").SavedEChecks);
+
+                Post(() => Shell.Current.GoToAsync("//DashboardView")); // the Home tab
+                Assert.True(WaitFor(() => IosHost.Host.Shown.Last() == "//DashboardView"));
+                method = MethodPage(AmountPage(dashboard));
+                Assert.Equal("5566", Assert.Single(method.PaymentMethods).LastFourDigits);
             }
             finally
             {

@@ -98,7 +98,8 @@ namespace SyleVel.Tests
             }
         }
 
-        // Contact Us (BelmeTo): the tap-to-call card dials customer service.
+        // Contact Us (BelmeTo): only the brand's own section shows, and its tap-to-call card dials
+        // customer service.
         [Fact]
         public void ContactUsDialsCustomerService()
         {
@@ -106,29 +107,15 @@ namespace SyleVel.Tests
             {
                 FromTheMenu<ContactUsViewModel>(MenuPageTypes.Contact);
                 var page = IosHost.Host.CurrentPage;
+                var shown = page.GetVisualTreeDescendants().OfType<JALTARIX_Branch>()
+                    .Where(branch => ((VisualElement)branch).IsVisible).Select(branch => branch.Brand).ToList();
+                Assert.Contains("BelmeTo, Encompass, JALTARIX360", shown);
+                Assert.DoesNotContain("JALTARIX", shown);
                 TapToCallContentView call = null;
                 Assert.True(WaitFor(() => (call = page.GetVisualTreeDescendants().OfType<TapToCallContentView>().FirstOrDefault(view => view.IsVisible)) != null));
                 var opened = IosHost.Host.Opened.Count;
                 Post(() => call.CallUsTapped.Execute(null));
                 Assert.Equal("tel:" + Brand.CustomerServicePhone, OpenedAfter(opened));
-            }
-            finally
-            {
-                LogOutFromTheMenu();
-            }
-        }
-
-        // Contact Us (BelmeTo): only the brand's own section shows; JALTARIX's section stays hidden.
-        [Fact]
-        public void ContactUsShowsOnlyTheBrandsSection()
-        {
-            try
-            {
-                FromTheMenu<ContactUsViewModel>(MenuPageTypes.Contact);
-                var shown = IosHost.Host.CurrentPage.GetVisualTreeDescendants().OfType<JALTARIX_Branch>()
-                    .Where(branch => ((VisualElement)branch).IsVisible).Select(branch => branch.Brand).ToList();
-                Assert.Contains("BelmeTo, Encompass, JALTARIX360", shown);
-                Assert.DoesNotContain("JALTARIX", shown);
             }
             finally
             {
