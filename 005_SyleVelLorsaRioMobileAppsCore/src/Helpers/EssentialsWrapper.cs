@@ -385,8 +385,8 @@ namespace SyleVel.LorsaRio.MobileApps.Core.Helpers
             // policy status.
             await App.Services.GetService<INetworkCache>().ClearAllCache();
 
-            await _state.Session.SetAsync("EsignStatusData", (object?)null);
-            await _state.Session.SetAsync("ESignResult", (object?)result);
+            await _state.Session.SetAsync("EsignStatusData", null);
+            await _state.Session.SetAsync("ESignResult", result);
 
             // Sent last, so screens that react to the message already see the updated session
             // state.

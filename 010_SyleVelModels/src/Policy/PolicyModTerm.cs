@@ -22,7 +22,7 @@ namespace SyleVel.Models.Policy
         /// out unmodified.
         /// </summary>
         public PolicyModTerm(PolicyModTerm orig)
-            : base((SearchRecord)orig)
+            : base(orig)
         {
             // Term is shared by reference, not deep-copied.
             Term = orig.Term;

@@ -55,7 +55,6 @@ public class VehiclesDetailListViewModel : PolicyBaseViewModel
     public override async Task Init(NavModel initData)
     {
         await base.Init(initData);
-        _ = initData as NavModel;
         // SelectedPolicyTerm is taken from the base state here, while the screen data is loaded
         // from the default policy, so the ID card command acts on CurrentTerm.
         SelectedPolicyTerm = CurrentTerm;

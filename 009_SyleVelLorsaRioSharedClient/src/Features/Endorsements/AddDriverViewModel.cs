@@ -31,7 +31,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
             ValueResponse<CommonLookupInfo> lookupResponse;
             // The options are flags combined into one value so a single lookup call returns every
             // list the form needs.
-            lookupResponse = await _lookupService.GetCommonOptionsAsync(Policy.PolicyNumber, (CommonLookupOption)CommonLookupOption.RelationshipStatus
+            lookupResponse = await _lookupService.GetCommonOptionsAsync(Policy.PolicyNumber, CommonLookupOption.RelationshipStatus
                                                                                             | CommonLookupOption.DriverStatus
                                                                                             | CommonLookupOption.Gender
                                                                                             | CommonLookupOption.MaritalStatus

@@ -86,7 +86,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards
             var user = await _stateManagerContainer.Session.GetAsync<AuthenticatedUserModel>("User");
 
             // A policy with no endorsement number is sent as endorsement 0.
-            return await _downloadIdCardService.GenerateIdCardAsync((int)policy.PolicyId, user.EmployeeNumber, unitNumber, policy.EndorsementNumber.GetValueOrDefault());
+            return await _downloadIdCardService.GenerateIdCardAsync(policy.PolicyId, user.EmployeeNumber, unitNumber, policy.EndorsementNumber.GetValueOrDefault());
         }
 
         public async Task<ValueResponse<DownloadIDCardResponse>> DownloadAsync(IPolicy policy, int unitNumber)

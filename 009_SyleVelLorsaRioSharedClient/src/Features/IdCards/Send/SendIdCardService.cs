@@ -38,7 +38,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards.Send
                     {
                         EmployeeNumber = employeeNumber,
                         IsIVR = false,
-                        PolicyId = (int)policy.PolicyId,
+                        PolicyId = policy.PolicyId,
                         UnitNumber = request.VehicleNumber,
                         EndorsementNumber = policy.EndorsementNumber.GetValueOrDefault(),
                         EmailAddress = request.UseAlternativeEmail ? request.AlternativeEmail : policy.ContactInformation.EmailAddress,
@@ -68,7 +68,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards.Send
                     {
                         EmployeeNumber = employeeNumber,
                         IsIVR = false,
-                        PolicyId = (int)policy.PolicyId,
+                        PolicyId = policy.PolicyId,
                         UnitNumber = request.VehicleNumber,
                         EndorsementNumber = policy.EndorsementNumber.GetValueOrDefault(),
                         faxNumber = request.FaxNumber,
@@ -99,7 +99,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards.Send
                     {
                         EmployeeNumber = employeeNumber,
                         IsIVR = false,
-                        PolicyId = (int)policy.PolicyId,
+                        PolicyId = policy.PolicyId,
                         UnitNumber = request.VehicleNumber,
                         EndorsementNumber = policy.EndorsementNumber.GetValueOrDefault(),
                         MailAddress1 = policy.ContactInformation.HomeAddress.Address,

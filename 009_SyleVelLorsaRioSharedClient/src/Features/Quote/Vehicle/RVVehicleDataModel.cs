@@ -350,7 +350,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote.Vehicle
                 Type = businessEntity.Type,
                 Slides = businessEntity.Slides,
                 Style = businessEntity.Style,
-                Address = ((QuoteVehicle)businessEntity).GaragingAddress,
+                Address = businessEntity.GaragingAddress,
                 IsTitledToLLC = businessEntity.IsTitledToLLC,
                 IsNotFound = businessEntity.IsNotFound,
                 AntiTheft = businessEntity.AntiTheft,
@@ -361,8 +361,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote.Vehicle
                 RVLength = businessEntity.RVLength,
                 MakeDescriptionManual = businessEntity.MakeDescriptionManual,
                 ModelManual = businessEntity.ModelManual,
-                OriginalCostNew = ((QuoteVehicle)businessEntity).OriginalCostNew,
-                VehicleDataServicesInfo = ((QuoteVehicle)businessEntity).VehicleDataServicesInfo
+                OriginalCostNew = businessEntity.OriginalCostNew,
+                VehicleDataServicesInfo = businessEntity.VehicleDataServicesInfo
             };
         }
 
@@ -372,8 +372,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote.Vehicle
         /// <returns></returns>
         public RVVehicleData ToBusinessEntity()
         {
-            // The identifying fields go in the initializer, and the rest are assigned afterwards,
-            // some through the QuoteVehicle cast; the result holds the same values whichever way
+            // The identifying fields go in the initializer, and the rest are assigned afterwards;
+            // the result holds the same values whichever way
             // each one is set.
             var rvVehicleData = new RVVehicleData
             {
@@ -385,7 +385,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote.Vehicle
                 Style = Style
             };
 
-            ((QuoteVehicle)rvVehicleData).GaragingAddress = Address;
+            rvVehicleData.GaragingAddress = Address;
             // These assignments copy references for the strings and for the address and services
             // objects, so the model and the returned entity share those objects.
             rvVehicleData.IsTitledToLLC = IsTitledToLLC;
@@ -398,8 +398,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote.Vehicle
             rvVehicleData.RVLength = RVLength;
             rvVehicleData.MakeDescriptionManual = MakeDescriptionManual;
             rvVehicleData.ModelManual = ModelManual;
-            ((QuoteVehicle)rvVehicleData).OriginalCostNew = OriginalCostNew;
-            ((QuoteVehicle)rvVehicleData).VehicleDataServicesInfo = VehicleDataServicesInfo;
+            rvVehicleData.OriginalCostNew = OriginalCostNew;
+            rvVehicleData.VehicleDataServicesInfo = VehicleDataServicesInfo;
 
             // Every field that FromBusinessEntity reads is written back, so converting an entity
             // to a model and back keeps these values.
