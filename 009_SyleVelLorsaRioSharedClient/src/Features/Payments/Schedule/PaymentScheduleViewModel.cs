@@ -38,20 +38,20 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Schedule
         public async Task InitializeAsync(bool showDownpayments = false, bool showCredits = false, bool showFees = false, bool showBilled = false)
         {
             IPolicy policy = await _serviceOrchestrator.GetDefaultPolicyAsync();
-            AuthenticatedUserModel value = await _state.Session.GetAsync<AuthenticatedUserModel>("User");
+            AuthenticatedUserModel user = await _state.Session.GetAsync<AuthenticatedUserModel>("User");
             if (policy.BillingDetails.PaymentPlan.Equals("Installments", StringComparison.OrdinalIgnoreCase))
             {
-                ListResponse<ScheduledInstallmentModel> value2 = await _paymentScheduleService.GetPaymentScheduleAsync(policy, value.UserName);
-                if (value2.Successful)
+                ListResponse<ScheduledInstallmentModel> schedule = await _paymentScheduleService.GetPaymentScheduleAsync(policy, user.UserName);
+                if (schedule.Successful)
                 {
                     // A schedule with no description containing "installment" is treated as paid
                     // in full.
-                    bool isPIF = !value2.Items.Any((ScheduledInstallmentModel i) => i.Description.Contains("installment", StringComparison.OrdinalIgnoreCase));
+                    bool isPIF = !schedule.Items.Any((ScheduledInstallmentModel i) => i.Description.Contains("installment", StringComparison.OrdinalIgnoreCase));
                     // A down payment is kept when showDownpayments is true or the plan is paid in
                     // full; a non-down payment is kept when showDownpayments is false or the plan
                     // is not paid in full. For example, showDownpayments false on an installment
                     // plan drops the down payments.
-                    PaymentSchedule = (from i in value2.Items
+                    PaymentSchedule = (from i in schedule.Items
                                        where !(i.IsDownPayment != showDownpayments && i.IsDownPayment != isPIF)
                                        where showCredits || i.InvoiceAmount > 0m
                                        where showBilled || i.InvoiceDate > DateTime.Today
@@ -60,7 +60,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Schedule
                 }
                 // Uses the unfiltered count, so the schedule can show as present while the
                 // filtered list is empty.
-                ShouldDisplayPaymentSchedule = value2.Items.Count > 0;
+                ShouldDisplayPaymentSchedule = schedule.Items.Count > 0;
             }
         }
     }

@@ -55,14 +55,14 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Select
         {
             if (e.PropertyName == "PolicyNumber" && RequestModel.PolicyNumber?.Length == 10)
             {
-                ValueResponse<PolicyTypeResponse> value = await _policyTypeService.GetPolicyTypeAsync(RequestModel.PolicyNumber);
-                if (value.Successful)
+                ValueResponse<PolicyTypeResponse> policyType = await _policyTypeService.GetPolicyTypeAsync(RequestModel.PolicyNumber);
+                if (policyType.Successful)
                 {
-                    RequestModel.PolicyType = value.Value.PolicyType;
+                    RequestModel.PolicyType = policyType.Value.PolicyType;
                 }
                 else
                 {
-                    Messages = new ObservableCollection<string>(value.Messages);
+                    Messages = new ObservableCollection<string>(policyType.Messages);
                 }
             }
         }
@@ -78,25 +78,25 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Select
                 return false;
             }
             IsBusy = true;
-            GenericResponse val = await _registerService.ValidateRegistrationInfoAsync(RequestModel);
-            if (val.Successful)
+            GenericResponse validation = await _registerService.ValidateRegistrationInfoAsync(RequestModel);
+            if (validation.Successful)
             {
-                AuthenticatedUserModel value = await _state.Session.GetAsync<AuthenticatedUserModel>("User");
-                GenericResponse value2 = await _nisService.AssociateUserPolicyAsync(new NisPolicy
+                AuthenticatedUserModel user = await _state.Session.GetAsync<AuthenticatedUserModel>("User");
+                GenericResponse association = await _nisService.AssociateUserPolicyAsync(new NisPolicy
                 {
                     PolicyNumber = RequestModel.PolicyNumber,
-                    UserId = value.UserId
+                    UserId = user.UserId
                 });
                 // The outcome of the link is returned; IsBusy is cleared either way so a
                 // later call can link another policy.
                 IsBusy = false;
-                Messages = new ObservableCollection<string>(value2.Messages);
-                return value2.Successful;
+                Messages = new ObservableCollection<string>(association.Messages);
+                return association.Successful;
             }
             else
             {
                 IsBusy = false;
-                Messages = new ObservableCollection<string>(val.Messages);
+                Messages = new ObservableCollection<string>(validation.Messages);
             }
             return IsBusy;
         }

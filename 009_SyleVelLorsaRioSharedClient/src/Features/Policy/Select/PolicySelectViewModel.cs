@@ -39,7 +39,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Select
         /// </summary>
         public async Task InitializeAsync()
         {
-            List<PolicyTermModel> list = await _state.Session.GetAsync<List<PolicyTermModel>>("Terms");
+            List<PolicyTermModel> terms = await _state.Session.GetAsync<List<PolicyTermModel>>("Terms");
             List<PolicyTerm> priority = new List<PolicyTerm>
             {
                 PolicyTerm.Future,
@@ -48,12 +48,12 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Select
             };
             // OrderBy is stable, and a term not in the priority list gets IndexOf -1 and sorts
             // first. Example: terms Current and Future for the same number give Future.
-            IPolicy[] source = await Task.WhenAll(list.GroupBy((PolicyTermModel t) => t.PolicyNumber)
-                                                  .Select((IGrouping<string, PolicyTermModel> tgroup) => tgroup.OrderBy((PolicyTermModel t) => priority.IndexOf(t.PolicyTerm)).First())
-                                                  .ToList()
-                                                  .Select(async (PolicyTermModel t) => await _state.Session.GetAsync<IPolicy>(StateKey.Policy(t.PolicyNumber, t.PolicyTerm))));
+            IPolicy[] policies = await Task.WhenAll(terms.GroupBy((PolicyTermModel t) => t.PolicyNumber)
+                                                    .Select((IGrouping<string, PolicyTermModel> tgroup) => tgroup.OrderBy((PolicyTermModel t) => priority.IndexOf(t.PolicyTerm)).First())
+                                                    .ToList()
+                                                    .Select(async (PolicyTermModel t) => await _state.Session.GetAsync<IPolicy>(StateKey.Policy(t.PolicyNumber, t.PolicyTerm))));
 
-            Policies = new ObservableCollection<IPolicy>(source);
+            Policies = new ObservableCollection<IPolicy>(policies);
         }
 
         /// <summary>
@@ -62,30 +62,30 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Select
         /// </summary>
         public async Task<bool> SelectPolicyAsync(string policyNumber)
         {
-            AuthenticatedUserModel value = await _state.Session.GetAsync<AuthenticatedUserModel>("User");
-            if (policyNumber != value.PolicyNumber)
+            AuthenticatedUserModel user = await _state.Session.GetAsync<AuthenticatedUserModel>("User");
+            if (policyNumber != user.PolicyNumber)
             {
-                value.PolicyNumber = policyNumber;
+                user.PolicyNumber = policyNumber;
                 // The user is saved before billing is loaded, so a failed load leaves the new
                 // policy selected in session.
-                await _state.Session.SetAsync("User", value);
-                GenericResponse val = await _serviceOrchestrator.PopulateBillingData();
-                IsBusy = val.Successful;
-                Messages.AddRange(val.Messages);
-                if (!val.Successful)
+                await _state.Session.SetAsync("User", user);
+                GenericResponse billingResponse = await _serviceOrchestrator.PopulateBillingData();
+                IsBusy = billingResponse.Successful;
+                Messages.AddRange(billingResponse.Messages);
+                if (!billingResponse.Successful)
                 {
-                    logger.LogCritical("An unexpected error has occured loading billing data. Messages {messages}; Errors {errors}", Messages, val.InternalErrors);
+                    logger.LogCritical("An unexpected error has occured loading billing data. Messages {messages}; Errors {errors}", Messages, billingResponse.InternalErrors);
                     IsBusy = false;
                     return false;
                 }
                 // Mortgage bill structures load only after general billing data succeeds; either
                 // failure ends the method with false and IsBusy false.
-                GenericResponse val2 = await _serviceOrchestrator.PopulateMortgageBillStructures();
-                IsBusy = val2.Successful;
-                Messages.AddRange(val2.Messages);
-                if (!val2.Successful)
+                GenericResponse mortgageResponse = await _serviceOrchestrator.PopulateMortgageBillStructures();
+                IsBusy = mortgageResponse.Successful;
+                Messages.AddRange(mortgageResponse.Messages);
+                if (!mortgageResponse.Successful)
                 {
-                    logger.LogCritical("An unexpected error has occured loading mortgage billing data. Messages {messages}; Errors {errors}", Messages, val2.InternalErrors);
+                    logger.LogCritical("An unexpected error has occured loading mortgage billing data. Messages {messages}; Errors {errors}", Messages, mortgageResponse.InternalErrors);
                     IsBusy = false;
                     return false;
                 }

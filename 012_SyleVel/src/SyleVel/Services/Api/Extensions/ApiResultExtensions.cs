@@ -74,17 +74,16 @@ public static class ApiResultExtensions {
 				// A missing field becomes an empty-string token, so Value<string>() returns ""
 				// instead of failing. Example: {"error":"invalid_grant"} gives "invalid_grant ::
 				// ".
-				var val = obj.GetValue( "error", System.StringComparison.OrdinalIgnoreCase ) ?? empty;
-				var error = val.Value<string>();
-				var val2 = obj.GetValue( "error_description", System.StringComparison.OrdinalIgnoreCase ) ?? empty;
-				var description = val2.Value<string>();
+				var errorToken = obj.GetValue( "error", System.StringComparison.OrdinalIgnoreCase ) ?? empty;
+				var error = errorToken.Value<string>();
+				var descriptionToken = obj.GetValue( "error_description", System.StringComparison.OrdinalIgnoreCase ) ?? empty;
+				var description = descriptionToken.Value<string>();
 				if (!string.IsNullOrWhiteSpace( error ) || !string.IsNullOrWhiteSpace( description )) {
 					return $"{error} :: {description}";
 				}
 
-				var val3 = obj.GetValue( "Message", System.StringComparison.OrdinalIgnoreCase ) ?? empty;
-				var ret2 = val3.Value<string>();
-				return ret2;
+				var messageToken = obj.GetValue( "Message", System.StringComparison.OrdinalIgnoreCase ) ?? empty;
+				return messageToken.Value<string>();
 			}
 		}
 		catch {
