@@ -1,7 +1,7 @@
 // Back-end stand-in for the app's REST API: the household routes (IHouseholdApi) over the store: a
 // household policy's summary documents, its structures billed to the mortgage company, the notice of
-// mail that came back undeliverable (kept until the mailing address changes), contact-information
-// changes and going paperless.
+// mail that came back undeliverable (kept until the mailing address changes) and the actions taken
+// on it, contact-information changes and going paperless.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,6 +31,7 @@ public static class HouseholdRoutes
             ? Ok(new StructuresWithMortgageeBillResponse { StructuresWithMortgageeBill = policy.MortgageeBills })
             : Fail<StructuresWithMortgageeBillResponse>(PolicyRoutes.PolicyNotFound));
         app.MapPost("/Household/UndeliverableMailNotification", (UndeliverableMailRequest request) => UndeliverableMail(store, request));
+        app.MapPost("/Household/UndeliverableMailNotificationUpdate", (UndeliverableMailRequest request) => ActionTaken(store, request));
         app.MapPost("/Household/UpdateContactInfo", (UpdateContactInfoRequest request) => UpdateContactInfo(store, request));
         app.MapPost("/Household/EnrollGoPaperless", (EnrollGoPaperlessRequest request) => Enroll(store.Policy(request.PolicyId), request));
         app.MapPost("/Household/ConfirmGoPaperless", (ConfirmGoPaperlessRequest request) =>
@@ -43,8 +44,8 @@ public static class HouseholdRoutes
     }
 
     /// <summary>
-    /// The notice of the policy (number and suffix), if mail came back; each call is kept with its
-    /// correlation id. Both of the client's calls on this route read this one answer.
+    /// The notice of the policy (number and suffix), if mail came back; each lookup is kept with its
+    /// correlation id.
     /// </summary>
     private static object UndeliverableMail(Store store, UndeliverableMailRequest request)
     {
@@ -60,6 +61,17 @@ public static class HouseholdRoutes
             Successful = true, Messages = new List<string>(), HasUndeliverableMailNotification = notice is not null,
             notice?.NamedAddressee, NamedInsured = $"{contact.FirstName} {contact.LastName}", CorrelationId = correlationId
         };
+    }
+
+    /// <summary>The action taken on the policy's notice, kept with its correlation id.</summary>
+    private static UpdateActionTakenResponse ActionTaken(Store store, UndeliverableMailRequest request)
+    {
+        var notice = store.Terms(request.PolicyNumber).FirstOrDefault(p => p.PolicyInfo.CoreDetails.PolicySuffix == request.PolicySuffix)?.UndeliverableMail;
+        if (notice is null)
+            return Fail<UpdateActionTakenResponse>("No undeliverable-mail notice of this policy waits for an action.");
+        var correlationId = Guid.NewGuid().ToString("N");
+        notice.Actions.Add(correlationId);
+        return Ok(new UpdateActionTakenResponse { CorrelationId = correlationId });
     }
 
     /// <summary>
@@ -122,10 +134,11 @@ public static class HouseholdRoutes
     }
 }
 
-/// <summary>Mail to the insured that came back: to whom it was addressed, where, and the calls that read the notice.</summary>
+/// <summary>Mail to the insured that came back: to whom it was addressed, where, the calls that read the notice and the actions taken on it.</summary>
 public class UndeliverableMail
 {
     public string NamedAddressee { get; set; }
     public string ReturnedTo { get; set; }
     public List<string> Calls { get; set; } = new();
+    public List<string> Actions { get; set; } = new();
 }

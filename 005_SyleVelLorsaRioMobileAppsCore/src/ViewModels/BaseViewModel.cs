@@ -168,10 +168,7 @@ public partial class BaseViewModel : ObservableObject, IReactiveObject, IActivat
         }
     }
 
-    /// <summary>
-    /// A new activator is created on every access, so two reads never return the same instance.
-    /// </summary>
-    public ViewModelActivator Activator => new();
+    public ViewModelActivator Activator { get; } = new();
 
     public event System.ComponentModel.PropertyChangingEventHandler? PropertyChanging;
     public event PropertyChangedEventHandler? PropertyChanged;
@@ -579,9 +576,9 @@ public partial class BaseViewModel : ObservableObject, IReactiveObject, IActivat
         // including the early cache return and exceptions, so the semaphore is never left held.
         try
         {
-            // Step 0 - Check cache
+            // Step 0 - Check cache (kept for the policy it was asked for)
             var esignStatusCached = await _stateManagerContainer.Session.GetAsync<ValueResponse<ESignatureStatusModel>>("EsignStatusData");
-            if (esignStatusCached != null)
+            if (esignStatusCached != null && await _stateManagerContainer.Session.GetAsync<int?>("EsignStatusPolicyId") == policyId)
             {
                 return esignStatusCached;
             }
@@ -598,6 +595,7 @@ public partial class BaseViewModel : ObservableObject, IReactiveObject, IActivat
             if (isSuccessful)
             {
                 await _stateManagerContainer.Session.SetAsync("EsignStatusData", status);
+                await _stateManagerContainer.Session.SetAsync("EsignStatusPolicyId", policyId);
             }
             else if (!isSuccessful)
             {

@@ -106,6 +106,7 @@ namespace SyleVel.Tests
                 LogIn(AtLogin(), "dwells", "Still-River-2026");
                 var dashboard = Shown<DashboardViewModel>();
                 Assert.Equal(new[] { AppResources.SignatureRequiredText, AppResources.ViewCurrentTerm }, BellTitles(dashboard, NotificationType.ESign));
+                Assert.Equal(EsigNotification.None, dashboard.GetESignStatusAsync(22001).Result.Value.Status);
                 dashboard = SignOnTheSite("decline");
                 Assert.True(WaitFor(() => policy.ESignature == EsigNotification.Declined));
                 Assert.Equal(new[] { AppResources.SignatureDeclinedText, AppResources.ViewCurrentTerm }, BellTitles(dashboard, NotificationType.ESignDeclined));

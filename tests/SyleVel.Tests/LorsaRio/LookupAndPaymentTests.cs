@@ -3,6 +3,7 @@ using System.Linq;
 using Newtonsoft.Json;
 using SyleVel.LorsaRio.ExternalServices.Endorsements;
 using SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup.Request;
+using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
 using Xunit;
 
@@ -28,6 +29,14 @@ namespace SyleVel.Tests.LorsaRio
             Assert.Equal(Tuple.Create("PPA", 2020, "HONDA", ""), ((VehicleLookupParameter)read[1]).Value);
             Assert.Equal("Auto", read[2].ValueAs<string>());
             Assert.Throws<ArgumentOutOfRangeException>(() => new VehicleLookupParameter("PPA", 1899));
+        }
+
+        [Fact]
+        public void AnEndorsementReplysPolicyKeepsItsTermDates()
+        {
+            var reply = "{\"Value\":{\"BundleDocument\":{\"Payload\":{\"Products\":[{\"Product\":{\"EffectiveDate\":\"2026-06-01\",\"ExpirationDate\":\"2026-12-01\",\"OriginalEffectiveDate\":\"2025-12-01\"}}]}}}}";
+            var policy = new ViewEndorsementResponse(new ViewEndorsementRequest("bundle-1"), System.Text.Encoding.UTF8.GetBytes(reply), false, "").Unwrap<EndorsementPolicy>();
+            Assert.Equal((new DateTime(2026, 6, 1), new DateTime(2026, 12, 1), new DateTime(2025, 12, 1)), (policy.EffectiveDate, policy.ExpireDate, policy.OriginalEffectiveDate));
         }
 
         [Fact]

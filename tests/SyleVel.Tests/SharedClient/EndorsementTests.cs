@@ -129,12 +129,16 @@ namespace SyleVel.Tests.SharedClient
             var vehicle = services.GetRequiredService<AddVehicleViewModel>();
             await vehicle.InitializeAsync();
             var model = vehicle.RequestModel.AddVehicleRequestModel;
-            (model.Page, model.Vin, model.VehicleYear, model.VehicleMake, model.VehicleModel, model.OwnershipStatus) = (AddVehicleViewModel.CurrentPage.AddVehicle, "5YJ3E1EA7KF000225", 2019, "Tesla", "Model 3", "FIN");
+            (model.Page, model.Vin, model.VehicleYear, model.VehicleMake, model.VehicleModel, model.OwnershipStatus) = (AddVehicleViewModel.CurrentPage.AddVehicle, "5YJ3E1EA7KF00022", 2019, "Tesla", "Model 3", "FIN");
+            Assert.False(await vehicle.SubmitAsync()); // A 16-character VIN is an error on the form: nothing is sent.
+            Assert.DoesNotContain(Store.Bundles[key].Policy.Vehicles, v => v.Make == "Tesla");
+            model.Vin = "5YJ3E1EA7KF000225";
             (model.LienHolderType, model.LienholderName, model.LienholderAddress, model.LienholderZip) = ("LIEN", "Capital Auto Finance", "5 Finance Rd", "75201");
             vehicle.AddManualLienholder();
+            model.LienHolderType = "LS"; // A type chosen after the add does not change the lienholder already added.
             Assert.True(await vehicle.SubmitAsync());
             var added = Store.Bundles[key].Policy.Vehicles.Single(v => v.UnitNumber == model.VehicleKey);
-            Assert.Equal("Capital Auto Finance", added.Interests.Single().Name);
+            Assert.Equal(("Capital Auto Finance", "LIEN"), (added.Interests.Single().Name, added.Interests.Single().Type));
             Assert.False((await endorsements.RemoveAdditionalInterestAsync(key, 2200101, added.UnitNumber, "LIEN", new List<int> { 1 })).Successful);
             Assert.True((await endorsements.RemoveAdditionalInterestAsync(key, 2200101, added.UnitNumber, "LIEN", new List<int> { 0 })).Successful);
             Assert.Empty(added.Interests);
@@ -156,6 +160,14 @@ namespace SyleVel.Tests.SharedClient
             Assert.False(await rate.OnSubmit());
             Assert.True(rate.HasValidationErrors);
             Assert.DoesNotContain(Store.Policy(22001).PolicyInfo.Vehicles, v => v.Make == "Tesla");
+
+            // A lienholder the back end refuses (it has no name) fails the vehicle's submit.
+            var refused = services.GetRequiredService<AddVehicleViewModel>();
+            await refused.InitializeAsync();
+            (refused.RequestModel.AddVehicleRequestModel.Page, refused.RequestModel.AddVehicleRequestModel.Vin, refused.RequestModel.AddVehicleRequestModel.LienholderName) = (AddVehicleViewModel.CurrentPage.AddVehicle, "5YJ3E1EA7KF000226", " ");
+            refused.AddManualLienholder();
+            Assert.False(await refused.SubmitAsync());
+            Assert.Equal(new[] { "An additional interest needs a name." }, refused.Messages);
         }
 
         [Fact]

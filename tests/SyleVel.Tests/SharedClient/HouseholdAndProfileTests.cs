@@ -39,7 +39,8 @@ namespace SyleVel.Tests.SharedClient
             var bill = (await household.GetMortgageBillStructures(22003)).Value.MortgageBillStructures.Single();
             Assert.Equal(("Lone Star Mortgage", 1840m), (bill.MortgageCompanyName, bill.AmountDue.Value));
             Assert.True((await household.UndeliverableMailNotification("4100022003", "01")).Value.HasUndeliverableMailNotification);
-            Assert.NotNull((await household.UndeliverableMailNotificationUpdate("4100022003", "01")).Value.CorrelationId);
+            var action = (await household.UndeliverableMailNotificationUpdate("4100022003", "01")).Value.CorrelationId;
+            Assert.Contains(action, Store.Policy(22003).UndeliverableMail.Actions);
 
             var profile = services.GetRequiredService<IHOProfileViewModel>();
             await profile.InitializeAsync();
@@ -141,6 +142,11 @@ namespace SyleVel.Tests.SharedClient
             var settings = new Dictionary<string, string> { ["ApiClient.ILorsaRioClient:BaseAddress"] = "http://127.0.0.1:5081/" };
             var unreachable = await Library(settings).GetRequiredService<INotificationsService>().GetNotificationsAsync("4100022001", 22001, "");
             Assert.Equal((false, SharedStrings.Get("Error:Generic")), (unreachable.Successful, unreachable.Messages.Single()));
+            var profile = Library(settings).GetRequiredService<IProfileService>();
+            var phones = new List<PhoneNumberModel> { new() { Number = "", OriginalNumber = "5125552201" }, new() { Number = "5125552299", Type = "Cell" } };
+            Assert.False((await profile.UpdateDriverPhoneNumbersAsync(22001, new AuthenticatedUserModel(), phones)).Successful);
+            var drivers = new List<DriverModel> { new() { UnitNumber = 1, OriginalEmailAddress = new() { Email = "tam@example.com" } }, new() { UnitNumber = 2, EmailAddress = new() { Email = "kim@example.com" } } };
+            Assert.False((await profile.UpdateDriverEmailAddressesAsync(22001, new AuthenticatedUserModel(), drivers)).Successful);
         }
 
         private static IServiceProvider Library(Dictionary<string, string> settings)

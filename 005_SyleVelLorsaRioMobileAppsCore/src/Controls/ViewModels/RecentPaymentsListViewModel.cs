@@ -151,14 +151,14 @@ public class RecentPaymentsListViewModel
     }
 
     /// <summary>
-    /// async void means exceptions escape to the caller's context; the try block guards the body.
-    /// The feature-flag await sits outside it, so a failure there is not logged here.
+    /// async void means exceptions escape to the caller's context; the try block guards the body,
+    /// the feature-flag await included.
     /// </summary>
     private async void LoadVehiclePolicyRulesAsync(IPolicy policy)
     {
-        var isCVFeatureEnabled = await Service<IFeatureChecker>().IsEnabledAsync("EnableCVPolicy");
         try
         {
+            var isCVFeatureEnabled = await Service<IFeatureChecker>().IsEnabledAsync("EnableCVPolicy");
             // The commercial-vehicle name wins over every other rule, but only while the
             // EnableCVPolicy flag is on.
             if (isCVFeatureEnabled && policy.Product.Equals("CV", StringComparison.OrdinalIgnoreCase))

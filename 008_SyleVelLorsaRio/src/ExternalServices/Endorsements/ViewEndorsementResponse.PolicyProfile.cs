@@ -27,8 +27,8 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
             {
                 Configuration = configuration;
 
-                // ExpireDate is read from the reply's EffectiveDate, while EffectiveDate and
-                // OriginalEffectiveDate both come from OriginalEffectiveDate. Autos, Drivers and
+                // EffectiveDate, ExpireDate and OriginalEffectiveDate are read from the reply's
+                // fields of those names (ExpirationDate for ExpireDate). Autos, Drivers and
                 // GaragingAddresses are cast to IDictionary<string, JToken>, which needs them to
                 // be JSON objects; each property then becomes one KeyValuePair mapped by the pair
                 // maps below.
@@ -36,8 +36,8 @@ namespace SyleVel.LorsaRio.ExternalServices.Endorsements
                     .ForMember(destination => destination.PolicyNumber, map => map.MapFrom(source => source.SelectToken("ExternalPolicyNumber")))
                     .ForMember(destination => destination.QuoteNumber, map => map.MapFrom(source => source.SelectToken("UnderwritingCompanyPolicyNumber")))
                     .ForMember(destination => destination.PolicyId, map => map.MapFrom(source => source.SelectToken("UnderwritingCompanyPolicyId")))
-                    .ForMember(destination => destination.EffectiveDate, map => map.MapFrom(source => source.SelectToken("OriginalEffectiveDate")))
-                    .ForMember(destination => destination.ExpireDate, map => map.MapFrom(source => source.SelectToken("EffectiveDate")))
+                    .ForMember(destination => destination.EffectiveDate, map => map.MapFrom(source => source.SelectToken("EffectiveDate")))
+                    .ForMember(destination => destination.ExpireDate, map => map.MapFrom(source => source.SelectToken("ExpirationDate")))
                     .ForMember(destination => destination.OriginalEffectiveDate, map => map.MapFrom(source => source.SelectToken("OriginalEffectiveDate")))
                     .ForMember(destination => destination.RatingDate, map => map.MapFrom(source => source.SelectToken("RatingDate")))
                     .ForMember(destination => destination.ProductCode, map => map.MapFrom(source => source.SelectToken("ProductCode")))

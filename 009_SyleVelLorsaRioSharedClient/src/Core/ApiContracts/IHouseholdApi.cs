@@ -49,10 +49,10 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.ApiContracts
     Task<ApiResponse<UndeliverableMailNotificationResponse>> UndeliverableMailNotification(UndeliverableMailRequest request);
 
     /// <summary>
-    /// Posts to the same route as UndeliverableMailNotification with the same request type. Only
-    /// the type the response is deserialized into differs.
+    /// Records the action taken on the policy's undeliverable-mail notice; the answer carries its
+    /// correlation id.
     /// </summary>
-    [Post("/Household/UndeliverableMailNotification")]
+    [Post("/Household/UndeliverableMailNotificationUpdate")]
     Task<ApiResponse<UpdateActionTakenResponse>> UndeliverableMailNotificationUpdate(UndeliverableMailRequest request);
 
     [Post("/Household/CreateWelcomeLetterJobId")]

@@ -201,6 +201,11 @@ public class AddVehicleViewModel(
 
             await SaveStateAsync();
         }
+        else
+        {
+            IsBusy = false;
+            return false;
+        }
 
         // Each wizard page maps to its own server call. GaragingAddress, AdditionalInfo and any
         // other page return false without sending anything.
@@ -252,23 +257,29 @@ public class AddVehicleViewModel(
                 }
 
                 // Lienholders are sent only after the vehicle exists, because each one is attached
-                // to the unit number the add call returns. A failed lienholder call is not
-                // checked.
+                // to the unit number the add call returns. A failed lienholder call stops the
+                // submit.
                 if (RequestModel.AddVehicleRequestModel.Lienholders.Any())
                 {
                     foreach (var lienholder in RequestModel.AddVehicleRequestModel.Lienholders)
                     {
-                        await _endorsementService.AddAdditionalInterestAsync(
+                        var interestResponse = await _endorsementService.AddAdditionalInterestAsync(
                             RequestModel.BundleKey,
                             RequestModel.QuoteNumber.Value,
                             response.Value.Bundle.Policy.Vehicles.LastOrDefault().UnitNumber,
-                            RequestModel.AddVehicleRequestModel.LienHolderType,
+                            lienholder.Item1,
                             lienholder.Item2.Name,
                             lienholder.Item2.AddressLine1,
                             lienholder.Item2.AddressLine2,
                             lienholder.Item2.City,
                             lienholder.Item2.StateAbbreviation,
                             lienholder.Item2.PostalCode);
+                        if (!interestResponse.Successful)
+                        {
+                            Messages = new ObservableCollection<string>(interestResponse.Messages);
+                            IsBusy = false;
+                            return false;
+                        }
                     }
                 }
 
@@ -383,9 +394,11 @@ public class AddVehicleViewModel(
         }
 
         var makes = await _lookupService.GetVehicleMakesAsync(Policy.PolicyNumber, RequestModel.AddVehicleRequestModel.VehicleYear.Value, RequestModel.AddVehicleRequestModel.VehicleClass);
-        // Makes.Value is read without checking Successful, so a failed lookup surfaces here as an
-        // exception rather than as a message.
-        Makes = new Collection<LookupItemInfo>(makes.Value[CommonLookupOption.VehicleMake]);
+        // A failed lookup keeps the previous list.
+        if (makes.Successful)
+        {
+            Makes = new Collection<LookupItemInfo>(makes.Value[CommonLookupOption.VehicleMake]);
+        }
     }
 
     /// <summary>
@@ -400,7 +413,10 @@ public class AddVehicleViewModel(
         }
 
         var models = await _lookupService.GetVehicleModelsAsync(Policy.PolicyNumber, RequestModel.AddVehicleRequestModel.VehicleYear.Value, RequestModel.AddVehicleRequestModel.VehicleClass, RequestModel.AddVehicleRequestModel.VehicleMake);
-        Models = new Collection<LookupItemInfo>(models.Value[CommonLookupOption.VehicleModel]);
+        if (models.Successful)
+        {
+            Models = new Collection<LookupItemInfo>(models.Value[CommonLookupOption.VehicleModel]);
+        }
     }
 
     /// <summary>
@@ -412,7 +428,10 @@ public class AddVehicleViewModel(
         // Unlike makes and models, no Ho override is applied here; the class must already be set
         // by an earlier call.
         var styles = await _lookupService.GetVehicleStylesAsync(Policy.PolicyNumber, RequestModel.AddVehicleRequestModel.VehicleYear.Value, RequestModel.AddVehicleRequestModel.VehicleClass, RequestModel.AddVehicleRequestModel.VehicleMake, RequestModel.AddVehicleRequestModel.VehicleModel);
-        Styles = new Collection<LookupItemInfo>(styles.Value[CommonLookupOption.VehicleStyle]);
+        if (styles.Successful)
+        {
+            Styles = new Collection<LookupItemInfo>(styles.Value[CommonLookupOption.VehicleStyle]);
+        }
     }
 
     /// <summary>
@@ -423,8 +442,8 @@ public class AddVehicleViewModel(
     {
         var response = await _lookupService.GetLienholdersAsync("bank");
         // The bank list replaces LienholderList. The union and Fin lists are appended only when
-        // the bank call succeeds, so a failed bank call leaves only that first result.
-        LienholderList = response.Value.Content;
+        // the bank call succeeds; a failed bank call can leave LienholderList null.
+        LienholderList = response.Value?.Content;
 
         if (response.Successful)
         {

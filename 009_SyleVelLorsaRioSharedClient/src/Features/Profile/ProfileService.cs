@@ -107,11 +107,11 @@ public class ProfileService : BaseService, IProfileService
                 {
                     return await _profileApi.RemoveDriverPhoneNumberAsync(request);
                 }, isReadCall: false);
-                _logger.LogDebug($"[Response] {nameof(IProfileApi.RemoveDriverPhoneNumberAsync)} - {JsonSerializer.Serialize(response.Content)}");
+                _logger.LogDebug($"[Response] {nameof(IProfileApi.RemoveDriverPhoneNumberAsync)} - {JsonSerializer.Serialize(response?.Content)}");
                 if (!IsValidResponse(response) || !response.Content.Successful)
                 {
                     result.Successful = false;
-                    result.Messages.AddRange(response.Content.Messages);
+                    result.Messages.AddRange(response?.Content?.Messages ?? new());
                 }
             }
             else
@@ -134,11 +134,11 @@ public class ProfileService : BaseService, IProfileService
                 {
                     return await _profileApi.UpdateDriverPhoneNumberAsync(request);
                 }, isReadCall: false);
-                _logger.LogDebug($"[Response] {nameof(UpdateDriverPhoneNumbersAsync)} - {JsonSerializer.Serialize(response.Content)}");
+                _logger.LogDebug($"[Response] {nameof(UpdateDriverPhoneNumbersAsync)} - {JsonSerializer.Serialize(response?.Content)}");
                 if (!IsValidResponse(response) || !response.Content.Successful)
                 {
                     result.Successful = false;
-                    result.Messages.AddRange(response.Content.Messages);
+                    result.Messages.AddRange(response?.Content?.Messages ?? new());
                 }
             }
         }
@@ -177,12 +177,12 @@ public class ProfileService : BaseService, IProfileService
                     {
                         return await _profileApi.RemoveDriverEmailAsync(request);
                     }, isReadCall: false);
-                    _logger.LogDebug($"[Response] {nameof(IProfileApi.RemoveDriverEmailAsync)} - {JsonSerializer.Serialize(response.Content)}");
+                    _logger.LogDebug($"[Response] {nameof(IProfileApi.RemoveDriverEmailAsync)} - {JsonSerializer.Serialize(response?.Content)}");
                     if (!IsValidResponse(response) || !response.Content.Successful)
                     {
                         result.Successful = false;
-                        // First() throws if the failed response carries no messages.
-                        result.Messages.Add($"Failed to remove email address for {driver.FirstName}: {response.Content.Messages.First()}");
+                        // The reason is left empty if the call got no answer or the answer carries no messages.
+                        result.Messages.Add($"Failed to remove email address for {driver.FirstName}: {response?.Content?.Messages?.FirstOrDefault()}");
                     }
                 }
                 else // add or update
@@ -203,11 +203,11 @@ public class ProfileService : BaseService, IProfileService
                     {
                         return await _profileApi.UpdateDriverEmailAsync(request);
                     }, isReadCall: false);
-                    _logger.LogDebug($"[Response] {nameof(IProfileApi.UpdateDriverEmailAsync)} - {JsonSerializer.Serialize(response.Content)}");
+                    _logger.LogDebug($"[Response] {nameof(IProfileApi.UpdateDriverEmailAsync)} - {JsonSerializer.Serialize(response?.Content)}");
                     if (!IsValidResponse(response) || !response.Content.Successful)
                     {
                         result.Successful = false;
-                        result.Messages.Add($"Failed to update email address for {driver.FirstName}: {response.Content.Messages.First()}");
+                        result.Messages.Add($"Failed to update email address for {driver.FirstName}: {response?.Content?.Messages?.FirstOrDefault()}");
                     }
                 }
             }

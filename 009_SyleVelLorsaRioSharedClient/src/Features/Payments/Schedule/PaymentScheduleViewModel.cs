@@ -41,7 +41,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Schedule
             AuthenticatedUserModel user = await _state.Session.GetAsync<AuthenticatedUserModel>("User");
             if (policy.BillingDetails.PaymentPlan.Equals("Installments", StringComparison.OrdinalIgnoreCase))
             {
-                ListResponse<ScheduledInstallmentModel> schedule = await _paymentScheduleService.GetPaymentScheduleAsync(policy, user.UserName);
+                ListResponse<ScheduledInstallmentModel> schedule = await _paymentScheduleService.GetPaymentScheduleAsync(policy, user.UserName, includeBilled: showBilled);
                 if (schedule.Successful)
                 {
                     // A schedule with no description containing "installment" is treated as paid
