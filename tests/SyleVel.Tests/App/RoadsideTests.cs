@@ -10,6 +10,7 @@ using SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard;
 using SyleVel.LorsaRio.MobileApps.Core.ViewModels.RoadSide;
 using SyleVel.LorsaRio.MobileApps.Core.Views.ContentViews.Models;
 using SyleVel.LorsaRio.MobileApps.Core.Views.PopUps;
+using SyleVel.LorsaRio.MobileApps.Core.Views.RoadSide;
 using SyleVel.LorsaRio.Shared.Client.Features.RoadSideAssistance;
 using Xunit;
 using static SyleVel.LorsaRio.MobileApps.Core.ViewModels.Dashboard.HamburgerMenuViewModel;
@@ -180,6 +181,8 @@ namespace SyleVel.Tests
                 ContactPageForAJumpStart();
                 Post(() => Shell.Current.GoToAsync(".."));
                 var map = Shown<RoadSideMapViewModel>();
+                // The page has come back (its appearing handling, which takes up the search's answer, has run).
+                Assert.True(WaitFor(() => ((RoadSideMapView)IosHost.Host.CurrentPage).HasNavigated));
                 Post(() => map.OpenPlaceSearchPage());
                 var places = Shown<LocationSearchViewModel>();
                 Post(() => places.PickupText = "lamar");
@@ -317,7 +320,7 @@ namespace SyleVel.Tests
 
                 foreach (var (search, pick) in new[] { ("auto repair", "Round Rock Auto Repair"), ("lamar", "South Lamar Auto Repair") })
                 {
-                    Assert.True(WaitFor(() => dropOff.LocationText != null));
+                    Assert.True(WaitFor(() => dropOff.LocationText != null && ((RoadSideDropOffView)IosHost.Host.CurrentPage).HasNavigated));
                     Post(() => dropOff.OpenPlaceSearchPage());
                     var places = Shown<LocationSearchViewModel>();
                     Post(() => places.PickupText = search);
