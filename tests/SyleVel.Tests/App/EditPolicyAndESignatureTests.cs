@@ -106,7 +106,6 @@ namespace SyleVel.Tests
                 LogIn(AtLogin(), "dwells", "Still-River-2026");
                 var dashboard = Shown<DashboardViewModel>();
                 Assert.Equal(new[] { AppResources.SignatureRequiredText, AppResources.ViewCurrentTerm }, BellTitles(dashboard, NotificationType.ESign));
-                Assert.Equal(EsigNotification.None, dashboard.GetESignStatusAsync(22001).Result.Value.Status);
                 dashboard = SignOnTheSite("decline");
                 Assert.True(WaitFor(() => policy.ESignature == EsigNotification.Declined));
                 Assert.Equal(new[] { AppResources.SignatureDeclinedText, AppResources.ViewCurrentTerm }, BellTitles(dashboard, NotificationType.ESignDeclined));
@@ -123,6 +122,8 @@ namespace SyleVel.Tests
                 Post(() => thanks.AcceptButtonCommand.Execute().Subscribe());
                 Assert.True(WaitFor(() => !MopupService.Instance.PopupStack.Any()));
                 Assert.Equal(new[] { AppResources.SignatureCompleteText, AppResources.ViewCurrentTerm }, BellTitles(dashboard, NotificationType.ESignComplete));
+                // The status kept in the session is this policy's: another policy's is asked for anew.
+                Assert.Equal(EsigNotification.None, dashboard.GetESignStatusAsync(22001).Result.Value.Status);
             }
             finally
             {

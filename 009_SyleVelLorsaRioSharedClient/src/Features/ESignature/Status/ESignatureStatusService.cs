@@ -14,7 +14,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.ESignature.Status
 {
     /// <summary>
     /// Checks whether a policy still needs an electronic signature, caching a "not required" answer
-    /// in session so later checks skip the API call.
+    /// in session per policy so later checks of that policy skip the API call.
     /// </summary>
     public class ESignatureStatusService : BaseService, IESignatureStatusService
     {
@@ -44,8 +44,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.ESignature.Status
 
             // Both session values are read before deciding; the stored notification only matters
             // on the cached "not required" path.
-            bool? previousCheck = await _stateManagerContainer.Session.GetAsync<bool?>("IsESignRequired");
-            eSignNotification = await _stateManagerContainer.Session.GetAsync<EsigNotification?>("ESigNotification");
+            bool? previousCheck = await _stateManagerContainer.Session.GetAsync<bool?>("IsESignRequired" + policyId);
+            eSignNotification = await _stateManagerContainer.Session.GetAsync<EsigNotification?>("ESigNotification" + policyId);
             // Only a cached false short-circuits; a missing value means no answer has been stored
             // yet, so the API is asked.
             if (previousCheck.HasValue && previousCheck == false)
@@ -72,8 +72,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.ESignature.Status
             // calls return without hitting the API.
             if (response.Content.EsigNotification != default(EsigNotification))
             {
-                await _stateManagerContainer.Session.SetAsync("IsESignRequired", false);
-                await _stateManagerContainer.Session.SetAsync("ESigNotification", response.Content.EsigNotification);
+                await _stateManagerContainer.Session.SetAsync("IsESignRequired" + policyId, false);
+                await _stateManagerContainer.Session.SetAsync("ESigNotification" + policyId, response.Content.EsigNotification);
             }
 
             return new ValueResponse<ESignatureStatusModel>
